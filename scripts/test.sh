@@ -4,7 +4,7 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Enterprise.sln -v q -nologo || exit 1
 [ -f scripts/services.sh ] && { bash scripts/services.sh start || exit 1; }
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none "$@"
+timeout -k 10 3000 xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none "$@"
 rc=$?
 [ -f scripts/services.sh ] && bash scripts/services.sh stop
 exit $rc

@@ -38,7 +38,17 @@ namespace Components
             DigitalWithdivision,
             DigitalWithDecimalPoint,
             DigitalOnly,
-            DigitalWithDecimalDevision
+            DigitalWithDecimalDevision,
+            NoLimitation,
+            DigitOnly,
+            Float,
+            Double,
+            Number,
+            None,
+            EnterKey,
+            F5,
+            Ignore,
+            AlwaysConvert
         }
         public static int DecimalPoint = 2;
         public static bool IsGregorianDate = false;

@@ -163,10 +163,10 @@ namespace Components {
 
             if (Control.ModifierKeys == Keys.None) {
 
-                // With no modifier, only digits, '.', 'n' and characters '`' to 'i' are let
-                // through; with any modifier held the character is not filtered here.
+                // With no modifier, only digits, '.' and 'n' are let through; with any modifier
+                // held the character is not filtered here.
                 if (
-              ((e.KeyChar<'0' || e.KeyChar>'9') && (e.KeyChar<'`' || e.KeyChar>'i') && e.KeyChar!= '.' && e.KeyChar!='n')
+              ((e.KeyChar<'0' || e.KeyChar>'9') && e.KeyChar!= '.' && e.KeyChar!='n')
                     ) e.Handled = true;
             }
         }
@@ -494,10 +494,10 @@ namespace Components {
             if (DesignMode) return;
             if (ShowTooltip) {
                 if (Focused && !ReadOnly) {
-                    // In Toman mode the amount is divided by ten and cast to int, so amounts above
-                    // int range overflow; long.Parse throws on text with a minus or a decimal
-                    // point.
-                    var l = TooltipCurrency == CurrencyRate.Toman ? (int)(long.Parse(Price) * .1) : long.Parse(Price);
+                    // In Toman mode the amount is divided by ten. Text that is not a whole number
+                    // ("-" or "12.5" while typing) shows no words.
+                    long n; if (!long.TryParse(Price, out n)) return;
+                    var l = TooltipCurrency == CurrencyRate.Toman ? (long)(n * .1) : n;
                     toolTip1.Show(Num2Farsi((l).ToString()), this, 0, Height);
                 }
             }

@@ -74,6 +74,7 @@ namespace Components
             set
             {
                 base.BackColor = value;
+                if (tbYear == null) return; // Mono's TextBox constructor sets BackColor before the fields exist
                 tbDay.BackColor = tbMonth.BackColor = label1.BackColor = label2.BackColor = value;
                 // A read-only year field keeps its own colour.
                 if (!tbYear.ReadOnly) tbYear.BackColor = value;

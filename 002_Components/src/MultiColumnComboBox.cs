@@ -415,7 +415,7 @@ namespace Components
         string Flt = "";
         // A non-string display column is converted to string before LIKE is applied.
         if (dt.Columns[Prop].DataType != typeof(System.String))
-        { foreach (string l in s) Flt += "AND  Convert(" + Prop + ", 'System.String') like '%" + EscapeLikeValue(l) + "%'  Or " + DisplayMember2 + " like '%" + EscapeLikeValue(l) + "%'"; }
+        { foreach (string l in s) Flt += "AND  (Convert(" + Prop + ", 'System.String') like '%" + EscapeLikeValue(l) + "%'  Or " + DisplayMember2 + " like '%" + EscapeLikeValue(l) + "%')"; }
         else
           foreach (string l in s) Flt += "AND (" + Prop + " like '%" + EscapeLikeValue(l) + "%'  Or " + DisplayMember2 + " like '%" + EscapeLikeValue(l) + "%')";
         // Drops the leading "AND " joined before the first word.

@@ -129,12 +129,11 @@ namespace Components
             // Index -1 is drawn for the empty edit area and has no row.
             if (args.Index == -1) return;
             args.DrawBackground();
-            // Items must be DataRowView, and DisplayMember2 and DisplayMember3 must name columns
-            // in them.
+            // Items must be DataRowView; an unset DisplayMember2..4 draws an empty column.
             var castedItem = (DataRowView)(this.Items[args.Index]);
             var item = castedItem[this.DisplayMember].ToString();
-            var item2 = castedItem[DisplayMember2].ToString();
-            var item3 = castedItem[DisplayMember3].ToString();
+            var item2 = (DisplayMember2 ?? "") == "" ? "" : castedItem[DisplayMember2].ToString();
+            var item3 = (DisplayMember3 ?? "") == "" ? "" : castedItem[DisplayMember3].ToString();
             var item4 = "";
             if ((DisplayMember4 ?? "") != "") item4 = castedItem[DisplayMember4].ToString();
             Col1Widht = this.Width;

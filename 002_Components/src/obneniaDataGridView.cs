@@ -599,9 +599,9 @@ namespace Components
             // The current column must be a obneniaDataGridViewColumn. Any other column type makes
             // the cast yield null and this line throws.
             CMP.CellKeyPress cellKeyPressEnum = ((Columns[CurrentCell.ColumnIndex] as obneniaDataGridViewColumn).CellKeyPress); 
-            // Enter, Escape, Tab, Backspace and the other codes listed here are passed through in
-            // every mode. Filtering below applies only to the remaining characters.
-            if(e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 38 && e.KeyChar != 40 && e.KeyChar != 9 && e.KeyChar != 36 && e.KeyChar != 35 && e.KeyChar != 33 && e.KeyChar != 34 && e.KeyChar != 17 && e.KeyChar  != 8 && e.KeyChar != 16)
+            // Enter, Escape, Tab, Backspace and the other control codes listed here are passed
+            // through in every mode. Filtering below applies only to the remaining characters.
+            if(e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 9 && e.KeyChar != 17 && e.KeyChar  != 8 && e.KeyChar != 16)
             {
                 switch (cellKeyPressEnum)
                 {
@@ -609,18 +609,18 @@ namespace Components
                         break;
                     // Digits and '-' only.
                     case CMP.CellKeyPress.DigitalOnly:
-                        if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 38 && e.KeyChar != 40 && e.KeyChar != 9 && e.KeyChar != 8 && e.KeyChar != '-')
+                        if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 9 && e.KeyChar != 8 && e.KeyChar != '-')
                             e.Handled = true;
                         break;
                     // Digits, '-', '.' and 'n' are allowed.
                     case CMP.CellKeyPress.DigitalWithDecimalPoint:
-                        if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != 'n' && e.KeyChar != '.') && e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 38 && e.KeyChar != 40 && e.KeyChar != 9 && e.KeyChar != 8 && e.KeyChar != '-')
+                        if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != 'n' && e.KeyChar != '.') && e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 9 && e.KeyChar != 8 && e.KeyChar != '-')
                             e.Handled = true;
                         break;
                     // Digits and '/' are allowed; '-' is rejected here, unlike the numeric modes
                     // above.
                     case CMP.CellKeyPress.DigitalWithdivision:
-                        if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '/' && e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 38 && e.KeyChar != 40 && e.KeyChar != 9 && e.KeyChar != 8 && e.KeyChar != 17 && e.KeyChar != 16)
+                        if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '/' && e.KeyChar != 13 && e.KeyChar != 27 && e.KeyChar != 9 && e.KeyChar != 8 && e.KeyChar != 17 && e.KeyChar != 16)
                             e.Handled = true;
                         break;
                     default:

@@ -526,6 +526,7 @@ namespace Components
             set
             {
                 base.BackColor = value;
+                if (tbYear == null) return; // Mono's TextBox constructor sets BackColor before the fields exist
                 label1.BackColor = label2.BackColor = tbDay.BackColor = tbMonth.BackColor = value;
                 // The year box keeps its own color while it is read-only.
                 if (!tbYear.ReadOnly) tbYear.BackColor = value;

@@ -93,6 +93,7 @@ namespace Components
             set
             {
                 base.BackColor = value;
+                if (tbYear == null) return; // Mono's TextBox constructor sets BackColor before the fields exist
                 tbDay.BackColor = tbMonth.BackColor = tbYear.BackColor = label1.BackColor = label2.BackColor = value;
             }
 

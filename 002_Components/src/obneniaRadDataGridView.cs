@@ -47,6 +47,7 @@ namespace Components
             if (!DesignMode)
             {
                 cellKeyPress = new KeyPressEventHandler(DataGrid_OnCellKeyPress);
+                this.KeyPress += (s, e) => { if (cellKeyPress != null) cellKeyPress(s, e); };
                 this.OrderColomns = new List<GridViewDataColumn>();
             }
         }
@@ -290,13 +291,7 @@ namespace Components
             // keep working under every rule.
             if (e.KeyChar != (char)Keys.Enter &&
                       e.KeyChar != (char)Keys.Escape &&
-                      e.KeyChar != (char)Keys.Up &&
-                      e.KeyChar != (char)Keys.Down &&
                       e.KeyChar != (char)Keys.Tab &&
-                      e.KeyChar != (char)Keys.Home &&
-                      e.KeyChar != (char)Keys.End &&
-                      e.KeyChar != (char)Keys.PageUp &&
-                      e.KeyChar != (char)Keys.PageDown &&
                       e.KeyChar != (char)Keys.ControlKey &&
                       e.KeyChar != (char)Keys.Back &&
                       e.KeyChar != (char)Keys.ShiftKey)

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Globalization;
 using Microsoft.Win32;
 using System.IO;
-using Simego.SQLTools.DataAccess;
 using System.ServiceProcess;
 using Ionic.Zip;
 
@@ -29,6 +28,7 @@ namespace DatabaseSynchronizer
             if (bCancel)
             {
                 Application.Exit();
+                return;
             }
 
             if (cmbStep.SelectedIndex == 0)
@@ -38,10 +38,10 @@ namespace DatabaseSynchronizer
                     // The service names are assigned before Status is read, because Status queries
                     // the named service. A missing service or a lack of rights lands in the empty
                     // catch, and the wizard goes on to the server check.
-                    msSql1.ServiceName = Lib.UnScramble("ConfigMSSQL", 94);
-                    msSql2.ServiceName = Lib.UnScramble("ConfigSQL", 149);
                     try
                     {
+                        msSql1.ServiceName = Lib.UnScramble("ConfigMSSQL", 94);
+                        msSql2.ServiceName = Lib.UnScramble("ConfigSQL", 149);
                         if (msSql1.Status != ServiceControllerStatus.Running)
                             msSql1.Start();
                         if (msSql2.Status != ServiceControllerStatus.Running)
@@ -97,16 +97,15 @@ namespace DatabaseSynchronizer
                 dgvDatabases.EndEdit();
                 // Back and Next stay disabled while the deployment below runs on the UI thread.
                 btnBack.Enabled = btnNext.Enabled = false;
+                SetupLib.DatabasesName.Clear();
 
                 foreach (DataGridViewRow dr in dgvDatabases.Rows)
                 {
                     // A null cell becomes "", so untouched rows never match.
-                    if ((dr.Cells[colSelect.Index].Value ?? "").ToString() == Lib.UnScramble("Editarf", 58))
+                    if ((dr.Cells[colSelect.Index].Value ?? "").ToString() == bool.TrueString)
                     {
-                        // The "WCF_" prefix is part of the stored name. The lookup below needs a
-                        // grid row whose DatabaseName equals the prefixed name, and First throws
-                        // InvalidOperationException if there is none.
-                        SetupLib.DatabasesName.Add("WCF_" + dr.Cells[1].Value.ToString());
+                        // The lookup below finds the grid row whose DatabaseName equals this name.
+                        SetupLib.DatabasesName.Add(dr.Cells[1].Value.ToString());
                     }
                 }
 
@@ -299,9 +298,9 @@ namespace DatabaseSynchronizer
                         // Names are upper-cased before comparing, so the Lib constants must be
                         // upper case to match. Kill failures, such as a process that has already
                         // exited or access being denied, are ignored.
-                        if (!(process.ProcessName.ToUpper() == Lib.EXEProcess || process.ProcessName.ToUpper() == Lib.EXEProcess2 || process.ProcessName.ToUpper() == Lib.UnScramble("stop1", 13))) continue;
                         try
                         {
+                            if (!(process.ProcessName.ToUpper() == Lib.EXEProcess || process.ProcessName.ToUpper() == Lib.EXEProcess2 || process.ProcessName.ToUpper() == Lib.UnScramble("stop1", 13))) continue;
                             process.Kill();
                         }
                         catch
@@ -459,15 +458,13 @@ namespace DatabaseSynchronizer
                     for (var p = 0; p < p1.Length; p++)
                     {
                         var process = p1[p];
-                        if (process.ProcessName.ToUpper() == Lib.EXEProcess2 || process.ProcessName.ToUpper() == Lib.EXEProcessReadyAcc)
+                        try
                         {
-                            try
-                            {
+                            if (process.ProcessName.ToUpper() == Lib.EXEProcess2 || process.ProcessName.ToUpper() == Lib.EXEProcessReadyAcc)
                                 process.Kill();
-                            }
-                            catch
-                            {
-                            }
+                        }
+                        catch
+                        {
                         }
                     }
 

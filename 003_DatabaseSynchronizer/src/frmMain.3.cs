@@ -207,7 +207,7 @@ namespace DatabaseSynchronizer
         use [master]
 
         RESTORE FILELISTONLY 
-        FROM DISK = N'" + SqlEscape(dbName) + @"' 
+        FROM DISK = N'" + SqlEscape(bakPath) + @"' 
         WITH REPLACE , MOVE N'" + SqlEscape(DataLogicName) + @"' TO N'" + SqlEscape(dataFolder.TrimEnd('\'')) + @"\" + SqlEscape(dbName) + @".mdf',
         MOVE N'" + SqlEscape(DataLogicName) + "_log' TO N'" + SqlEscape(dataFolder.TrimEnd('\'')) + @"\" + SqlEscape(dbName) + "_Log.ldf'";
             dfiles = DataTier.GetTableData(myCommandText, ConnectionStr);
@@ -232,7 +232,7 @@ namespace DatabaseSynchronizer
                 REPLACE
 
 				use " + QuoteName(dbName) + @"
-				alter database " + QuoteName(dbName) + " set contained = on with nowait";
+				alter database " + QuoteName(dbName) + " set containment = partial with no_wait";
 
 
                 DataTable dtRealityBU = DataTier.GetTableData(myCommandText, ConnectionStr);
@@ -255,7 +255,7 @@ namespace DatabaseSynchronizer
         {
             if (!_blockAutoUpdate)
             {
-                DialogResult dr = Msg.Ask("UNREADABLE_4");
+                DialogResult dr = Msg.Ask("آیا از برنامه خارج می شوید؟");
                 if (dr == DialogResult.No)
                 {
                     e.Cancel = true;
@@ -303,7 +303,7 @@ namespace DatabaseSynchronizer
         {
             try
             {
-                RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Belbevex", true);
+                RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Belbevex", true) ?? Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Belbevex");
 
                 RegistryKey aKey = myKey.OpenSubKey(SetupLib.RegistryGroup, true);
                 if (aKey == null)

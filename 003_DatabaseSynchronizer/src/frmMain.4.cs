@@ -9,7 +9,6 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Simego.SQLTools.MsSql;
 
 namespace DatabaseSynchronizer
 {
@@ -196,7 +195,7 @@ namespace DatabaseSynchronizer
                 var dataServerTable = new DataTable();
                 try
                 {
-                    dataServerTable = DataTier.GetTableData(sql, SetupLib.ConnectionStr("master" + dr["Name"].ToString()));
+                    dataServerTable = DataTier.GetTableData(sql, SetupLib.ConnectionStr(dr["Name"].ToString()));
                     if (dataServerTable.Rows.Count > 0)
                         dr["Description"] = dataServerTable.Rows[0]["schema_name"].ToString();
                 }
@@ -208,7 +207,7 @@ namespace DatabaseSynchronizer
                 try
                 {
                     sql = @"select * from information_schema.SCHEMATA where schema_name=''";
-                    dataPublicTable = DataTier.GetTableData(sql, SetupLib.ConnectionStr("master" + dr["Name"].ToString()));
+                    dataPublicTable = DataTier.GetTableData(sql, SetupLib.ConnectionStr(dr["Name"].ToString()));
                     if (dataPublicTable.Rows.Count > 0)
                         dr["PublicDataName"] = dataPublicTable.Rows[0]["schema_name"].ToString();
                 }
@@ -231,7 +230,7 @@ namespace DatabaseSynchronizer
                 {
                     sql = "select StrValue from S_BaseSetup where Name='LogicProgramVersion'";
                     var dataServerDb = DataTier.GetTableData(sql,
-                        SetupLib.ConnectionStr("master" + drServerDatabase["Name"].ToString()));
+                        SetupLib.ConnectionStr(drServerDatabase["Name"].ToString()));
                     if (dataServerDb.Rows.Count > 0)
                     {
                         // Case-insensitive match. If DataLogicName were "Demo", the stored value
@@ -273,9 +272,9 @@ namespace DatabaseSynchronizer
         private SqlConnection GetNewSqlConn(string db)
         {
             var conn = new Lib.ConnectionString();
-            conn.Integrity = c9baf7bfca8472134f1814a648b2db056.Checked;
-            conn.UID = c40155931eb0a3735a6882601ea45f9c9.Text;
-            conn.PWD = c2e5f04516025cccef63ac46c2b3b1ccd.Text;
+            conn.Integrity = IntegritySecurity.Checked;
+            conn.UID = uid.Text;
+            conn.PWD = pwd.Text;
             conn.DataSource = SetupLib.DataSource;
             conn.TimeOut = 5000;
             conn.Database = db;
@@ -294,9 +293,9 @@ namespace DatabaseSynchronizer
             get
             {
                 var conn = new Lib.ConnectionString();
-                conn.Integrity = c9baf7bfca8472134f1814a648b2db056.Checked;
-                conn.UID = c40155931eb0a3735a6882601ea45f9c9.Text;
-                conn.PWD = c2e5f04516025cccef63ac46c2b3b1ccd.Text;
+                conn.Integrity = IntegritySecurity.Checked;
+                conn.UID = uid.Text;
+                conn.PWD = pwd.Text;
                 conn.DataSource = SetupLib.DataSource;
                 conn.TimeOut = 5000;
                 conn.Database = "public";
@@ -310,12 +309,12 @@ namespace DatabaseSynchronizer
         {
             // Both handlers apply the same rule: user and password are editable only while the
             // checkbox is unchecked.
-            c40155931eb0a3735a6882601ea45f9c9.Enabled = c2e5f04516025cccef63ac46c2b3b1ccd.Enabled = !c9baf7bfca8472134f1814a648b2db056.Checked;
+            uid.Enabled = pwd.Enabled = !IntegritySecurity.Checked;
         }
 
         private void RadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            c40155931eb0a3735a6882601ea45f9c9.Enabled = c2e5f04516025cccef63ac46c2b3b1ccd.Enabled = !c9baf7bfca8472134f1814a648b2db056.Checked;
+            uid.Enabled = pwd.Enabled = !IntegritySecurity.Checked;
         }
 
         private void frmMain_Closed(object sender, EventArgs e)
@@ -342,13 +341,13 @@ namespace DatabaseSynchronizer
             {
             }
 
-            string instance = c379f3f8d4c532a05d48bed517b3db994.Checked ? "" : c36134c92b1ca9a61cdef4f38dca64400.Text;
+            string instance = c379f3f8d4c532a05d48bed517b3db994.Checked ? "" : txtInstance.Text;
             // The settings are stored before the check, so they stay in SetupLib even when the
             // check fails.
             SetupLib.Instance = instance;
-            SetupLib.IntegritySecurity = c9baf7bfca8472134f1814a648b2db056.Checked;
-            SetupLib.Uid = c40155931eb0a3735a6882601ea45f9c9.Text;
-            SetupLib.Pwd = c2e5f04516025cccef63ac46c2b3b1ccd.Text;
+            SetupLib.IntegritySecurity = IntegritySecurity.Checked;
+            SetupLib.Uid = uid.Text;
+            SetupLib.Pwd = pwd.Text;
             if (SetupLib.CheckServerDatabase("public", SetupLib.DataSource) == false)
             {
                 Msg.Alert("帐户或密码不正确！请重试。");

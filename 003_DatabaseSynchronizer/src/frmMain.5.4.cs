@@ -86,7 +86,7 @@ namespace DatabaseSynchronizer
             this.btnStart.TabIndex = 1;
             this.btnStart.Text = "OK";
             this.btnStart.UseVisualStyleBackColor = true;
-            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+            this.btnStart.Click += new System.EventHandler(this.btnNext_Click);
             // 
             // btnBack
             // 
@@ -98,7 +98,7 @@ namespace DatabaseSynchronizer
             this.btnBack.TabIndex = 2;
             this.btnBack.Text = "Back";
             this.btnBack.UseVisualStyleBackColor = true;
-            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnShowLerts_Click);
             // 
             // tabControl1
             // 
@@ -117,7 +117,7 @@ namespace DatabaseSynchronizer
             this.tabControl1.Size = new System.Drawing.Size(634, 412);
             this.tabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControl1.TabIndex = 3;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tcUP_SelectedIndexChanged);
             // 
             // pgServer
             // 
@@ -129,7 +129,6 @@ namespace DatabaseSynchronizer
             this.pgServer.Size = new System.Drawing.Size(626, 403);
             this.pgServer.TabIndex = 5;
             this.pgServer.Text = "tabPage4";
-            this.pgServer.Enter += new System.EventHandler(this.pgServer_Enter);
             // 
             // grpConfig
             // 
@@ -161,7 +160,6 @@ namespace DatabaseSynchronizer
             this.cmdSettings.TabIndex = 5;
             this.cmdSettings.Text = "Configure Settings Location";
             this.cmdSettings.UseVisualStyleBackColor = true;
-            this.cmdSettings.Click += new System.EventHandler(this.cmdSettings_Click);
             // 
             // grpMaindb
             // 
@@ -182,7 +180,6 @@ namespace DatabaseSynchronizer
             this.rdMaindbSQL.Size = new System.Drawing.Size(60, 20);
             this.rdMaindbSQL.TabIndex = 2;
             this.rdMaindbSQL.Text = "Microsoft SQL Server";
-            this.rdMaindbSQL.CheckedChanged += new System.EventHandler(this.rdMaindbSQL_CheckedChanged);
             // 
             // rdMaindbINT
             // 
@@ -194,7 +191,6 @@ namespace DatabaseSynchronizer
             this.rdMaindbINT.TabIndex = 0;
             this.rdMaindbINT.TabStop = true;
             this.rdMaindbINT.Text = "Embedded Database";
-            this.rdMaindbINT.CheckedChanged += new System.EventHandler(this.rdMaindbINT_CheckedChanged);
             // 
             // groupBox1
             // 
@@ -239,7 +235,7 @@ namespace DatabaseSynchronizer
             this.rdMaindbSecuritySQL.TabIndex = 1;
             this.rdMaindbSecuritySQL.Text = "SQL";
             this.rdMaindbSecuritySQL.UseVisualStyleBackColor = true;
-            this.rdMaindbSecuritySQL.CheckedChanged += new System.EventHandler(this.rdMaindbSecuritySQL_CheckChanged);
+            this.rdMaindbSecuritySQL.CheckedChanged += new System.EventHandler(this.CheckBox1_CheckedChanged);
             // 
             // rdMaindbSecurityInt
             // 
@@ -252,7 +248,7 @@ namespace DatabaseSynchronizer
             this.rdMaindbSecurityInt.TabStop = true;
             this.rdMaindbSecurityInt.Text = "Windows";
             this.rdMaindbSecurityInt.UseVisualStyleBackColor = true;
-            this.rdMaindbSecurityInt.CheckedChanged += new System.EventHandler(this.rdMaindbSecurityInt_CheckChanged);
+            this.rdMaindbSecurityInt.CheckedChanged += new System.EventHandler(this.RadioButton2_CheckedChanged);
             // 
             // label3
             // 
@@ -262,7 +258,7 @@ namespace DatabaseSynchronizer
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(58, 16);
             this.label3.TabIndex = 4;
-            this.label3.Text = "Username";
+            this.label3.Text = "Password";
             // 
             // label4
             // 
@@ -272,7 +268,7 @@ namespace DatabaseSynchronizer
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(55, 16);
             this.label4.TabIndex = 3;
-            this.label4.Text = "Password";
+            this.label4.Text = "Username";
             // 
             // groupBox5
             // 
@@ -295,7 +291,6 @@ namespace DatabaseSynchronizer
             this.cboMaindDbName.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.cboMaindDbName.Size = new System.Drawing.Size(168, 24);
             this.cboMaindDbName.TabIndex = 2;
-            this.cboMaindDbName.DropDown += new System.EventHandler(this.cboMaindDbName_DropDown);
             // 
             // rdMaindbServerAuthDB
             // 
@@ -305,7 +300,6 @@ namespace DatabaseSynchronizer
             this.rdMaindbServerAuthDB.Size = new System.Drawing.Size(65, 20);
             this.rdMaindbServerAuthDB.TabIndex = 1;
             this.rdMaindbServerAuthDB.Text = "Other Databases";
-            this.rdMaindbServerAuthDB.CheckedChanged += new System.EventHandler(this.cboMaindDbName_DropDown);
             // 
             // rdMaindbServerAuthMaster
             // 
@@ -334,7 +328,6 @@ namespace DatabaseSynchronizer
             this.pgSync.Size = new System.Drawing.Size(617, 403);
             this.pgSync.TabIndex = 6;
             this.pgSync.Text = "tabPage6";
-            this.pgSync.Enter += new System.EventHandler(this.pgConnectionBuilder_Enter);
             // 
             // chkIncludeLegacyRuleDesignTime
             // 
@@ -357,7 +350,6 @@ namespace DatabaseSynchronizer
             this.chkIncludeLegacyRuleRunTime.TabIndex = 12;
             this.chkIncludeLegacyRuleRunTime.Text = "Legacy Rule Approach";
             this.chkIncludeLegacyRuleRunTime.UseVisualStyleBackColor = true;
-            this.chkIncludeLegacyRuleRunTime.CheckedChanged += new System.EventHandler(this.chkIncludeLegacyRuleRunTime_CheckedChanged);
             // 
             // chkIncludeWebConsoleRuntime
             // 
@@ -368,7 +360,6 @@ namespace DatabaseSynchronizer
             this.chkIncludeWebConsoleRuntime.TabIndex = 11;
             this.chkIncludeWebConsoleRuntime.Text = "Data Sync Sync";
             this.chkIncludeWebConsoleRuntime.UseVisualStyleBackColor = true;
-            this.chkIncludeWebConsoleRuntime.CheckedChanged += new System.EventHandler(this.chkIncludeWebConsoleRuntime_CheckedChanged);
             // 
             // tradeControlButton
             // 
@@ -378,7 +369,7 @@ namespace DatabaseSynchronizer
             this.tradeControlButton.TabIndex = 10;
             this.tradeControlButton.Text = "Add";
             this.tradeControlButton.UseVisualStyleBackColor = true;
-            this.tradeControlButton.Click += new System.EventHandler(this.AddConnectionButton_Click);
+            this.tradeControlButton.Click += new System.EventHandler(this.BtnSearchFolder_Click);
             // 
             // lblAddConnection
             // 
@@ -402,7 +393,6 @@ namespace DatabaseSynchronizer
             this.dgTradeControl.RowHeadersVisible = false;
             this.dgTradeControl.Size = new System.Drawing.Size(583, 103);
             this.dgTradeControl.TabIndex = 8;
-            this.dgTradeControl.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTradeControl_CellContentClick);
             // 
             // connectionName
             // 
@@ -448,18 +438,18 @@ namespace DatabaseSynchronizer
             this.colName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.colName.DataPropertyName = "Name";
             this.colName.HeaderText = "Name";
-            this.colName.Name = "colName";
+            this.colName.Name = "DatabaseName";
             // 
             // colSchedule
             // 
-            this.colSchedule.DataPropertyName = "Schedule";
+            this.colSchedule.DataPropertyName = "PublicDataName";
             this.colSchedule.HeaderText = "Schedule";
             this.colSchedule.Name = "colSchedule";
             this.colSchedule.Width = 250;
             // 
             // colDescription
             // 
-            this.colDescription.DataPropertyName = "Status";
+            this.colDescription.DataPropertyName = "Description";
             this.colDescription.HeaderText = "Description";
             this.colDescription.Name = "colDescription";
             this.colDescription.Width = 110;
@@ -487,7 +477,7 @@ namespace DatabaseSynchronizer
             this.btnClose.TabIndex = 6;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // pnlAfterEventsForeColor
             // 
@@ -521,8 +511,8 @@ namespace DatabaseSynchronizer
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SQL Server Synchronizer™ Version {0}";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_Closing);
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
+            this.Load += new System.EventHandler(this.Setup_Load);
             this.tabControl1.ResumeLayout(false);
             this.pgServer.ResumeLayout(false);
             this.grpConfig.ResumeLayout(false);

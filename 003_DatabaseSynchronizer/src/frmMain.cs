@@ -6,7 +6,6 @@ using Ionic.Zip;
 using System.ServiceProcess;
 using System.Linq;
 using System.Diagnostics;
-using SQLTools;
 using Microsoft.Win32;
 namespace DatabaseSynchronizer
 {
@@ -26,7 +25,7 @@ namespace DatabaseSynchronizer
             }
             catch
             { }
-            this.Text = "نصب کننده محصول " + Lib.CurrentProgramName + "   شماره نسخه : " + SetupLib.DBVersion + " مربوط به تاریخ ";
+            this.Text = "نصب کننده محصول " + Lib.CurrentProgramName + "   شماره نسخه : " + SetupLib.DBVersion + " مربوط به تاریخ " + SetupLib.DBUpdateDate;
             c6d69619892e4754b6ecee316a8aaffc1 = generateAccessPass();
 			string dotNetFrameworkVersion = getDotNetFrameworkVersion();
             // An empty result means no version was detected: the label falls back to 3.5 and the

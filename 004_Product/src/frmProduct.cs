@@ -181,7 +181,7 @@ namespace Product
 
 
         public frmProduct()
-            : this(ProductKind.Product, -1)
+            : this(ProductKind.Product, -2)
         {
         }
 
@@ -527,11 +527,11 @@ namespace Product
                 {
                     // The code shown before overwriting is compared below to stop the search once
                     // the row already held this matter.
-                    string pCode = this.CurGrid[this.xMatterCode.Index, RowIndex].Value.ToString();
+                    string pCode = Convert.ToString(this.CurGrid[this.xMatterCode.Index, RowIndex].Value);
 
                     this.CurGrid[this.xMatterName.Index, RowIndex].Value = row["xMatterName"].ToString();
                     this.CurGrid[this.xMatterCode.Index, RowIndex].Value = row["xMatterCode"].ToString();
-                    this.CurGrid[this.xUnit_Name.Index, RowIndex].Value = row["xUnit_Name"].ToString();
+                    this.CurGrid[this.CurGrid == dgvProductDerives ? this.xUnitNameDataGridViewTextBoxColumn.Index : this.xUnit_Name.Index, RowIndex].Value = row["xUnit_Name"].ToString();
 
                     if (this.CurGrid.EditingControl != null && this.CurGrid.CurrentCell.ColumnIndex == this.xMatterCode.Index)//هنگامی که بصورت اتوماتیک با ایتر از ردیفی به ردیف دیگر حرکت شود
                         this.CurGrid.EditingControl.Text = row["xMatterCode"].ToString();
@@ -961,7 +961,7 @@ namespace Product
         /// </summary>
         private void obneniaNavigator1_OnSearch(object sender, EventArgs e)
         {
-            frmProductFind f = new frmProductFind();
+            frmProductFind f = new frmProductFind { ForSearch = true };
             f.ShowDialog();
             int xMatter;
             int.TryParse(Convert.ToString(f.xMatter_), out xMatter);

@@ -147,7 +147,7 @@ namespace Product
 
             Navigator.GetX = i =>
             {
-                string xCur = (Navigator.Curx_ ?? -1).ToString();
+                string xCur = (Navigator.Curx_ ?? -2).ToString();
                 // An explicit factor key passed to the constructor wins over the navigator's
                 // current key.
                 if (int.Parse(xCurFactor_) > 0)
@@ -207,6 +207,8 @@ namespace Product
                     dsProductFactor1.spProductFactorDerives_Select.Clear();
                     dsProductFactor1.spProductFactorDetails_Select.Clear();
                     dsProductFactor1.spProductFactor_Select.Clear();
+                    dsProductFactor1.spProductDetails_Select.Clear();
+                    dsProductFactor1.spProductDerives_Select.Clear();
                     // All four fills use the same Curx_, so header, consumed items, by-products
                     // and shared costs always belong to one factor.
                     spProductFactor_SelectTableAdapter.Fill(dsProductFactor1.spProductFactor_Select, 2, Util.xCurPeriod_, Navigator.Curx_, Util.xCurUser_);
@@ -409,21 +411,21 @@ namespace Product
         }
 
         /// <summary>
-        /// Writes a depot into the current consumed-item row by key. A negative key means no depot
-        /// and is ignored. First throws if the key is not in spDepot_Combo.
+        /// Writes a depot into the current row of nvgtr (consumed items or by-products) by key. A
+        /// negative key means no depot and is ignored. First throws if the key is not in spDepot_Combo.
         /// </summary>
-        private void SetDepot(int xDepot_)
+        private void SetDepot(int xDepot_, Lib.obneniaNavigator nvgtr)
         {
             if (xDepot_ < 0) return;
             Product.Input.ds.dsProductFactor.spDepot_ComboRow ComboRow = dsProductFactor1.spDepot_Combo.First(x => x.x_ == xDepot_);
 
-            nvgtrProductDetails["xDepot_"] = ComboRow["x_"].ToString();
-            nvgtrProductDetails["xDepotNo"] = Util.GetMerge(ComboRow["xDepotNo"].ToString(), ComboRow["xDepot_Name"].ToString());
+            nvgtr["xDepot_"] = ComboRow["x_"].ToString();
+            nvgtr["xDepotNo"] = Util.GetMerge(ComboRow["xDepotNo"].ToString(), ComboRow["xDepot_Name"].ToString());
 
             // Ending the grid edit and then the binding edit commits the values to the row before
             // the next AddNew.
-            nvgtrProductDetails.GridView.EndEdit();
-            bsFactorDetails.EndEdit();
+            nvgtr.GridView.EndEdit();
+            nvgtr.Bindingsrc.EndEdit();
         }
 
         private void frmMatter_Load(object sender, EventArgs e)
@@ -621,7 +623,7 @@ namespace Product
             // per-row keys gathered on delete. CalcProductFinishedPrice gets the full list.
             if (command != Lib.obneniaNavigator.CommandKind.Insert)
                 DetailsHasChange.Add(Navigator["x_"] + "-*2-*2-2");
-            Accounting.DataTier.CalcProductFinishedPrice(DetailsHasChange, true);
+            Lib.DataTier.CalcProductFinishedPrice(DetailsHasChange, true);
             return true;
         }
 
@@ -683,7 +685,8 @@ namespace Product
 
         private void calvezaDatagrid1_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (Navigator.Editable) return;
+            // Mono moves these lists' position while the form is built, before Navigator is set.
+            if (Navigator == null || Navigator.Editable) return;
             if (bsProductDetailsList.Current == null) return;
             // Outside edit mode, picking a row in the product's recipe list moves the header to
             // the factor with the same x_.
@@ -716,7 +719,7 @@ namespace Product
             if (bsFactorDetails.Count > 0 || bsFactorDerives.Count > 0)
             if (Lib.MsgLib.Question("آیا اقلام فاکتور متناسب با محصول انتخابی تغییر کند؟") == DialogResult.No)
             {
-                (sender as obneniaComboBoxPro).SelectedValue = xOldProduct_;
+                (sender as SelectProduct).SelectedValue = xOldProduct_;
                 return;
             }
 
@@ -732,7 +735,7 @@ namespace Product
                 Datum.Transmit.Fill(sqldaSetProductPrice, new DataTable(),
                     new Datum.Organ.SqlInParameter[]
                     {
-                        new Datum.Organ.SqlInParameter("@xDate", Util.xCurDate),
+                        new Datum.Organ.SqlInParameter("@xDate", tbDate.Date),
                         new Datum.Organ.SqlInParameter("@xProduct_", NewProduct.ToString()),
                         new Datum.Organ.SqlInParameter("@xPeriod_", Util.xCurPeriod_.ToString()),
                         new Datum.Organ.SqlInParameter("@xUser_", Util.xCurUser_.ToString())
@@ -753,7 +756,7 @@ namespace Product
                 nvgtrProductDetails["xDepot_"] = dr["xDepot_"];
                 // SetDepot writes depot key and display text into the current detail row. The cast
                 // throws if xDepot_ is DBNull.
-                SetDepot((int)dr["xDepot_"]);
+                SetDepot((int)dr["xDepot_"], nvgtrProductDetails);
                 nvgtrProductDetails["xMatter_"] = dr["xMatter_"];
                 nvgtrProductDetails["xAmount"] = dr["xAmount"];
                 nvgtrProductDetails["xMatterCode"] = Util.GetMerge(dr["xMatterCode"].ToString(), dr["xMatterName"].ToString());
@@ -793,7 +796,7 @@ namespace Product
             {
                 bsFactorDerives.AddNew();
                 nvgtrProductDrives["xDepot_"] = dr["xDepot_"];
-                SetDepot((int)dr["xDepot_"]);
+                SetDepot((int)dr["xDepot_"], nvgtrProductDrives);
                 nvgtrProductDrives["xMatter_"] = dr["xMatter_"];
                 nvgtrProductDrives["xAmount"] = dr["xAmount"];
                 nvgtrProductDrives["xMatterCode"] = dr["xMatterCode"];
@@ -990,8 +993,8 @@ namespace Product
         private void SetPrice()
         {
             if (bsFactor.Current == null) return;
-            // Totals are recomputed here only while the consumed-item table has more than one row.
-            if (dsProductFactor1.spProductFactorDetails_Select.Rows.Count > 1)
+            // Totals are recomputed here while the consumed-item table has a row.
+            if (dsProductFactor1.spProductFactorDetails_Select.Rows.Count > 0)
             {
                 decimal xPrice = 0;
                 decimal xAmount = 0;
@@ -1039,7 +1042,7 @@ namespace Product
                 tbPriceSum.Price = xPriceSum.ToString();
             }
 
-            if (dsProductFactor1.spProductFactorDerives_Select.Rows.Count > 1)
+            if (dsProductFactor1.spProductFactorDerives_Select.Rows.Count > 0)
             {
                 decimal xPrice = 0;
                 decimal xAmount = 0;
@@ -1270,7 +1273,7 @@ namespace Product
 
         private void dgvFactorDerives_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (Navigator.Editable) return;
+            if (Navigator == null || Navigator.Editable) return;
             if (bsProductDerivesList.Current == null) return;
             bsFactor.Position = bsFactor.Find("x_", (bsProductDerivesList.Current as System.Data.DataRowView)["x_"]);
         }

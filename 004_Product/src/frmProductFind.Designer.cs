@@ -40,7 +40,7 @@ namespace Product
             // 
             this.btnCancel.Font = new System.Drawing.Font("Tahoma", 9F);
             this.btnCancel.Location = new System.Drawing.Point(12, 584);
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click_1);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnOk
             // 

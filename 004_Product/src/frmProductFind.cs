@@ -17,6 +17,8 @@ namespace Product
         private string ColumnBasedOn = "xTitle";
         private string FilterAddon = "";
         public int xMatter_;
+        /// <summary>Opened by frmProduct's search: OK hands the chosen product back in xMatter_.</summary>
+        public bool ForSearch;
         private string EditKey = "";
         private string InsertKey = "";
         private Keys modifier1 = Keys.None,modifier2 = Keys.None;
@@ -94,6 +96,8 @@ namespace Product
                 return;
 
             int x_ = Convert.ToInt32(Navigator["x_"]);
+            xMatter_ = Convert.ToInt32(Navigator["xMatter_"]);
+            if (ForSearch) { DialogResult = DialogResult.OK; return; }
             // Only the value "1" selects the pro-forma form; any other value opens the standard
             // one.
             frmBase frm = (frmBase)ShowForms.GetForm((Registery.SystemRecord[Registery.SR.بهای_تمام_شده_به_صورت_پیش_فاکتور] == "1" ? "frmProductPro" : "frmProduct"), new object[] { x_ });

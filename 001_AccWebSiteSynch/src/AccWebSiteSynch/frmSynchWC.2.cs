@@ -1,7 +1,6 @@
 using AccWebSiteSynch.ds;
 using AccWebSiteSynch.ds.dsIOTableAdapters;
 using Newtonsoft.Json.Linq;
-using RestSharp;   
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,13 +11,11 @@ using System.Windows.Forms;
 using WooCommerceNET;
 using WooCommerceNET.Base;
 using WooCommerceNET.WooCommerce.v3;
-using WooCommerceNET.WordPress;
 
 namespace AccWebSiteSynch
 {
     public partial class frmSynchWC : frmSynchBase
     {
-         MyRestAPI rest { get; set; }
 
         public override void UpdateProduct(int ida,bool UpdatePrice= true, bool UpdateAmount = true, bool Manual=false)
         {
@@ -265,8 +262,8 @@ namespace AccWebSiteSynch
                     Product x = await wc.Product.Add(new Product
                     {
                         name = dr.xMatterName,
-                        sale_price = decimal.TryParse(dr["xWebOFFPrice"].ToString(), out s) ? s : 0,
-                        price = decimal.TryParse(dr["xWebSellPrice"].ToString(), out s) ? s : 0,
+                        sale_price = (decimal.TryParse(dr["xWebOFFPrice"].ToString(), out s) ? s : 0) / (ConvertRialToTomansOnWeb ? 10 : 1),
+                        regular_price = (decimal.TryParse(dr["xWebSellPrice"].ToString(), out s) ? s : 0) / (ConvertRialToTomansOnWeb ? 10 : 1),
                         stock_quantity = int.TryParse(dr["xRemain"].ToString(), out d) ? d : 0,
                         images = null,
                         type = "simple",

@@ -12,7 +12,6 @@ using System.Net;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using UI.Windows.Forms;
 using WooCommerceNET;
 using WooCommerceNET.WooCommerce.v3;
 
@@ -110,7 +109,7 @@ namespace AccWebSiteSynch
                     //معکوس بودن به ازای 100 تا بالا مي رودprice این سیستم برای جلوگیری از کند شدن پاسخ وب سایت هر چه قدر تعداد صفجه بزرگ تر شود 
                     //انتخاب شده تا پاسخ پرس و جوها در وب سایت کند نشود و همچنین برای تست بهتر است که 20 تا بگیریم که زمان پاسخ کاهش پیدا کند
                     parameters.Add("per_page", "100"); parameters.Add("page", PageNumber.ToString()); parameters.Add("orderby", "id");
-                    parameters.Add("role", "all");
+                    parameters.Add("role", "all"); parameters.Add("order", "desc");
                     List<Customer> items=new List<Customer>();
 
                 items = wc.Customer.GetAll(parameters).Result;
@@ -147,9 +146,9 @@ namespace AccWebSiteSynch
                     }
                     else
                     {
-                        // Customers are fetched in ascending id order, so once a page's last id is
-                        // at or below the highest local id, every older customer is already stored
-                        // and reading stops after this page.
+                        // Customers are fetched newest (highest id) first, so once a page's last id
+                        // is at or below the highest local id, every older customer is already
+                        // stored and reading stops after this page.
                         if (items.Last().id <= LastIDInDB) //خواندن تا جایی که آخرین مشتری خوانده نشده دیتابیس رسیده با فرض بر جدید بودن مشتری ها هر چه قدر بالاتر باشد جدیدتر است
                             OperationPercent = OperationPercentStart + OperationPercentPlus;
                         else

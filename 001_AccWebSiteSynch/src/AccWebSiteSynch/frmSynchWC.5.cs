@@ -261,11 +261,9 @@ namespace AccWebSiteSynch
                                 {
                                     SetLog("Failed Read Variations id:" + id, Log.LogKind.Failed);
                                 }
-                                // The stop test uses the parent's variation id list, not the page
-                                // just read. It stops after the first page when the parent has
-                                // fewer than 20 variations, and may loop again for larger products
-                                // even after a short page.
-                                if (Product.variations.Count < 20) completeVisitVeriations = true;
+                                // The stop test uses the parent's variation id list: the walk ends
+                                // once the pages read cover all of the parent's variations.
+                                if (Product.variations.Count < 20 * currentPageVeriations) completeVisitVeriations = true;
                                 currentPageVeriations++;
                             }
 
@@ -314,8 +312,8 @@ namespace AccWebSiteSynch
                         // their meta. They are cleared after each page is bulk-copied.
                         dsIO.wMatterTMPDataTable dtMatter = new dsIO.wMatterTMPDataTable();
                         dsIO.wMatterMetaTMPDataTable dtMatterMeta = new dsIO.wMatterMetaTMPDataTable();
-                        // Collects every product id seen online; variation ids are not added. On a
-                        // full read it fills zid, which marks missing items.
+                        // Collects every product and variation id seen online. On a full read it
+                        // fills zid, which marks missing items.
                         List<int> allIDs = new List<int>();
                         int cntReaded = 0;
                         while (!completeVisitPage)
@@ -331,11 +329,10 @@ namespace AccWebSiteSynch
                             par.Add("per_page", "20");
                             par.Add("page", pageIndex.ToString());
                             par.Add("status", "publish");
-                            if (!MustReadAllMatter)//**اگر فقط کالاهای جدید خوانده شوند
+                            if (!MustReadAllMatter && upDateTime != "")//**اگر فقط کالاهای جدید خوانده شوند
                             {
-                                // Re-parsing an empty upDateTime throws here. That happens when
-                                // wMatter has no xRegDate, and the exception ends the walk in the
-                                // outer catch.
+                                // An empty upDateTime (wMatter has no xRegDate yet) reads every
+                                // product, as a full read does.
                                 upDateTime = DateTime.Parse(upDateTime).ToString("o");
                                 par.Add("modified_after", upDateTime);
                             }
@@ -493,6 +490,7 @@ namespace AccWebSiteSynch
                                         {
 
                                             List<Variation> veriations = wc.Product.Variations.GetAll(item.id, par2).Result;
+                                            allIDs.AddRange(veriations.Select(x => x.id.Value));
 
                                             //***وارد کنندن تنوع کالاها
                                             try

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using WooCommerceNET;
-using AccWebSiteSynch.General;
 using WooCommerceNET.WooCommerce.v3;
-using AccWebSiteSynch.DirectShow;
 using WebSiteSyncInterface;
 
 namespace AccWebSiteSynch
@@ -117,7 +115,7 @@ namespace AccWebSiteSynch
             base.ReadyService();
         }
 
-        public virtual void SetManageStock(int Id, bool ManegeStock)
+        public override void SetManageStock(int Id, bool ManegeStock)
         {
             // Saves the flag locally as 1 or 0 before calling the shop, so the local value is
             // changed even when the shop update fails.
@@ -142,7 +140,7 @@ namespace AccWebSiteSynch
         }
 
         /// <summary>
-        /// Sets the shop's purchasable flag to show or hide the item.
+        /// Sets the shop's catalog visibility to show or hide the item (purchasable is read-only in the shop).
         /// </summary>
         private void WCVisibilityMatter(int id, bool visible)
         {
@@ -151,7 +149,7 @@ namespace AccWebSiteSynch
                 WooCommerceNET.WooCommerce.v3.WCObject wc = new WooCommerceNET.WooCommerce.v3.WCObject(rest);
                 var productRest = wc.Product.Update(id, new Product()
                 {
-                    purchasable = visible
+                    catalog_visibility = visible ? "visible" : "hidden"
                 }).Result;
                 ConnectionError = false;
             }
@@ -295,7 +293,7 @@ namespace AccWebSiteSynch
         }
         public override void SetVisible(int Id)
         {
-            var tblToTest = DataTier.GetTableData("Update wMatter set xShowRem = 1 where id = " + Id);
+            var tblToTest = DataTier.GetTableData("Update wMatter set xShowRem = 1 where id = " + Id + " select x_ from wMatter where Id = " + Id);
             // Returns early when no row comes back, so the shop is left unchanged.
             if (tblToTest.Rows.Count == 0) return;
             object rem = GetMatterRem((int)tblToTest.Rows[0][0]);

@@ -1,5 +1,6 @@
 using AccWebSiteSynch;
 using Events;
+using WebSiteSyncInterface;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -160,9 +161,10 @@ namespace WebSiteSynchService
             frmSynch = NewFrmSynch();
 
             timer1.Interval = xInterval;
-            // Removing the handler before adding it keeps repeated starts from attaching
-            // Timer1_Elapsed twice and running each tick twice.
+            // Removing the handlers before adding it keeps repeated starts, or a start after
+            // StartServiceStatic, from attaching a second handler and running each tick twice.
             timer1.Elapsed -= Timer1_Elapsed;
+            timer1.Elapsed -= Timer1_ElapsedStatic;
             timer1.Elapsed += Timer1_Elapsed;
             timer1.Start();
 
@@ -570,7 +572,7 @@ namespace WebSiteSynchService
             // The form is created inside the task so that construction and registry reads run off
             // the caller's thread. The caller gets the task id at once and polls
             // GetTaskProgressPercent and GetTaskLog with it.
-            Task task = Task.Run(new Action(() =>
+            Task task = new Task(new Action(() =>
             {
                 frmSynchBase frm = NewFrmSynch();
                 frm.CancelToken = tokenSource.Token;
@@ -587,6 +589,7 @@ namespace WebSiteSynchService
             // A false MustReadAllMatter is recorded as ReadNewMatter, which only labels the job in
             // the task list.
             AddTaskToQuee(new WebAction(MustReadAllMatter ? ActionKind.ReadAllMatter : ActionKind.ReadNewMatter, task, tokenSource));
+            task.Start();
             AwaitAllTasks();
 
             return task.Id;
@@ -672,7 +675,7 @@ namespace WebSiteSynchService
         public int SynchCustomerAsync()
         {
             CancellationTokenSource tokenSource = new CancellationTokenSource();
-            Task task = Task.Run(new Action(() =>
+            Task task = new Task(new Action(() =>
             {
                 frmSynchBase frm = NewFrmSynch();
                 
@@ -684,6 +687,7 @@ namespace WebSiteSynchService
             }), tokenSource.Token);
             taskQueee.Add(task, tokenSource);
             AddTaskToQuee(new WebAction(ActionKind.ReadCustomer, task, tokenSource));
+            task.Start();
             AwaitAllTasks();
 
             return task.Id;
@@ -706,7 +710,7 @@ namespace WebSiteSynchService
         public int SynchFactorAsync(bool ReadAll, bool ReadRegedOrder = false)
         {
             CancellationTokenSource tokenSource = new CancellationTokenSource();
-            Task task = Task.Run(new Action(() =>
+            Task task = new Task(new Action(() =>
             {
                 frmSynchBase frm = NewFrmSynch();
                 frm.CancelToken = tokenSource.Token;
@@ -719,6 +723,7 @@ namespace WebSiteSynchService
             taskQueee.Add(task, tokenSource);
             // ReadAll true labels the job ReadAllOrder, otherwise ReadNewOrder.
             AddTaskToQuee(new WebAction(ReadAll ? ActionKind.ReadAllOrder : ActionKind.ReadNewOrder, task, tokenSource));
+            task.Start();
             AwaitAllTasks();
 
             return task.Id;
@@ -806,7 +811,7 @@ namespace WebSiteSynchService
         public int UpdateProductAsync(int Id, bool UpdatePrice = true, bool UpdateAmount = true, bool Manual = false)
         {
             CancellationTokenSource tokenSource = new CancellationTokenSource();
-            Task task = Task.Run(new Action(() =>
+            Task task = new Task(new Action(() =>
             {
                 frmSynchBase frm = NewFrmSynch();
                 frm.CancelToken = tokenSource.Token;
@@ -829,6 +834,7 @@ namespace WebSiteSynchService
                         (Id < 0) && (UpdatePrice && UpdateAmount) ? ActionKind.UploadDiffMatterRemAndPrice :
                 (Id < 0) && (!UpdatePrice && UpdateAmount) ? ActionKind.UploadDiffMatterRem :
             (Id < 0) && (UpdatePrice && !UpdateAmount) ? ActionKind.UploadDiffMatterPrice : ActionKind.UploadDiffMatterRemAndPrice , task, tokenSource));
+            task.Start();
             AwaitAllTasks();
 
             return task.Id;
@@ -895,10 +901,11 @@ namespace WebSiteSynchService
                 frm.Dispose();
             });
 
-            Task task = Task.Run(action,tokenSource.Token);
+            Task task = new Task(action,tokenSource.Token);
             taskQueee.Add(task,tokenSource);
             WebAction wa = new WebAction(ActionKind.ReadAllMatter, task,tokenSource);
             AddTaskToQuee(wa);
+            task.Start();
             AwaitAllTasks();
          
         }
@@ -908,7 +915,7 @@ namespace WebSiteSynchService
         /// </summary>
         private void taskQueeeRun()
         {
-            if(taskQueee.Count>0)
+            if(taskQueee.Count>0 && taskQueee.First().Key.Status == TaskStatus.Created)
             taskQueee.First().Key.Start();
         }
 

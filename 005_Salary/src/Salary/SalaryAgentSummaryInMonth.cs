@@ -9,7 +9,7 @@ using Lib;
 using Telerik.WinControls.UI;
 using System.Drawing;
 using System.ComponentModel;
-using Lib.Datum;
+using static Lib.Datum;
 
 namespace Salary
 {

@@ -276,9 +276,9 @@ namespace Salary
             // counts as false.
             Row["xInsurancePrice"] = InsuranceAble ? Insurance : 0;
             Row["xMasterInsurancePrice"] = InsuranceAble ? SumDutyMaster : 0;
-            // The tax base subtracts the computed 7% employee share, plus travel, years and
-            // non-taxable increment amounts.
-            var SumDutyWithTax = (double)(Sum - Travel - Insurance
+            // The tax base subtracts the employee share (when the row is insurable), plus travel,
+            // years and non-taxable increment amounts.
+            var SumDutyWithTax = (double)(Sum - Travel - (InsuranceAble ? Insurance : 0)
                 - YearsPrice - Inc);
             SumDutyWithTax = Math.Round(SumDutyWithTax);
             double tax = 0;
@@ -394,6 +394,7 @@ namespace Salary
             }
 
             if (e.Column == dsSalaryCredit1.spSalaryCreditDetails_Select.xActivityDaysColumn ||
+                e.Column == dsSalaryCredit1.spSalaryCreditDetails_Select.xSalaryDayPriceColumn ||
                 e.Column == dsSalaryCredit1.spSalaryCreditDetails_Select.xAddPriceColumn ||
                 e.Column == dsSalaryCredit1.spSalaryCreditDetails_Select.xAddHoureColumn ||
                 e.Column == dsSalaryCredit1.spSalaryCreditDetails_Select.xShiftHourCountColumn ||

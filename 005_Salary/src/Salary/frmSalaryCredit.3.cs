@@ -136,7 +136,7 @@ namespace Salary
         {
             // Insurance is recalculated on every detail row before saving, so the stored figures
             // match the current inputs.
-            foreach (var item in dsSalaryCredit1.spSalaryCreditDetails_Select)
+            foreach (var item in dsSalaryCredit1.spSalaryCreditDetails_Select.Where(x => x.RowState != DataRowState.Deleted))
                 CalcInsurance(item);
             // When no month is chosen, the current month is used.
             if (xMonthTextBox.SelectedValue == null ||
@@ -222,7 +222,6 @@ namespace Salary
             return dr[0].ToString();
         }
 
-        public int xCode_ = -2;
         private void btnInsert_Click(object sender, EventArgs e)
         {
             RemoveEmptyRow();
@@ -240,6 +239,7 @@ namespace Salary
                 // only the missing ones. A row with a null code throws in Convert.ToInt32.
                 if (bsSalaryCreditDetails.Cast<DataRowView>().Any(x => dr.xCode_ == Convert.ToInt32(x.Row["xCode_"].ToString()))) continue;
                 var dr2 = bsSalaryCreditDetails.AddNew() as DataRowView;
+                bsSalaryCreditDetails.Position = bsSalaryCreditDetails.IndexOf(dr2); // Mono's AddNew leaves the position where it was
                 var r = dr2.Row as dsSalaryCredit.spSalaryCreditDetails_SelectRow;
                 r.xCode_ = dr.xCode_;
                 // This is called after AddNew, so Position points at the row just added and the

@@ -19,8 +19,6 @@ namespace Salary
 {
     public partial class frmSalaryCredit : Lib.frmBase
     {
-        private Lib.obneniaNavigator obneniaNavigator1;
-
         /// <summary>
         /// Checks the employee code typed into the detail grid. A valid code resolves to its
         /// internal number and refreshes the row's names. An empty cell after Enter opens the code
@@ -99,7 +97,7 @@ namespace Salary
                     }
 
                     // The code list is reloaded before SetNames, because SetNames looks the chosen
-                    // code up in vCodeRemain and First throws if it is absent.
+                    // code up in vShowPersons and First throws if it is absent.
                     RefreshCodeSimple();
                     dr["xCode_"] = dlg.xCode_.ToString();
                     SetNames(dlg.xCode_, e.RowIndex);
@@ -142,10 +140,10 @@ namespace Salary
         /// </summary>
         public void SetNames(int xCode_, int RowIndex)
         {
-            // First throws when xCode_ is not in vCodeRemain, so callers must load that table
+            // First throws when xCode_ is not in vShowPersons, so callers must load that table
             // first.
-            var Cenrt = dsSalaryCredit1.vCodeRemain.First(x => x.xCode_ == xCode_);
-            dataGridView1[xCodeDataGridViewTextBoxColumn1.Index, RowIndex].Value = Cenrt.xCode_;
+            var Cenrt = dsSalaryCredit1.vShowPersons.First(x => x.xCode_ == xCode_);
+            dataGridView1[xCodeDataGridViewTextBoxColumn1.Index, RowIndex].Value = Cenrt.xCode;
             dataGridView1[this.xCodeNameDataGridViewTextBoxColumn.Index, RowIndex].Value = Cenrt.xFullName;
             if (dataGridView1.EditingControl != null)
             {
@@ -476,7 +474,7 @@ namespace Salary
 
         /// <summary>
         /// Only tagged obneniaDataGridViewColumn columns are affected. Each is visible exactly when its
-        /// Tag appears in the ';'-separated registry list.
+        /// Tag appears in the ';'-separated registry list; with no list saved yet, all of them are.
         /// </summary>
         private void SetVisible()
         {
@@ -484,7 +482,7 @@ namespace Salary
             var xDgw = dataGridView1.Columns.Cast<DataGridViewColumn>().ToList().Where(x => (x.Tag ?? "") != "" && x is obneniaDataGridViewColumn).ToList();
             foreach (var d in xDgw.Cast<obneniaDataGridViewColumn>().ToList())
             {
-                if (Registery.SystemRecord[Registery.SR.DGColumns].Split(';').Contains(d.Tag))
+                if (xStr == "" || xStr.Split(';').Contains(d.Tag))
                     d.Visible = true;
                 else
                     d.Visible = false;

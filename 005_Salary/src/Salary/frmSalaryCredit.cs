@@ -8,10 +8,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Components;
-using Components.CMP;
-using Components.TextAndButtonControl;
+using static Components.CMP;
+using static Components.TextAndButtonControl;
 using Lib;
-using Lib.Datum;
+using static Lib.Datum;
 
 namespace Salary
 {

@@ -7,11 +7,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Lib;
-using Lib.Permission;
+using static Lib.Permission;
 using System.Media;
 using Components;
 using Accounting;
-using Lib.Datum;
+using static Lib.Datum;
 using Telerik.WinControls.UI;
 
 namespace Salary
@@ -33,10 +33,10 @@ namespace Salary
         }
         private void SpSalaryItem_Select_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
-            // Only a real change of value toggles the payment account picker, and a proposed value
-            // of "2" enables it.
-            if (e.Row[e.Column].ToString() != (e.ProposedValue ?? "").ToString())
-                cmxPaymentCode.Enabled = e.ProposedValue.ToString() == "2";
+            // Only a real change of the payment type toggles the payment account picker, and a
+            // proposed value of "2" enables it.
+            if (e.Column.ColumnName == "xPaymentType" && e.Row[e.Column].ToString() != (e.ProposedValue ?? "").ToString())
+                cmxPaymentCode.Enabled = (e.ProposedValue ?? "").ToString() == "2";
         }
         public override bool FillAction()
         {
@@ -133,18 +133,19 @@ namespace Salary
         private void button4_Click(object sender, EventArgs e)
         {
             int curPos = bsItemList.Position;
-            if (curPos == 0)
+            if (curPos <= 0)
                 return;
 
-            // Swaps the current row with the one above it. At position 3 the current row gets
-            // xSort 3 and the previous row gets 4, so xSort is position plus one.
+            // Swaps the current row with the one above it: the two rows exchange their xSort
+            // values, so gaps in xSort and rows hidden by the filter keep their places.
             DataRow prevRow = (bsItemList[curPos - 1] as DataRowView).Row;
             DataRow curRow = (bsItemList[curPos] as DataRowView).Row;
+            object curSort = curRow["xSort"];
 
-            try { curRow["xSort"] = curPos; } catch { curRow["xSort"] = curPos; }
+            try { curRow["xSort"] = prevRow["xSort"]; } catch { curRow["xSort"] = prevRow["xSort"]; }
             curRow.EndEdit();
 
-            try { prevRow["xSort"] = curPos + 1; } catch { prevRow["xSort"] = curPos + 1; }
+            try { prevRow["xSort"] = curSort; } catch { prevRow["xSort"] = curSort; }
             prevRow.EndEdit();
 
             // Changed rows are written one by one with UpdateRow. AcceptChanges then clears their
@@ -164,15 +165,15 @@ namespace Salary
             if (curPos == bsItemList.Count - 1)
                 return;
 
-            // Swaps the current row with the one below it. At position 3 the current row gets 5
-            // and the next row gets 4.
+            // Swaps the current row with the one below it: the two rows exchange their xSort values.
             DataRow prevRow = (bsItemList[curPos + 1] as DataRowView).Row;
             DataRow curRow = (bsItemList[curPos] as DataRowView).Row;
+            object curSort = curRow["xSort"];
 
-            try { curRow["xSort"] = curPos + 2; } catch { curRow["xSort"] = curPos + 2; }
+            try { curRow["xSort"] = prevRow["xSort"]; } catch { curRow["xSort"] = prevRow["xSort"]; }
             curRow.EndEdit();
 
-            try { prevRow["xSort"] = curPos + 1; } catch { prevRow["xSort"] = curPos + 1; }
+            try { prevRow["xSort"] = curSort; } catch { prevRow["xSort"] = curSort; }
             prevRow.EndEdit();
 
             foreach (var r in this.dsSalaryRules.spSalaryItem_Select.Where(x => x.RowState == DataRowState.Modified))
@@ -207,7 +208,7 @@ namespace Salary
             int i = 0;
             // A new row sorts after all others. With xSort values 1, 2 and 7 in 3 rows, the
             // default is max(8, 3) = 8. A non-numeric xSort counts as 0.
-            dsSalaryRules.spSalaryItem_Select.xSortColumn.DefaultValue = Math.Max(dsSalaryRules.spSalaryItem_Select.Max(x => int.TryParse(x["xSort"].ToString(), out i) ? i : 0) + 1, dsSalaryRules.spSalaryItem_Select.Count);
+            dsSalaryRules.spSalaryItem_Select.xSortColumn.DefaultValue = Math.Max(dsSalaryRules.spSalaryItem_Select.Select(x => int.TryParse(x["xSort"].ToString(), out i) ? i : 0).DefaultIfEmpty().Max() + 1, dsSalaryRules.spSalaryItem_Select.Count);
         }
 
         private void obneniaComboBoxPro1_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Lib.Datum;
+using static Lib.Datum;
 
 namespace Salary
 {

@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace Accounting
+{
+    static class Program
+    {
+        /// <summary>Opens the session from the settings file, then the main window.</summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            try
+            {
+                Lib.Login.Start();
+            }
+            catch (Exception ex)
+            {
+                Lib.Error.Handle("ورود به برنامه انجام نشد.", ex);
+                return;
+            }
+            Application.Run(new frmMain());
+        }
+    }
+}
