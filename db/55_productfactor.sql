@@ -108,7 +108,7 @@ RETURNS TABLE ("x_" integer, "xNo" integer, "xDate" varchar, "xPeriod_" integer,
                "xUser_Creator_" integer, "xUser_Editor_" integer, "xRegistrationDate" varchar)
 LANGUAGE sql STABLE AS $$
     SELECT h."x_", h."xNo", CAST(h."xDate" AS varchar), h."xPeriod_", h."xProduct_", p."xMatter_", h."xDepot_", h."xPrdDepot_",
-           h."xAmount", h."xPrice", h."xPriceSum", h."xExpense",
+           trim_scale(h."xAmount"), h."xPrice", h."xPriceSum", h."xExpense",
            CAST(COALESCE((SELECT SUM(d."xSum") FROM dbo."tProductFactorDetails" d WHERE d."xProductFactor_" = h."x_"), 0) AS bigint),
            CAST(COALESCE((SELECT SUM(c."xPrice") FROM dbo."tProductFactorCostShared" c WHERE c."xProductFactor_" = h."x_"), 0) AS bigint),
            h."xIsLocked", h."xCanRegSouDepotInDetails", h."xUser_Creator_", h."xUser_Editor_", CAST(h."xRegistrationDate" AS varchar)
@@ -159,7 +159,7 @@ LANGUAGE sql STABLE AS $$
     SELECT l."x_", l."xProductFactor_", l."xMatter_", l."xDepot_",
            CAST(CASE WHEN d."x_" IS NULL THEN '' ELSE d."xDepotNo" || 'µ' || d."xDepot_Name" END AS varchar),
            CAST(COALESCE(m."xMatterCode", '') || 'µ' || m."xMatterName" AS varchar), CAST(m."xMatterName" AS varchar),
-           l."xAmount", l."xPrice", l."xSum", CAST(u."xUnitName" AS varchar)
+           trim_scale(l."xAmount"), l."xPrice", l."xSum", CAST(u."xUnitName" AS varchar)
     FROM (SELECT * FROM dbo."tProductFactorDetails" WHERE $1 = 'D' UNION ALL SELECT * FROM dbo."tProductFactorDerives" WHERE $1 = 'R') l
     JOIN dbo."tProductFactor" h ON h."x_" = l."xProductFactor_"
     JOIN dbo."tMatter" m ON m."x_" = l."xMatter_"

@@ -5,7 +5,7 @@
 cd "$(dirname "$0")"
 name=${SQLSERVER_DB:-Enterprise}; recreate=0; files=$(ls *.sql | sort)
 for a in "$@"; do case "$a" in --recreate) recreate=1 ;; --base-only) files=00_base.sql ;; *) name="$a" ;; esac; done
-export PGHOST=127.0.0.1 PGPORT=${PGPORT:-5432} PGUSER=${SQLSERVER_USER:-sa} PGPASSWORD=${SQLSERVER_PASSWORD:-Sa_12345}
+export PGOPTIONS="-c client_min_messages=warning" PGHOST=127.0.0.1 PGPORT=${PGPORT:-5432} PGUSER=${SQLSERVER_USER:-sa} PGPASSWORD=${SQLSERVER_PASSWORD:-Sa_12345}
 sum="db/ $(cat $files | sha1sum | cut -c1-40)"
 q() { psql -d postgres -v ON_ERROR_STOP=1 -qtAX "$@"; }
 lit=${name//\'/\'\'}; ident=${name//\"/\"\"}

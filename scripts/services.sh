@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # start: PostgreSQL 15, the SQL login, the company database (from db/) and the SQL Server stand-in on 127.0.0.1.
 # stop: stops what start started, once every start has had its stop (runs may overlap). Settings: SQLSERVER_PORT (1433), SQLSERVER_DB (Enterprise),
-# SQLSERVER_USER (sa), SQLSERVER_PASSWORD (Sa_12345), SQLSERVER_EMPTY_DBS (public nateA: empty databases 003 opens).
+# SQLSERVER_USER (sa), SQLSERVER_PASSWORD (Sa_12345), SQLSERVER_EMPTY_DBS (public nateA: empty databases 003 opens),
+# SQLSERVER_VERBOSE (1: the stand-in logs every request to /tmp/enterprise-services/sqlserver.log).
 cd "$(dirname "$0")/.."
 export SQLSERVER_PORT=${SQLSERVER_PORT:-1433} SQLSERVER_DB=${SQLSERVER_DB:-Enterprise}
 export SQLSERVER_USER=${SQLSERVER_USER:-sa} SQLSERVER_PASSWORD=${SQLSERVER_PASSWORD:-Sa_12345}
@@ -25,9 +26,16 @@ start() {
     runuser -u postgres -- psql -qX -c "create role \"$SQLSERVER_USER\" login superuser password '$pass'" || return 1
   bash db/create-db.sh "$SQLSERVER_DB" || return 1
   for d in ${SQLSERVER_EMPTY_DBS-public nateA}; do bash db/create-db.sh "$d" --base-only || return 1; done
+  # a stand-in of ours that is older than its build is restarted
+  if [ -f $state/sqlserver.pid ] && [ $dll -nt $state/sqlserver.pid ]; then
+    pid=$(cat $state/sqlserver.pid)
+    if grep -q SqlServer.dll /proc/$pid/cmdline 2>/dev/null; then
+      kill $pid; for i in $(seq 1 40); do listening $SQLSERVER_PORT || break; sleep 0.25; done
+    fi
+  fi
   if ! listening $SQLSERVER_PORT; then
     [ -f $dll ] || dotnet build stubs/SqlServer/SqlServer.csproj -v q -nologo 9>&- >/dev/null || return 1
-    nohup dotnet $dll --port $SQLSERVER_PORT >$state/sqlserver.log 2>&1 9>&- &
+    nohup dotnet $dll --port $SQLSERVER_PORT ${SQLSERVER_VERBOSE:+--verbose} >$state/sqlserver.log 2>&1 9>&- &
     echo $! >$state/sqlserver.pid
     for i in $(seq 1 60); do listening $SQLSERVER_PORT && break; sleep 0.25; done
     listening $SQLSERVER_PORT || { echo "services: the SQL Server stand-in did not start (see $state/sqlserver.log)" >&2; return 1; }
@@ -36,7 +44,11 @@ start() {
 }
 
 stop() {
-  if [ -f $state/sqlserver.pid ]; then kill "$(cat $state/sqlserver.pid)" 2>/dev/null; rm -f $state/sqlserver.pid; fi
+  if [ -f $state/sqlserver.pid ]; then
+    pid=$(cat $state/sqlserver.pid)
+    grep -q SqlServer.dll /proc/$pid/cmdline 2>/dev/null && kill $pid
+    rm -f $state/sqlserver.pid
+  fi
   if [ -f $state/pg-started ]; then pg_ctlcluster 15 main stop; rm -f $state/pg-started; fi
   return 0
 }
@@ -44,7 +56,7 @@ stop() {
 # starts and stops are counted, so one run's stop does not pull the servers from under another run
 count() { exec 9>$state/lock; flock 9; n=$(cat $state/count 2>/dev/null || echo 0); n=$((n + $1)); [ $n -lt 0 ] && n=0; echo $n >$state/count; }
 case "$1" in
-  start) count 1; start ;;
+  start) count 1; listening $SQLSERVER_PORT || echo 1 >$state/count; start ;;
   stop) count -1; [ "$n" -eq 0 ] && stop; true ;;
   *) echo "usage: bash scripts/services.sh start|stop" >&2; exit 2 ;;
 esac

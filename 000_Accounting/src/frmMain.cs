@@ -21,6 +21,7 @@ namespace Accounting
         private ToolStripMenuItem mnProductFormula;
         private ToolStripMenuItem mnProductCombined;
         private ToolStripMenuItem mnProductFind;
+        private ToolStripMenuItem mnProductFactor;
         private ToolStripMenuItem mnWindows;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel lbUser;
@@ -93,6 +94,7 @@ namespace Accounting
             this.mnProductFormula = new System.Windows.Forms.ToolStripMenuItem();
             this.mnProductCombined = new System.Windows.Forms.ToolStripMenuItem();
             this.mnProductFind = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnProductFactor = new System.Windows.Forms.ToolStripMenuItem();
             this.mnWindows = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lbUser = new System.Windows.Forms.ToolStripStatusLabel();
@@ -155,7 +157,8 @@ namespace Accounting
             this.mnProduct.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnProductFormula,
             this.mnProductCombined,
-            this.mnProductFind});
+            this.mnProductFind,
+            this.mnProductFactor});
             this.mnProduct.Name = "mnProduct";
             this.mnProduct.Text = "تولید";
             // 
@@ -179,6 +182,13 @@ namespace Accounting
             this.mnProductFind.Tag = "frmProductFind";
             this.mnProductFind.Text = "جستجوی آنالیز";
             this.mnProductFind.Click += new System.EventHandler(this.mnForm_Click);
+            // 
+            // mnProductFactor
+            // 
+            this.mnProductFactor.Name = "mnProductFactor";
+            this.mnProductFactor.Tag = "frmProductFactor";
+            this.mnProductFactor.Text = "فاکتور تولید";
+            this.mnProductFactor.Click += new System.EventHandler(this.mnForm_Click);
             // 
             // mnWindows
             // 

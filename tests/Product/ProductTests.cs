@@ -61,14 +61,11 @@ namespace Tests.Product
                 // the depot and price-type cells take the row picked in their lists
                 var g = F<DataGridView>(form, "calvezaDatagrid1");
                 ui.Next<global::Accounting.frmCodeListBase>(d => { d.Locate("xDepotNo", "2"); Press(d, "btnOk"); });
-                g.CurrentCell = g.Rows[row].Cells["dgvtbcxDepot_Name"];
-                g.BeginEdit(true);
-                ((TextAndButtonControl)g.EditingControl).PerformButtonClick();
+                CellButton(g, row, "dgvtbcxDepot_Name");
                 ui.Next<global::Accounting.frmCodeListBase>(d => { d.Locate("xIntValue", 1); Press(d, "btnOk"); });
-                g.CurrentCell = g.Rows[row].Cells["dgvtbcxPriceTypeName"];
-                g.BeginEdit(true);
-                ((TextAndButtonControl)g.EditingControl).PerformButtonClick();
+                CellButton(g, row, "dgvtbcxPriceTypeName");
                 g.EndEdit();
+                g.CurrentCell = null;
                 Consumed(form, "G2", "0.5", "3000");
                 Type(form, "tbExpense", "250");
                 Nav(form).Save();
@@ -189,7 +186,7 @@ namespace Tests.Product
                     listed = F<BindingSource>(d, "bsTellBook").Count;
                     Press(d, "btnOk");
                 });
-                ui.Next<global::Product.frmProduct>(p => { shown = Convert.ToInt32(Nav(p)["x_"]); count = Nav(p).Count; p.Close(); });
+                ui.Next<global::Product.frmProduct>(p => { shown = Convert.ToInt32(Nav(p)["x_"]); count = Nav(p).Count; p.DialogResult = DialogResult.Cancel; });
                 ui.Next<global::Product.frmProductFind>(d => Press(d, "btnCancel"));
                 F<ToolStripMenuItem>(main, "mnProductFind").PerformClick();
                 Application.DoEvents();
@@ -223,10 +220,7 @@ namespace Tests.Product
                 g.CancelEdit();
                 ui.Next<global::Accounting.frmMatterList>(l => { Assert.True(l.OpenToInsertMatter); l.InsertMatter(); });
                 ui.Next<global::Accounting.frmMatter>(m => { Type(m, "tbCode", "N1"); Type(m, "tbName", "نمک"); Press(m, "btnOk"); });
-                g.CurrentCell = g.Rows[0].Cells["xMatterCode"];
-                g.BeginEdit(true);
-                ((TextAndButtonControl)g.EditingControl).PerformButtonClick();
-                Application.DoEvents();
+                CellButton(g, 0, "xMatterCode");
                 int n1 = Matter(db, "N1");
                 Assert.Equal(1L, Long("SELECT xMatterKind_ FROM dbo.tMatter WHERE x_ = @p0", n1));
                 var line = (DataRowView)F<BindingSource>(form, "bsProductDetails")[0];
@@ -253,7 +247,7 @@ namespace Tests.Product
                 Consumed(form, "G1", "0.5", "1001");
                 Consumed(form, "G2", "1.25", "3");
                 // a by-product: its line keeps the amount typed, the unit goes to its unit column
-                int row = Line(form, "dgvProductDerives", "obneniaNavigator2", "G3", "2", null, "xAmountDataGridViewTextBoxColumn1", "xPriceDataGridViewTextBoxColumn1", "xMatterCodeDataGridViewTextBoxColumn");
+                int row = Line(form, "dgvProductDerives", "obneniaNavigator2", "G3", "2", null, "xAmountDataGridViewTextBoxColumn1", "xPriceDataGridViewTextBoxColumn1", "xMatterCodeDataGridViewTextBoxColumn", true);
                 var by = (DataRowView)F<BindingSource>(form, "bsProductDerives")[row];
                 Assert.Equal(2m, Convert.ToDecimal(by["xAmount"]));
                 Assert.Equal("لیتر", by["xUnit_Name"]);
@@ -304,7 +298,7 @@ namespace Tests.Product
         }
 
         [Fact]
-        public void LineCode_UnknownIsRefused_KnownFillsTheLine_EmptyDropsIt()
+        public void LineCode_EmptyDropsTheLine()
         {
             Matter(db, "P1");
             using (var ui = new ProductUi())
@@ -314,25 +308,45 @@ namespace Tests.Product
                 Nav(form).btnInsert_Click(null, null);
                 var g = F<DataGridView>(form, "calvezaDatagrid1");
                 var lines = F<BindingSource>(form, "bsProductDetails");
+                var strip = F<Lib.obneniaNavigator>(form, "NvgtrDetails");
+
+                // an empty code drops its line as the cell is left
+                strip.btnInsert_Click(null, null);
+                g.CancelEdit();
+                Assert.Equal(1, lines.Count);
+                Cell(g, 0, "xMatterCode", "");
+                try { g.CurrentCell = g.Rows[0].Cells["xAmountDataGridViewTextBoxColumn"]; } catch (InvalidOperationException) { }
+                Assert.Equal(0, lines.Count);
+                Assert.Empty(db.Messages);
+                Nav(form).CancelChanges();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void LineCode_UnknownIsRefused_KnownFillsTheLine()
+        {
+            Matter(db, "P1");
+            using (var ui = new ProductUi())
+            {
+                var form = (global::Product.frmProduct)Lib.ShowForms.GetForm("frmProduct");
+                form.Show();
+                Nav(form).btnInsert_Click(null, null);
+                var g = F<DataGridView>(form, "calvezaDatagrid1");
+                var lines = F<BindingSource>(form, "bsProductDetails");
+                // an unknown code is told and the cell is not left; a known one (any case) fills the line
                 F<Lib.obneniaNavigator>(form, "NvgtrDetails").btnInsert_Click(null, null);
                 g.CancelEdit();
                 Cell(g, 0, "xMatterCode", "ZZ9");
                 g.CurrentCell = g.Rows[0].Cells["xAmountDataGridViewTextBoxColumn"];
                 Assert.Equal(new[] { "کد کالای وارد شده وجود ندارد." }, db.Messages);
                 Assert.Equal(g.Columns["xMatterCode"].Index, g.CurrentCell.ColumnIndex);
-
                 g.EditingControl.Text = "g2";
                 g.CurrentCell = g.Rows[0].Cells["xAmountDataGridViewTextBoxColumn"];
                 var line = (DataRowView)lines[0];
                 Assert.Equal(Matter(db, "G2"), Convert.ToInt32(line["xMatter_"]));
                 Assert.Equal("شکر", line["xMatterName"]);
                 Assert.Equal("کیلوگرم", line["xUnit_Name"]);
-
-                g.EditingControl.Text = "1";
-                g.EndEdit();
-                Cell(g, 0, "xMatterCode", "");
-                g.CurrentCell = g.Rows[0].Cells["xAmountDataGridViewTextBoxColumn"];
-                Assert.Equal(0, lines.Count);
                 Nav(form).CancelChanges();
                 form.Close();
             }

@@ -74,11 +74,21 @@ namespace Tests.Product
             g.EditingControl.Text = text;
         }
 
+        /// <summary>Goes to a cell and presses its lookup button.</summary>
+        public static void CellButton(DataGridView g, int row, string column)
+        {
+            g.CurrentCell = g.Rows[row].Cells[column];
+            Application.DoEvents();
+            if (g.EditingControl == null) g.BeginEdit(true);
+            ((Components.TextAndButtonControl)g.EditingControl).PerformButtonClick();
+            Application.DoEvents();
+        }
+
         /// <summary>
         /// A new line on a formula grid (its strip's "جدید", which takes no focus), its code typed and
         /// resolved, then amount and price.
         /// </summary>
-        public static int Line(Form f, string grid, string strip, string code, string amount, string price, string amountCol, string priceCol, string codeCol)
+        public static int Line(Form f, string grid, string strip, string code, string amount, string price, string amountCol, string priceCol, string codeCol, bool leaveGrid = false)
         {
             var g = F<DataGridView>(f, grid);
             F<Lib.obneniaNavigator>(f, strip).btnInsert_Click(null, null);
@@ -89,7 +99,7 @@ namespace Tests.Product
             Cell(g, row, amountCol, amount);
             if (price != null) Cell(g, row, priceCol, price);
             g.EndEdit();
-            g.CurrentCell = null;                      // the line is left
+            if (leaveGrid) g.CurrentCell = null;       // the line is left
             ((BindingSource)g.DataSource).EndEdit();
             Application.DoEvents();
             return row;

@@ -113,6 +113,9 @@ namespace Tests.SalaryCredit
             Assert.Equal(1909959L, L(a["xAddPrice"]));            // 1,000,000 x 1.4 x 10 / 7.33
             Assert.Equal(31909959L, L(a["xDutyPrice"]));
             Assert.Equal(L(a["xSumDutyIncPrice"]) - L(a["xSumDecrement"]), L(a["xCreditPrice"]));
+            Cell(form, "101", "xLeaveHour", new TimeSpan(2, 30, 0));
+            var leave = F<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem == a).Cells["xLeaveHour"];
+            Assert.Equal("02:30", leave.FormattedValue);
 
             // One more person, by code: a new line, the code typed into its code cell.
             Nav(form, "btnInsert", "obneniaNavigator2");
@@ -142,6 +145,7 @@ namespace Tests.SalaryCredit
             var d = db.Query("SELECT xRow, xCreditPrice, xLoanPrice FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = " + h["x_"] + " ORDER BY xRow");
             Assert.Equal(new[] { 1, 2, 3 }, d.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["xRow"])).ToArray());
             Assert.Equal(net, d.Rows.Cast<DataRow>().Sum(r => L(r["xCreditPrice"])));
+            Assert.Equal("02:30:00", db.Scalar("SELECT xLeaveHour FROM dbo.tSalaryCreditDetails WHERE xLeaveHour IS NOT NULL").ToString());
             // The voucher balances.
             Assert.Equal(0L, L(db.Scalar("SELECT SUM(xDebit) - SUM(xCredit) FROM dbo.tArticleDetails")));
         }

@@ -14,9 +14,10 @@ namespace Lib
     /// rebinds each such detail source of a form to a DataView of the relation's child table
     /// filtered on the parent's current key, keeps the filter in step, commits a pending new parent
     /// row before a child is added and gives new child rows the parent's key, as the relation does
-    /// on .NET. A detail source whose relation name was cleared takes the parent table's relation
-    /// whose child table is named like the source (bsProductDetails → spProductDetails_Select),
-    /// else the next one in order. Elsewhere than on Mono it does nothing.
+    /// on .NET, and the key the database gives a new parent reaches its children as they are
+    /// written. A detail source whose relation name was cleared takes the parent table's relation
+    /// whose child table is named like the source (bsProductDetails → spProductDetails_Select).
+    /// Elsewhere than on Mono it does nothing.
     /// </summary>
     public static class RelationBindings
     {
@@ -26,7 +27,7 @@ namespace Lib
             var used = new System.Collections.Generic.HashSet<DataRelation>();
             for (var t = form.GetType(); t != null && t != typeof(Form); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                    if (typeof(BindingSource).IsAssignableFrom(f.FieldType) && Fix(f.GetValue(form) as BindingSource, f.Name, used))
+                    if (typeof(BindingSource).IsAssignableFrom(f.FieldType) && Fix(form, f.GetValue(form) as BindingSource, f.Name, used))
                         Rebind(form, (BindingSource)f.GetValue(form));
         }
 
@@ -41,7 +42,7 @@ namespace Lib
             }
         }
 
-        static bool Fix(BindingSource child, string name, System.Collections.Generic.HashSet<DataRelation> used)
+        static bool Fix(Control form, BindingSource child, string name, System.Collections.Generic.HashSet<DataRelation> used)
         {
             var parent = child == null ? null : child.DataSource as BindingSource;
             DataTable pt = parent != null && parent.List is DataView ? ((DataView)parent.List).Table : null;
@@ -49,7 +50,7 @@ namespace Lib
             var rels = pt.ChildRelations.Cast<DataRelation>().Where(r => !used.Contains(r)).ToList();
             string key = name.StartsWith("bs") ? name.Substring(2) : name;
             DataRelation rel = !string.IsNullOrEmpty(child.DataMember) ? pt.DataSet.Relations[child.DataMember]
-                : rels.FirstOrDefault(r => r.ChildTable.TableName.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0) ?? rels.FirstOrDefault();
+                : rels.FirstOrDefault(r => r.ChildTable.TableName.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0);
             if (rel == null || rel.ParentTable != pt) return false;
             used.Add(rel);
             var view = new DataView(rel.ChildTable);
@@ -66,6 +67,30 @@ namespace Lib
                 var cur = parent.Current as DataRowView;
                 if (cur != null) for (int i = 0; i < rel.ParentColumns.Length; i++) e.Row[rel.ChildColumns[i]] = cur[rel.ParentColumns[i].ColumnName];
             };
+            // A new parent's key given by the database after its insert reaches its child rows when
+            // they are written (Mono's cascade misses some): the old key is noted when the parent
+            // row changes, and the child's adapter writes the new one.
+            if (rel.ParentColumns.Length == 1 && form is frmBase)
+            {
+                DataColumn pc = rel.ParentColumns[0], cc = rel.ChildColumns[0];
+                var keys = new System.Collections.Generic.Dictionary<object, object>();
+                object old = null;
+                pt.ColumnChanging += (s, e) => { if (e.Column == pc) old = e.Row[pc]; };
+                pt.RowChanged += (s, e) =>
+                {
+                    if (old != null && old != DBNull.Value && e.Row.RowState != DataRowState.Deleted && !Equals(old, e.Row[pc])) keys[old] = e.Row[pc];
+                    old = null;
+                };
+                foreach (var o in ((frmBase)form).pdats.Where(o => o.Table == rel.ChildTable && o.da != null))
+                    o.da.RowUpdating += (s, e) =>
+                    {
+                        object k;
+                        if (e.Row.RowState == DataRowState.Deleted || !keys.TryGetValue(e.Row[cc], out k)) return;
+                        e.Row[cc] = k;
+                        foreach (System.Data.Common.DbParameter p in e.Command.Parameters)
+                            if (p.SourceColumn == cc.ColumnName) p.Value = k;
+                    };
+            }
             parent.CurrentChanged += (s, e) => sync();
             parent.ListChanged += (s, e) => sync();
             child.DataMember = "";

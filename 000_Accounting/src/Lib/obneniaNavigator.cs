@@ -12,7 +12,7 @@ namespace Lib
     /// refresh, repeat, search and sort. With GetX set the form positions on the server (one row
     /// xCount, xPos, x_ from GetfxCommand over MaintblName); without it the strip moves Bindingsrc.
     /// </summary>
-    public class obneniaNavigator : ToolStrip, ISupportInitialize
+    public partial class obneniaNavigator : ToolStrip, ISupportInitialize
     {
         /// <summary>Move codes given to GetX: First is the opening position on Curx_ (or on
         /// nothing when Curx_ is unknown), Invention opens a new record.</summary>
@@ -322,12 +322,21 @@ namespace Lib
             if (!LeaveEdit()) return;
             BeforeInsert?.Invoke(this, ce);
             if (ce.Cancel) return;
+            // A form positioned by GetX holds one record: a new one starts on empty tables, as GetX clears them before it fills.
+            var t = GetX == null ? null : (bindingsrc?.List as DataView)?.Table;
+            if (t != null) ClearWithChildren(t);
             btnInsertClicked = true;
             AddRow();
             if (GetX != null) position = count + 1;
             Editable = true;
             if (!editable) { bindingsrc?.CancelEdit(); btnInsertClicked = false; return; }
             AfterInsert?.Invoke(this, EventArgs.Empty);
+        }
+
+        static void ClearWithChildren(DataTable t)
+        {
+            foreach (DataRelation r in t.ChildRelations) ClearWithChildren(r.ChildTable);
+            t.Clear();
         }
 
         /// <summary>Owner form's save (frmBase.UpdateAction); without a frmBase the rows stay in memory.</summary>
@@ -443,12 +452,15 @@ namespace Lib
             return !editable;
         }
 
+        /// <summary>Drops the edits; a cancelled new record of a GetX form gives way to the record shown before it.</summary>
         public void CancelChanges()
         {
+            bool inserting = btnInsertClicked;
             bindingsrc?.CancelEdit();
             ds?.RejectChanges();
             btnInsertClicked = false;
             Editable = false;
+            if (inserting && !editable && GetX != null) GetX((int)Move.First);
         }
 
         /// <summary>Deletes the current record after the user agrees, and writes it (UpdateAction).</summary>

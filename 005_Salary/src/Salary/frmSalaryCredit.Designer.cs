@@ -684,7 +684,7 @@ namespace Salary
             // 
             // xLeaveHour
             // 
-            this.xLeaveHour.CellKeyPress = Components.CMP.CellKeyPress.Number;
+            this.xLeaveHour.CellKeyPress = Components.CMP.CellKeyPress.AllKeys;
             this.xLeaveHour.DataPropertyName = "xLeaveHour";
             this.xLeaveHour.HeaderText = "ساعت";
             this.xLeaveHour.Name = "xLeaveHour";

@@ -141,7 +141,6 @@ namespace Salary
                 bsSalaryCredit.MoveNext();
 
             };
-            bsSalaryCreditDetails.Sort = "xRow, x_";
 
             if (Lib.Util.xIsClosedPeriod)
                 Navigator.EnableEdit = Navigator.EnableEdit && !Lib.Util.xIsClosedPeriod;
@@ -194,6 +193,7 @@ namespace Salary
         private void frmUser_Load(object sender, EventArgs e)
         {
             this.spUnique_ComboTableAdapter.Fill(this.dsSalaryCredit1.spUnique_Combo);
+            bsSalaryCreditDetails.Sort = "xRow, x_";
             Navigator.EnablePrevious = true;
             this.obneniaNavigator2.CanUser.CanInsert = false;
         }
@@ -234,7 +234,7 @@ namespace Salary
                 if (listFrm.DialogResult == DialogResult.Cancel)
                 {
                     dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[xCodeDataGridViewTextBoxColumn1.Index].Value = DBNull.Value;
-                    this.obneniaNavigator2["xName"] = "";
+                    this.obneniaNavigator2["xCode_Name"] = "";
                     return;
                 }
                 RefreshCodeSimple();
@@ -382,8 +382,8 @@ namespace Salary
                     else
                     {
                         if (bsSalaryCreditDetails.Cast<System.Data.DataRowView>().Any(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xCode_.ToString()))
-                            (bsSalaryCreditDetails.Cast<System.Data.DataRowView>().First(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xCode_.ToString()).Row["xCreditPrice"]
-                                = dr.xRemain < 0 ? dr.xRemainABS : 0);
+                            bsSalaryCreditDetails.Cast<System.Data.DataRowView>().First(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xCode_.ToString()).Row["xCreditPrice"]
+                                = dr.xRemain < 0 ? dr.xRemainABS : 0;
                     }
                 }
 
@@ -411,9 +411,9 @@ namespace Salary
                     }
                     else
                     {
-                        if (bsSalaryCreditDetails.Cast<System.Data.DataRowView>().Any(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xCode_.ToString()))
-                            (bsSalaryCreditDetails.Cast<System.Data.DataRowView>().First(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xCode_.ToString()).Row["xCreditPrice"]
-                                = dr.xRemain < 0 ? dr.xRemainABS : 0);
+                        if (bsSalaryCreditDetails.Cast<System.Data.DataRowView>().Any(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xUnique_.ToString()))
+                            bsSalaryCreditDetails.Cast<System.Data.DataRowView>().First(x => (x.Row["xCode_"] ?? "-1").ToString() == dr.xUnique_.ToString()).Row["xCreditPrice"]
+                                = dr.xRemain < 0 ? dr.xRemainABS : 0;
                     }
                 }
             }
@@ -480,7 +480,7 @@ namespace Salary
                     if (f.DialogResult == DialogResult.Cancel)
                     {
                         dr["xCode_"] = DBNull.Value;
-                        dr["xName"] = "";
+                        dr["xCode_Name"] = "";
                         e.Cancel = true;
                         return;
                     }
@@ -520,7 +520,7 @@ namespace Salary
                 ? dsSalaryCredit1.fCodeRemain : (DataTable)dsSalaryCredit1.fUniqueRemain;
             string xCode_Name = Lib.Info.CurrentProgram != Lib.Info.Programs.Group ? "xCode_" : "xUnique_";
             DataRow dr = dtc.Rows.Cast<DataRow>().First(x => x[xCode_Name].ToString() == xCode_.ToString());
-            dataGridView1[xCodeDataGridViewTextBoxColumn1.Index, RowIndex].Value = dr[xCode_Name];
+            dataGridView1[xCodeDataGridViewTextBoxColumn1.Index, RowIndex].Value = dr["xCode"];
             dataGridView1[xCodeNameDataGridViewTextBoxColumn.Index, RowIndex].Value = dr["xFullName"].ToString();
             dataGridView1[xCreditPriceDataGridViewTextBoxColumn.Index, RowIndex].Value = dr["xRemainABS"];
             if (dataGridView1.EditingControl != null)
@@ -595,9 +595,13 @@ namespace Salary
                 this.spSalaryCreditDetails_SelectTableAdapter.Update(this.dsSalaryCredit1.spSalaryCreditDetails_Select);
                 this.spSalaryCredit_SelectTableAdapter.Update(this.dsSalaryCredit1.spSalaryCredit_Select);
             }
-            if ((int)cmx != 0)
+            if ((int)cmx != 0 && cmx != Lib.obneniaNavigator.CommandKind.Delete)
+            {
                 this.spSalaryCredit_RegArticleTableAdapter.Fill(this.dsSalaryCredit1.spSalaryCredit_RegArticle,
                     (int)Navigator["x_"]);
+                if (this.dsSalaryCredit1.spSalaryCredit_RegArticle.Count > 0)
+                    Lib.MsgLib.Alarm(this.dsSalaryCredit1.spSalaryCredit_RegArticle.First().xMessage);
+            }
             return true;
         }
         private void RemoveEmptyRow()
@@ -635,14 +639,14 @@ namespace Salary
             long xSum = 0;
             int xRowNumber = 1, xIna = 0, PriceIndex = 0;
             string xFileName="";
-            foreach (dsSalaryCredit.spSalaryCreditDetails_SelectRow dr in this.dsSalaryCredit1.spSalaryCreditDetails_Select.OrderBy(x => x.xCode_Name))
+            foreach (dsSalaryCredit.spSalaryCreditDetails_SelectRow dr in this.dsSalaryCredit1.spSalaryCreditDetails_Select.Where(x => x.RowState != DataRowState.Deleted).OrderBy(x => x.xCode_Name))
             {
                 long xPrice = prc[PriceIndex];
                 if (xSum + long.Parse(dr["xCreditPrice"].ToString()) > xPrice)
                 {
                     if (prc.Count() > PriceIndex+1) PriceIndex++;
                     xString = xIna.ToString().PadLeft(10, '0') + xSum.ToString().PadLeft(15, '0') + "\r\n" + xString;
-                    xFileName = dlg.FileName.Split(new char[] { '.' }).First()
+                    xFileName = System.IO.Path.ChangeExtension(dlg.FileName, null)
                             + "-" + xRowNumber + ".txt";
                     if (System.IO.File.Exists(xFileName))
                         System.IO.File.Delete(xFileName);
@@ -671,7 +675,7 @@ namespace Salary
                 xSum += long.Parse(dr["xCreditPrice"].ToString());
             }
             xString = xIna.ToString().PadLeft(10, '0') + xSum.ToString().PadLeft(15, '0') + "\r\n" + xString;
-            xFileName = dlg.FileName.Split(new char[] { '.' }).First()
+            xFileName = System.IO.Path.ChangeExtension(dlg.FileName, null)
                         + "-" + xRowNumber + ".txt";            
             if (System.IO.File.Exists(xFileName))
                 System.IO.File.Delete(xFileName);
@@ -797,7 +801,7 @@ namespace Salary
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Size = new System.Drawing.Size(794, 740);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
@@ -981,8 +985,8 @@ namespace Salary
             // 
             // bsSalaryCreditDetails
             // 
-            this.bsSalaryCreditDetails.DataMember = "FK_spSalaryCredit_Select_spSalaryCreditDetails_Select";
             this.bsSalaryCreditDetails.DataSource = this.bsSalaryCredit;
+            this.bsSalaryCreditDetails.DataMember = "FK_spSalaryCredit_Select_spSalaryCreditDetails_Select";
             // 
             // btnBankExport
             // 

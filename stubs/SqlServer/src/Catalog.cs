@@ -73,6 +73,8 @@ union all select nspname::text, null from pg_namespace";
             return l.Contains(name) ? name : l.Contains(k) ? k : l[0];
         }
 
+        public bool Knows(string name) => names.ContainsKey(name.ToLowerInvariant());
+
         public string Quote(string name) => "\"" + Actual(name).Replace("\"", "\"\"") + "\"";
     }
 

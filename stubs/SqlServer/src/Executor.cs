@@ -41,6 +41,7 @@ namespace SqlServer
         }
 
         int DoneTok => inProc ? 0xFF : 0xFD;
+        bool Broken => s.Pg == null || (s.Pg.FullState & (System.Data.ConnectionState.Broken | System.Data.ConnectionState.Closed)) != 0;
         int InX => s.TranCount > 0 ? TdsWriter.DoneInXact : 0;
 
         static readonly Regex NoBrowse = new Regex(@"SET\s+NO_BROWSETABLE\s+(ON|OFF)\s*;?", RegexOptions.IgnoreCase);
@@ -60,7 +61,16 @@ namespace SqlServer
                 w.Done(DoneTok, TdsWriter.DoneError | TdsWriter.DoneMore | InX, 0, 0);
                 return;
             }
-            tr = new Translator(root) { Var = VarRef, VarType = n => vars.TryGetValue(n, out var v) ? v.PgType : null, GlobalVar = Global, Cat = Catalog.Get(s.Pg), ErrorText = () => lastError?.Message ?? "" };
+            Catalog cat;
+            try { cat = Catalog.Get(s.Pg); }
+            catch (NpgsqlException e)
+            {
+                // PostgreSQL ended the connection (its database dropped): class 20 makes the client drop it
+                w.Message(true, 50000, 20, "PostgreSQL: " + e.Message);
+                w.Done(DoneTok, TdsWriter.DoneError | TdsWriter.DoneMore | InX, 0, 0);
+                return;
+            }
+            tr = new Translator(root) { Var = VarRef, VarType = n => vars.TryGetValue(n, out var v) ? v.PgType : null, GlobalVar = Global, Cat = cat, ErrorText = () => lastError?.Message ?? "" };
             foreach (var tk in root.ScriptTokenStream)
             {
                 if (tk.TokenType != TSqlTokenType.Identifier && tk.TokenType != TSqlTokenType.QuotedIdentifier) continue;
@@ -81,8 +91,14 @@ namespace SqlServer
             catch (Exception e) when (!(e is IOException))
             {
                 Console.Error.WriteLine("stand-in fault: " + e);
-                w.Message(true, 50000, 16, "The SQL Server stand-in could not run this: " + e.Message);
+                w.Message(true, 50000, (byte)(Broken ? 20 : 16), "The SQL Server stand-in could not run this: " + e.Message);
                 w.Done(DoneTok, TdsWriter.DoneError | TdsWriter.DoneMore | InX, 0, 0);
+            }
+            finally
+            {
+                // table variables end with their batch
+                foreach (var t in tableVars)
+                    try { using var cmd = new NpgsqlCommand("DROP TABLE IF EXISTS " + t, s.Pg, s.Tx); cmd.ExecuteNonQuery(); } catch (Exception) { }
             }
         }
 
@@ -199,7 +215,8 @@ namespace SqlServer
                         tr.Cat = Catalog.Get(s.Pg, true);
                         continue;
                     }
-                    throw new TdsError(e.MessageText, ErrorNumber(e));
+                    // a connection PostgreSQL ended is of no further use: class 20 makes the client drop it
+                    throw new TdsError(e.MessageText, ErrorNumber(e), (byte)(Broken ? 20 : 16));
                 }
                 catch (NpgsqlException e) { throw new TdsError("PostgreSQL: " + e.Message, 50000, 20); }
             }
@@ -228,8 +245,9 @@ namespace SqlServer
         object Scalar(Func<string> render) { var rows = Query(render); return rows.Count > 0 && rows[0].Length > 0 ? rows[0][0] : DBNull.Value; }
 
         /// <summary>Sends every result of the reader to the client; returns the rows or rows affected.</summary>
-        long Send(NpgsqlDataReader r, Func<int, string, string> naming, int curCmd)
+        long Send(NpgsqlDataReader r, Func<int, string, string> naming, int curCmd, int doneToken = 0)
         {
+            if (doneToken == 0) doneToken = DoneTok;
             long total = 0;
             do
             {
@@ -254,7 +272,7 @@ namespace SqlServer
                 }
                 WriteResult(cols, rows);
                 total = rows.Count;
-                w.Done(DoneTok, TdsWriter.DoneMore | TdsWriter.DoneCount | InX, 0xC1, rows.Count);
+                w.Done(doneToken, TdsWriter.DoneMore | TdsWriter.DoneCount | InX, 0xC1, rows.Count);
             } while (r.NextResult());
             return total;
         }
@@ -321,6 +339,16 @@ namespace SqlServer
                         if (d.Value != null) Assign(d.VariableName.Value, Eval(d.Value, t));
                     }
                     return Flow.Normal;
+                case DeclareTableVariableStatement dt:
+                    {
+                        var name = Translator.TableVar(dt.Body.VariableName.Value);
+                        var def = dt.Body.Definition;
+                        Run(() => "DROP TABLE IF EXISTS " + name, cmd => cmd.ExecuteNonQuery());
+                        Run(() => "CREATE TEMP TABLE " + name + " (" + string.Join(", ", def.ColumnDefinitions.Select(c => tr.Render(c))
+                            .Concat(def.TableConstraints.Select(c => tr.Render(c)))) + ")", cmd => cmd.ExecuteNonQuery());
+                        tableVars.Add(name);
+                        return Flow.Normal;
+                    }
                 case SetVariableStatement sv when sv.Variable != null && sv.Expression != null:
                     Assign(sv.Variable.Name, Scalar(() => { tr.SetScope(sv.Expression); return "SELECT " + AssignExpr(sv.Variable.Name, sv.AssignmentKind, sv.Expression); }));
                     return Flow.Normal;
@@ -399,12 +427,21 @@ namespace SqlServer
                         Run(() => "DROP DATABASE " + (dd.IsIfExists ? "IF EXISTS " : "") + "\"" + db.Value.Replace("\"", "\"\"") + "\" WITH (FORCE)", cmd => cmd.ExecuteNonQuery());
                     w.Done(DoneTok, TdsWriter.DoneMore | InX, 0, 0);
                     return Flow.Normal;
-                case RestoreStatement _: case BackupStatement _: case BulkInsertStatement _:
+                case RestoreStatement rs: Restore(rs); return Flow.Normal;
+                case BackupDatabaseStatement bs:
+                    {
+                        var name = DbName(bs.DatabaseName);
+                        var pages = s.Backup(name, Device(bs.Devices, "BACKUP DATABASE"));
+                        Processed("BACKUP DATABASE", name, pages);
+                        return Flow.Normal;
+                    }
+                case BackupStatement _: case BulkInsertStatement _:
                 case CreateProcedureStatement _: case AlterProcedureStatement _: case CreateFunctionStatement _: case AlterFunctionStatement _:
                 case CreateTriggerStatement _: case AlterTriggerStatement _:
-                    throw new TdsError($"The stand-in does not run {st.GetType().Name.Replace("Statement", "")} (PostgreSQL holds the schema; see db/).", 50000);
+                    throw Unsupported(string.Join(" ", st.ScriptTokenStream.Skip(st.FirstTokenIndex).Where(t => t.TokenType != TSqlTokenType.WhiteSpace).Take(2).Select(t => t.Text.ToUpperInvariant())));
             }
             var first = st.ScriptTokenStream[st.FirstTokenIndex].Text.ToLowerInvariant();
+            if (st.GetType().Name.StartsWith("Set")) return Flow.Normal;   // session options PostgreSQL has no use for
             if (first == "reconfigure" || first == "dbcc" || first == "checkpoint")
             {
                 w.Done(DoneTok, TdsWriter.DoneMore | InX, 0, 0);
@@ -415,7 +452,71 @@ namespace SqlServer
             return Flow.Normal;
         }
 
+        /// <summary>SQL Server's error for a statement this server does not run.</summary>
+        static TdsError Unsupported(string statement) =>
+            new TdsError($"Statement '{statement}' is not supported in this version of SQL Server (the SQL Server stand-in on PostgreSQL).", 40510);
+
+        // ---------- backup and restore (Backup.cs) ----------
+
+        string DbName(IdentifierOrValueExpression n) => n.Identifier != null ? n.Identifier.Value : Col.ToText(Eval(n.ValueExpression, "text"));
+
+        string Device(IList<DeviceInfo> devices, string statement)
+        {
+            if (devices.Count != 1 || devices[0].DeviceType != DeviceType.Disk || devices[0].PhysicalDevice == null)
+                throw Unsupported(statement + " with other than one DISK = 'file'");
+            return Col.ToText(Eval(devices[0].PhysicalDevice, "text"));
+        }
+
+        void Processed(string statement, string name, long pages)
+        {
+            w.Message(false, 4035, 0, $"Processed {pages} pages for database '{name}', file '{name}' on file 1.");
+            w.Message(false, 3014, 0, $"{statement} successfully processed {pages} pages.");
+            w.Done(DoneTok, TdsWriter.DoneMore | InX, 0, 0);
+        }
+
+        void Restore(RestoreStatement rs)
+        {
+            switch (rs.Kind)
+            {
+                case RestoreStatementKind.FileListOnly:
+                    {
+                        var rows = s.FileList(Device(rs.Devices, "RESTORE FILELISTONLY"));
+                        var cols = new List<Col> { Col.NVarChar(128), Col.NVarChar(260), Col.NVarChar(1), Col.NVarChar(128), Col.Dec(20, 0), Col.Dec(20, 0),
+                            Col.Int(8), Col.Int(8), Col.Bit(), Col.Bit() };
+                        for (int i = 0; i < cols.Count; i++) cols[i].Name = Session.FileListColumns[i];
+                        WriteResult(cols, rows);
+                        w.Done(DoneTok, TdsWriter.DoneMore | TdsWriter.DoneCount | InX, 0xC1, rows.Count);
+                        return;
+                    }
+                case RestoreStatementKind.VerifyOnly:
+                    s.BackupSource(Device(rs.Devices, "RESTORE VERIFYONLY"), "VERIFY DATABASE");
+                    w.Message(false, 3262, 0, "The backup set on file 1 is valid.");
+                    w.Done(DoneTok, TdsWriter.DoneMore | InX, 0, 0);
+                    return;
+                case RestoreStatementKind.Database when rs.Devices.Count > 0:
+                    {
+                        var name = DbName(rs.DatabaseName);
+                        var pages = s.Restore(name, Device(rs.Devices, "RESTORE DATABASE"), rs.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
+                        Processed("RESTORE DATABASE", name, pages);
+                        return;
+                    }
+                case RestoreStatementKind.Database:
+                    {
+                        // RESTORE DATABASE x WITH RECOVERY: a restored database is ready already
+                        var name = DbName(rs.DatabaseName);
+                        if (Scalar(() => "SELECT 1 FROM pg_database WHERE lower(datname) = lower(" + AddParam("text", name) + ")") is DBNull)
+                            throw new TdsError($"Database '{name}' does not exist. Make sure that the name is entered correctly.\nRESTORE DATABASE is terminating abnormally.", 911);
+                        w.Message(false, 3014, 0, "RESTORE DATABASE successfully processed 0 pages.");
+                        w.Done(DoneTok, TdsWriter.DoneMore | InX, 0, 0);
+                        return;
+                    }
+                default:
+                    throw Unsupported("RESTORE " + (rs.Kind == RestoreStatementKind.TransactionLog ? "LOG" : rs.Kind.ToString().ToUpperInvariant()));
+            }
+        }
+
         readonly List<string> savepoints = new List<string>();
+        readonly List<string> tableVars = new List<string>();
         bool IsSavepoint(string n) => savepoints.Contains(n);
 
         static int CurCmd(TSqlStatement st) => st switch
@@ -432,7 +533,9 @@ namespace SqlServer
             var render = (Func<string>)(() =>
             {
                 tr.SetScope(st);
-                var sql = Strip(tr.Render(st));
+                tr.PreserveCase = st is CreateTableStatement || st is AlterTableAddTableElementStatement;
+                string sql;
+                try { sql = Strip(tr.Render(st)); } finally { tr.PreserveCase = false; }
                 if (st is CreateTableStatement ct && ct.SchemaObjectName.BaseIdentifier.Value.StartsWith("#"))
                     sql = Regex.Replace(sql, @"^\s*CREATE\s+TABLE", "CREATE TEMP TABLE", RegexOptions.IgnoreCase);
                 return sql;
@@ -658,34 +761,7 @@ namespace SqlServer
             return (status, false);
         }
 
-        long SendIn(NpgsqlDataReader r) => SendWith(r, 0xFF);
-
-        long SendWith(NpgsqlDataReader r, int tok)
-        {
-            long total = 0;
-            do
-            {
-                if (r.FieldCount == 0) continue;
-                var schema = r.GetColumnSchema();
-                var rows = new List<object[]>();
-                while (r.Read()) { var v = new object[r.FieldCount]; for (int i = 0; i < v.Length; i++) v[i] = Get(r, i); rows.Add(v); }
-                var cols = new List<Col>();
-                for (int i = 0; i < r.FieldCount; i++)
-                {
-                    var sc = schema[i];
-                    Type t;
-                    try { t = r.GetFieldType(i); } catch { t = typeof(string); }
-                    int idx = i;
-                    var vals = rows.Select(x => x[idx]).ToList();
-                    var name = r.GetName(i); if (name == "?column?") name = "";
-                    cols.Add(Col.ForResult(name, t, r.GetDataTypeName(i), sc.ColumnSize ?? -1, sc.NumericPrecision ?? 0, sc.NumericScale ?? 0, vals));
-                }
-                WriteResult(cols, rows);
-                total = rows.Count;
-                w.Done(tok, TdsWriter.DoneMore | TdsWriter.DoneCount | InX, 0xC1, rows.Count);
-            } while (r.NextResult());
-            return total;
-        }
+        long SendIn(NpgsqlDataReader r) => Send(r, null, 0xC1, 0xFF);
 
         /// <summary>What SqlBulkCopy asks before INSERT BULK: one row per column with its collation.</summary>
         void TableCollations(string table)

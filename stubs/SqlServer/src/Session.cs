@@ -147,7 +147,7 @@ namespace SqlServer
             try
             {
                 b.Database = pgName;
-                try { c = new NpgsqlConnection(b.ConnectionString); c.Open(); }
+                try { c = Connect(b.ConnectionString); }
                 catch (PostgresException e) when (e.SqlState == "3D000")
                 {
                     // no database of exactly that name: look for it in any case
@@ -159,11 +159,12 @@ namespace SqlServer
                         using var cmd = new NpgsqlCommand("select datname from pg_database where lower(datname) = lower($1) and not datistemplate order by datname", probe);
                         cmd.Parameters.Add(new NpgsqlParameter { Value = pgName });
                         var found = cmd.ExecuteScalar() as string;
+                        // a database being made again under its name (RESTORE, create-db.sh --recreate) is there a moment later
+                        if (found == null) { System.Threading.Thread.Sleep(500); found = cmd.ExecuteScalar() as string; }
                         if (found == null) throw new TdsError($"Cannot open database \"{catalog}\" requested by the login. The login failed.", 4060, 11);
                         b.Database = found;
                     }
-                    c = new NpgsqlConnection(b.ConnectionString);
-                    c.Open();
+                    c = Connect(b.ConnectionString);
                 }
             }
             catch (PostgresException e) when (e.SqlState == "28P01" || e.SqlState == "28000")
@@ -184,11 +185,42 @@ namespace SqlServer
             Pg = c;
         }
 
+        /// <summary>
+        /// Opens a PostgreSQL connection; once more after a moment when PostgreSQL ended it at once (its database being
+        /// dropped and made again under its name, e.g. by RESTORE or create-db.sh --recreate).
+        /// </summary>
+        static NpgsqlConnection Connect(string cs)
+        {
+            for (int attempt = 0; ; attempt++)
+            {
+                var c = new NpgsqlConnection(cs);
+                try { c.Open(); return c; }
+                catch (PostgresException e) when (attempt == 0 && e.SqlState.StartsWith("57P"))
+                {
+                    c.Dispose();
+                    System.Threading.Thread.Sleep(500);
+                }
+                catch { c.Dispose(); throw; }
+            }
+        }
+
+        /// <summary>Whether the PostgreSQL connection still answers (a DROP DATABASE ... WITH (FORCE) ends it unseen).</summary>
+        bool Alive()
+        {
+            if (Pg == null || Pg.FullState != System.Data.ConnectionState.Open) return false;
+            try { using var cmd = new NpgsqlCommand("SELECT 1", Pg); cmd.ExecuteScalar(); return true; }
+            catch (Exception e) when (e is NpgsqlException || e is InvalidOperationException || e is IOException) { return false; }
+        }
+
+        /// <summary>
+        /// The client takes this connection from its pool again: a fresh start, on a new PostgreSQL connection when the
+        /// old one died meanwhile (its database was dropped and maybe made again).
+        /// </summary>
         void ResetSession()
         {
             try { Tx?.Rollback(); } catch { }
             Tx = null; TranCount = 0; NoCount = false; FmtOnly = false; pendingBulk = null;
-            if (!string.Equals(database, loginDatabase, StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(database, loginDatabase, StringComparison.OrdinalIgnoreCase) || !Alive())
             {
                 try { OpenDatabase(loginDatabase); database = loginDatabase; } catch (TdsError) { }
             }
@@ -379,7 +411,8 @@ namespace SqlServer
             catch (Exception e) when (!(e is IOException))
             {
                 if (!(e is TdsError)) Console.Error.WriteLine("stand-in fault: " + e);
-                var te = e as TdsError ?? new TdsError("The SQL Server stand-in could not run this: " + e.Message);
+                var te = e as TdsError ?? new TdsError("The SQL Server stand-in could not run this: " + e.Message,
+                    50000, (byte)(Pg == null || (Pg.FullState & (System.Data.ConnectionState.Broken | System.Data.ConnectionState.Closed)) != 0 ? 20 : 16));
                 w.Message(true, te.Number, te.Class, te.Message, name ?? "");
                 w.Done(0xFE, TdsWriter.DoneError | TdsWriter.DoneMore, 0, 0);
                 return;

@@ -17,6 +17,7 @@ namespace SqlServer
         readonly Dictionary<int, List<TSqlFragment>> starts = new Dictionary<int, List<TSqlFragment>>();
         readonly Dictionary<TSqlFragment, string> subst = new Dictionary<TSqlFragment, string>();
         readonly HashSet<TSqlFragment> active = new HashSet<TSqlFragment>();
+        readonly HashSet<int> dmlStarts = new HashSet<int>();
         public Func<string, string> Var;           // @name -> parameter text
         public Func<string, string> VarType;       // @name -> PostgreSQL type or null
         public Func<string, string> GlobalVar;     // @@name -> SQL text
@@ -48,6 +49,8 @@ namespace SqlServer
                     case AssignmentSetClause asc: t.QuoteInt(asc.NewValue); break;
                     case ValuesInsertSource vis: foreach (var rv in vis.RowValues) foreach (var cv in rv.ColumnValues) t.QuoteInt(cv); break;
                     case TopRowFilter top: t.Sub(top, ""); break;
+                    case InsertSpecification ins: t.dmlStarts.Add(ins.FirstTokenIndex); break;
+                    case DeleteSpecification del: t.dmlStarts.Add(del.FirstTokenIndex); break;
                     case TableHint th: break;
                 }
             }
@@ -70,6 +73,8 @@ namespace SqlServer
             || f is QuerySpecification qs && qs.TopRowFilter != null || f is BinaryExpression || f is DataTypeReference || f is SchemaObjectName
             || f is NamedTableReference || f is SelectScalarExpression || f is LikePredicate || f is IIfCall || f is ParameterlessCall
             || f is IdentityOptions || f is UnqualifiedJoin || f is GlobalVariableExpression || f is LeftFunctionCall || f is RightFunctionCall
+            || f is AlterTableAddTableElementStatement || f is AlterTableAlterColumnStatement a && a.DataType != null
+            || f is VariableTableReference
             || f is ColumnReferenceExpression c && c.MultiPartIdentifier != null && c.MultiPartIdentifier.Count >= 2 && c.ColumnType != ColumnType.Wildcard;
 
         public string Render(TSqlFragment f)
@@ -107,8 +112,8 @@ namespace SqlServer
                 }
                 var tk = T[i];
                 if (tk.TokenType == TSqlTokenType.Collate) { i = NextNonSpace(i); continue; }
-                if (tk.TokenType == TSqlTokenType.Insert && NextNonSpace(i) <= b && T[NextNonSpace(i)].TokenType != TSqlTokenType.Into) { sb.Append("INSERT INTO"); continue; }
-                if (tk.TokenType == TSqlTokenType.Delete && NextNonSpace(i) <= b && T[NextNonSpace(i)].TokenType != TSqlTokenType.From) { sb.Append("DELETE FROM"); continue; }
+                if (tk.TokenType == TSqlTokenType.Insert && dmlStarts.Contains(i) && NextNonSpace(i) <= b && T[NextNonSpace(i)].TokenType != TSqlTokenType.Into) { sb.Append("INSERT INTO"); continue; }
+                if (tk.TokenType == TSqlTokenType.Delete && dmlStarts.Contains(i) && NextNonSpace(i) <= b && T[NextNonSpace(i)].TokenType != TSqlTokenType.From) { sb.Append("DELETE FROM"); continue; }
                 sb.Append(TokenText(tk));
             }
             return sb.ToString();
@@ -184,9 +189,13 @@ namespace SqlServer
             public override void Visit(SchemaObjectFunctionTableReference n) { if (n.SchemaObject?.BaseIdentifier != null) Names.Add(n.SchemaObject.BaseIdentifier.Value); }
         }
 
+        /// <summary>While a CREATE TABLE or ALTER TABLE ADD is rendered, new names keep the case they are written in.</summary>
+        public bool PreserveCase;
+
         public string Ident(string name)
         {
             if (scope != null && scope.TryGetValue(name.ToLowerInvariant(), out var a) && a != null) return "\"" + a.Replace("\"", "\"\"") + "\"";
+            if (PreserveCase && (Cat == null || !Cat.Knows(name))) return "\"" + name.Replace("\"", "\"\"") + "\"";
             return Cat != null ? Cat.Quote(name) : "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
         }
         string Id(Identifier id) => id == null ? null : Ident(id.Value);
@@ -240,6 +249,23 @@ namespace SqlServer
                         _ => null
                     };
                 case GlobalVariableExpression gv: return GlobalVar(gv.Name);
+                case VariableTableReference vt: return TableVar(vt.Variable.Name) + (vt.Alias != null ? " " + Id(vt.Alias) : "");
+                case AlterTableAddTableElementStatement at:
+                    {
+                        // T-SQL adds several columns after one ADD; PostgreSQL wants ADD before each
+                        var parts = at.Definition.ColumnDefinitions.Select(c => "ADD " + Render(c))
+                            .Concat(at.Definition.TableConstraints.Select(c => "ADD " + Render(c)));
+                        return "ALTER TABLE " + ObjectName(at.SchemaObjectName) + " " + string.Join(", ", parts);
+                    }
+                case AlterTableAlterColumnStatement ac:
+                    {
+                        var col = Ident(ac.ColumnIdentifier.Value);
+                        var sql = "ALTER TABLE " + ObjectName(ac.SchemaObjectName) + " ALTER COLUMN " + col + " TYPE " + MapType(ac.DataType);
+                        var tail = Walk(ac.DataType.LastTokenIndex + 1, ac.LastTokenIndex).Trim().TrimEnd(';').ToUpperInvariant();
+                        if (tail.StartsWith("NOT NULL")) sql += ", ALTER COLUMN " + col + " SET NOT NULL";
+                        else if (tail.StartsWith("NULL")) sql += ", ALTER COLUMN " + col + " DROP NOT NULL";
+                        return sql;
+                    }
                 case ColumnReferenceExpression cr:
                     {
                         // alias.column: the column as the aliased table spells it
@@ -254,6 +280,9 @@ namespace SqlServer
             }
             return null;
         }
+
+        /// <summary>A table variable lives as a temporary table of that name.</summary>
+        public static string TableVar(string name) => "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
 
         string ObjectName(SchemaObjectName so)
         {

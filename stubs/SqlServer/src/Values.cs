@@ -27,6 +27,7 @@ namespace SqlServer
         public static Col NVarChar(int chars) => new Col { Type = 0xE7, Size = chars <= 0 || chars > 4000 ? 0xFFFF : chars * 2, Collation = DefaultCollation };
         public static Col DateTime() => new Col { Type = 0x6F, Size = 8 };
         public static Col Guid() => new Col { Type = 0x24, Size = 16 };
+        public static Col Time() => new Col { Type = 0x29, Size = 5, Scale = 7 };
         public static Col VarBinary(int n) => new Col { Type = 0xA5, Size = n <= 0 || n > 8000 ? 0xFFFF : n };
 
         /// <summary>The SQL Server name of the type (for sp_tablecollations and messages).</summary>
@@ -34,7 +35,7 @@ namespace SqlServer
         {
             0x26 => Size == 8 ? "bigint" : Size == 2 ? "smallint" : Size == 1 ? "tinyint" : "int",
             0x68 => "bit", 0x6A or 0x6C => $"decimal({Prec},{Scale})", 0x6D => Size == 4 ? "real" : "float",
-            0x6F => "datetime", 0x24 => "uniqueidentifier", 0xA5 => Size == 0xFFFF ? "varbinary(max)" : $"varbinary({Size})",
+            0x6F => "datetime", 0x24 => "uniqueidentifier", 0x29 => "time", 0xA5 => Size == 0xFFFF ? "varbinary(max)" : $"varbinary({Size})",
             _ => Size == 0xFFFF ? "nvarchar(max)" : $"nvarchar({Size / 2})"
         };
 
@@ -58,6 +59,7 @@ namespace SqlServer
             {
                 case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x24: case 0x6E: w.U8(Size); break;
                 case 0x6A: case 0x6C: w.U8(Size); w.U8(Prec); w.U8(Scale); break;
+                case 0x29: w.U8(Scale); break;
                 case 0xE7: case 0xEF: case 0xA7: case 0xAF: w.U16(Size); w.Raw(Collation ?? DefaultCollation); break;
                 case 0xA5: case 0xAD: w.U16(Size); break;
                 default: throw new NotSupportedException("type " + Type);
@@ -100,6 +102,13 @@ namespace SqlServer
                         long t = (long)Math.Round(d.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
                         if (t >= 300L * 86400) { days++; t = 0; }
                         w.U8(8); w.I32(days); w.U32((uint)t);
+                    }
+                    break;
+                case 0x29:
+                    if (nul) { w.U8(0); break; }
+                    {
+                        long t = (v is TimeSpan ts ? ts : v is TimeOnly to ? to.ToTimeSpan() : TimeSpan.Parse(v.ToString())).Ticks;
+                        w.U8(5); for (int i = 0; i < 5; i++) w.U8((int)(t >> (8 * i)));
                     }
                     break;
                 case 0x24:
@@ -178,6 +187,7 @@ namespace SqlServer
             else if (t == typeof(float)) c = Flt(4);
             else if (t == typeof(DateTime) || t == typeof(DateTimeOffset) || t == typeof(DateOnly)) c = DateTime();
             else if (t == typeof(Guid)) c = Guid();
+            else if ((t == typeof(TimeSpan) || t == typeof(TimeOnly)) && pgType != null && pgType.StartsWith("time")) c = Time();
             else if (t == typeof(byte[])) c = VarBinary(size > 0 ? size : 0);
             else
             {

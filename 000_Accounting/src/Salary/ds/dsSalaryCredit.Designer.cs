@@ -356,7 +356,7 @@ namespace Salary {
                 base.Columns.Add(this.columnxNightingHourCount = new DataColumn("xNightingHourCount", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxShiftHourCount = new DataColumn("xShiftHourCount", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxLeaveDays = new DataColumn("xLeaveDays", typeof(decimal), null, MappingType.Element));
-                base.Columns.Add(this.columnxLeaveHour = new DataColumn("xLeaveHour", typeof(decimal), null, MappingType.Element));
+                base.Columns.Add(this.columnxLeaveHour = new DataColumn("xLeaveHour", typeof(global::System.TimeSpan), null, MappingType.Element));
                 base.Columns.Add(this.columnxAbsentDays = new DataColumn("xAbsentDays", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxEntryDelay = new DataColumn("xEntryDelay", typeof(int), null, MappingType.Element));
                 base.Columns.Add(this.columnxLeavingSooner = new DataColumn("xLeavingSooner", typeof(int), null, MappingType.Element));
@@ -1226,7 +1226,7 @@ namespace Salary.dsSalaryCreditTableAdapters {
                 P("xNightingHourCount", SqlDbType.Decimal, "xNightingHourCount"),
                 P("xShiftHourCount", SqlDbType.Decimal, "xShiftHourCount"),
                 P("xLeaveDays", SqlDbType.Decimal, "xLeaveDays"),
-                P("xLeaveHour", SqlDbType.Decimal, "xLeaveHour"),
+                P("xLeaveHour", SqlDbType.Time, "xLeaveHour"),
                 P("xAbsentDays", SqlDbType.Decimal, "xAbsentDays"),
                 P("xEntryDelay", SqlDbType.Int, "xEntryDelay"),
                 P("xLeavingSooner", SqlDbType.Int, "xLeavingSooner"),
@@ -1275,7 +1275,7 @@ namespace Salary.dsSalaryCreditTableAdapters {
                 P("xNightingHourCount", SqlDbType.Decimal, "xNightingHourCount"),
                 P("xShiftHourCount", SqlDbType.Decimal, "xShiftHourCount"),
                 P("xLeaveDays", SqlDbType.Decimal, "xLeaveDays"),
-                P("xLeaveHour", SqlDbType.Decimal, "xLeaveHour"),
+                P("xLeaveHour", SqlDbType.Time, "xLeaveHour"),
                 P("xAbsentDays", SqlDbType.Decimal, "xAbsentDays"),
                 P("xEntryDelay", SqlDbType.Int, "xEntryDelay"),
                 P("xLeavingSooner", SqlDbType.Int, "xLeavingSooner"),
