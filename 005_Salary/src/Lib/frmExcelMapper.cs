@@ -73,6 +73,23 @@ namespace Lib
             this.Close();
         }
 
+        /// <summary>
+        /// Offers the Excel file's column names (tExcelCols) for the row; the one picked becomes the
+        /// row's xExcelColName, in the open cell editor too.
+        /// </summary>
+        private void excelColName_ButtonClick(object value, int RowIndex)
+        {
+            var headers = new System.Collections.Generic.Dictionary<string, string> { { "xExcelColName", "ستون فایل Excel" } };
+            var dlg = new frmDialog(bsExcelCol, headers, "xExcelColName", "انتخاب ستون Excel");
+            if (dlg.ShowDialog() != DialogResult.OK || dlg.SelectedRow == null)
+                return;
+            var xName = dlg.SelectedRow["xExcelColName"].ToString();
+            if (dataGridView1.EditingControl != null)
+                dataGridView1.EditingControl.Text = xName;
+            (bsUniqueKindList[RowIndex] as DataRowView)["xExcelColName"] = xName;
+            bsUniqueKindList.EndEdit();
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
 
