@@ -17,6 +17,7 @@ namespace Accounting
         private ToolStripMenuItem mnSalaryAgentSummaryInMonth;
         private ToolStripMenuItem mnSalaryItem;
         private ToolStripMenuItem mnSalaryCredit;
+        private ToolStripMenuItem mnSalaryPay;
         private ToolStripMenuItem mnProduct;
         private ToolStripMenuItem mnProductFormula;
         private ToolStripMenuItem mnProductCombined;
@@ -90,6 +91,7 @@ namespace Accounting
             this.mnSalaryAgentSummaryInMonth = new System.Windows.Forms.ToolStripMenuItem();
             this.mnSalaryItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnSalaryCredit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSalaryPay = new System.Windows.Forms.ToolStripMenuItem();
             this.mnProduct = new System.Windows.Forms.ToolStripMenuItem();
             this.mnProductFormula = new System.Windows.Forms.ToolStripMenuItem();
             this.mnProductCombined = new System.Windows.Forms.ToolStripMenuItem();
@@ -119,6 +121,7 @@ namespace Accounting
             this.mnSalary.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnSalaryItem,
             this.mnSalaryCredit,
+            this.mnSalaryPay,
             this.mnSalaryRulesInYear,
             this.mnSalaryAgentSummaryInMonth});
             this.mnSalary.Name = "mnSalary";
@@ -151,6 +154,13 @@ namespace Accounting
             this.mnSalaryCredit.Tag = "frmSalaryCredit";
             this.mnSalaryCredit.Text = "سند محاسبه حقوق";
             this.mnSalaryCredit.Click += new System.EventHandler(this.mnForm_Click);
+            // 
+            // mnSalaryPay
+            // 
+            this.mnSalaryPay.Name = "mnSalaryPay";
+            this.mnSalaryPay.Tag = "frmSalaryPay";
+            this.mnSalaryPay.Text = "تسویه حقوق پرسنل";
+            this.mnSalaryPay.Click += new System.EventHandler(this.mnForm_Click);
             // 
             // mnProduct
             // 

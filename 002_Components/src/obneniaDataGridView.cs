@@ -176,7 +176,7 @@ namespace Components
             // استرجاع اللون الأصلي لو موجود
             RestoreOriginalColor(cell);
 
-            if( _highlightedCell != null && _highlightedCell.RowIndex >= 0 )
+            if( _highlightedCell != null && _highlightedCell.RowIndex >= 0 && _highlightedCell.DataGridView == this )
             {
                 InvalidateCell(_highlightedCell);
                 _highlightedCell = null;
@@ -1404,6 +1404,8 @@ namespace Components
 
         protected override void OnCellLeave(DataGridViewCellEventArgs e)
         {
+            // Mono keeps the current cell of a row its list has rebuilt or taken away: leaving it is skipped.
+            if (e.RowIndex >= RowCount) return;
             base.OnCellLeave(e);
         }
 

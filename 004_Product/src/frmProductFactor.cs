@@ -752,7 +752,8 @@ namespace Product
 
             foreach (DataRow dr in dsProductFactor1.spProductDetails_Select.Rows)
             {
-                bsFactorDetails.AddNew();
+                // The new line becomes current (Mono's AddNew leaves the position where it was).
+                bsFactorDetails.Position = bsFactorDetails.IndexOf(bsFactorDetails.AddNew());
                 nvgtrProductDetails["xDepot_"] = dr["xDepot_"];
                 // SetDepot writes depot key and display text into the current detail row. The cast
                 // throws if xDepot_ is DBNull.
@@ -794,7 +795,7 @@ namespace Product
 
             foreach (DataRow dr in dsProductFactor1.spProductDerives_Select.Rows)
             {
-                bsFactorDerives.AddNew();
+                bsFactorDerives.Position = bsFactorDerives.IndexOf(bsFactorDerives.AddNew());
                 nvgtrProductDrives["xDepot_"] = dr["xDepot_"];
                 SetDepot((int)dr["xDepot_"], nvgtrProductDrives);
                 nvgtrProductDrives["xMatter_"] = dr["xMatter_"];

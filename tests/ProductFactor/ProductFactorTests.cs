@@ -194,12 +194,9 @@ namespace Tests.ProductFactor
                 var form = Open(main);
                 var nav = F<Lib.obneniaNavigator>(form, "obneniaNavigator1");
                 Assert.Equal("2", F<TextBox>(form, "tbFactorNo").Text);
-                Assert.False(nav.EnableEdit);
-                Assert.False(nav.EnableDelete);
-                Assert.True(nav.EnableInsert);
+                Assert.True(!nav.EnableEdit && !nav.EnableDelete && nav.EnableInsert, "locked: " + nav.EnableEdit + nav.EnableDelete + nav.EnableInsert);
                 Click(nav, "قبلی");
-                Assert.True(nav.EnableEdit);
-                Assert.True(nav.EnableDelete);
+                Assert.True(nav.EnableEdit && nav.EnableDelete, "open: " + nav.EnableEdit + nav.EnableDelete);
                 form.Close();
             }
             Lib.Util.xIsClosedPeriod = true;
@@ -212,7 +209,7 @@ namespace Tests.ProductFactor
                     var nav = F<Lib.obneniaNavigator>(form, "obneniaNavigator1");
                     Click(nav, "قبلی");
                     Assert.Equal("1", F<TextBox>(form, "tbFactorNo").Text);
-                    Assert.False(nav.EnableEdit || nav.EnableDelete || nav.EnableInsert);
+                    Assert.True(!(nav.EnableEdit || nav.EnableDelete || nav.EnableInsert), "closed: " + nav.EnableEdit + nav.EnableDelete + nav.EnableInsert);
                     form.Close();
                 }
             }

@@ -45,9 +45,9 @@ namespace Lib
             btnRefresh = Btn("بازخوانی", (s, e) => RefreshData());
             btnRepeat = Btn("تکرار", (s, e) => OnRepeat?.Invoke(this, EventArgs.Empty));
             btnSearch = Btn("جستجو", (s, e) => OnSearch?.Invoke(this, EventArgs.Empty));
-            btnPrint = Btn("چاپ", (s, e) => OnViewReport?.Invoke(this, new CancelEventArgs()));
-            btnOnView = Btn("پیش نمایش", (s, e) => OnViewReport?.Invoke(this, new CancelEventArgs()));
-            btnExport = Btn("خروجی", (s, e) => BeforeImport?.Invoke(this, new CancelEventArgs()));
+            btnPrint = Btn("چاپ", (s, e) => PrintReport(false));
+            btnOnView = Btn("پیش نمایش", (s, e) => PrintReport(true));
+            btnExport = Btn("خروجی", (s, e) => ExportGrid());
             Items.AddRange(new ToolStripItem[] { btnFirst, btnPrevious, lblPosition, btnNext, btnLast, new ToolStripSeparator(),
                 btnInsert, btnEdit, btnSave, btnDelete, btnRefresh, btnRepeat, btnSearch, btnPrint, btnOnView, btnExport });
             SetEnablityButtons();

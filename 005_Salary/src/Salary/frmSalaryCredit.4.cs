@@ -408,7 +408,7 @@ namespace Salary
             open.Filter = "Excel File (*.xlsx)|*.xlsx";
             if (open.ShowDialog() == DialogResult.Cancel) return;
             xPath = open.FileName;
-            var fields = dataGridView1.Columns.Cast<DataGridViewColumn>().Where(x => !x.ReadOnly).ToList();
+            var fields = dataGridView1.Columns.Cast<DataGridViewColumn>().Where(x => !x.ReadOnly && x.DataPropertyName != "").ToList();
             string xFilld = "";
             // A registry value made only of '0' characters counts as unset.
             if (Lib.Registery.SystemRecord[Registery.SR.Report_Excel_Bank_Credit_Path].Trim('0') != "")
@@ -425,11 +425,12 @@ namespace Salary
             foreach (DataRow dtRow in inDt.Rows)
             {
                 bsSalaryCreditDetails.AddNew();
+                bsSalaryCreditDetails.Position = bsSalaryCreditDetails.Count - 1; // Mono's AddNew leaves the position where it was
                 // AddNew appends to the end, so the last view in the list is the row just added.
                 DataRow inRow = bsSalaryCreditDetails.List.Cast<DataRowView>().Last().Row;
                 foreach (var xDest in inDt.Columns.Cast<DataColumn>().Select(x => x.ColumnName))
                 {
-                    if (!dsSalaryCredit1.spSalaryCreditDetails_Select.Columns[xDest].ReadOnly)
+                    if (dsSalaryCredit1.spSalaryCreditDetails_Select.Columns.Contains(xDest) && !dsSalaryCredit1.spSalaryCreditDetails_Select.Columns[xDest].ReadOnly)
                         inRow[xDest] = dtRow[xDest];
                     // A row can be matched by personnel number or visible code as well as by
                     // internal code. Each match rewrites the names for that row.

@@ -50,6 +50,8 @@ namespace Salary
             // Dictionary.Add throws ArgumentException on a duplicate key, so each key may appear
             // only once here.
             Items.Add("Add", "اضافه کاری");
+            Items.Add("NightWorking", "شب کاری");
+            Items.Add("Shift", "نوبت کاری");
             Items.Add("Leave", "مرخصی");
             Items.Add("Absent", "غیبت");
             Items.Add("BadWeather", "بدی آب و هوا");

@@ -5,7 +5,7 @@ using Lib;
 namespace Accounting
 {
     /// <summary>The pickers of accounts and persons that forms open by kind.</summary>
-    public static class HesabLib
+    public static partial class HesabLib
     {
         /// <summary>
         /// The list of the given kind, placed on Code_ (an internal code; -1 or 0 for none); after
