@@ -17,7 +17,7 @@ namespace Salary
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private Lib.obneniaNavigator obneniaNavigator1;
         private System.Windows.Forms.Panel panel1;
-        private Components.obneniaDataGridView dataGridView1;
+        private Components.DataGridViewMrg dataGridView1;
         private Lib.obneniaNavigator obneniaNavigator2;
         private System.Data.SqlClient.SqlCommand sqlCommand5;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -725,7 +725,7 @@ namespace Salary
             this.obneniaNavigator1 = new Lib.obneniaNavigator();
             this.bsSalaryCredit = new System.Windows.Forms.BindingSource(this.components);
             this.dsSalaryCredit1 = new dsSalaryCredit();
-            this.dataGridView1 = new Components.obneniaDataGridView();
+            this.dataGridView1 = new Components.DataGridViewMrg();
             this.xRow = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.xCodeDataGridViewTextBoxColumn1 = new Components.obneniaDataGridViewTextAndButtonColumn();
             this.xCodeNameDataGridViewTextBoxColumn = new Components.obneniaDataGridViewTextBoxColumn();
