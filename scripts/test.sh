@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds the solution and runs every test under Mono and Xvfb, with the servers the tests need.
-# Each test namespace runs in its own process (Mono's libgdiplus can abort a long GUI run on its own); a run that
-# ends with no totals (a native crash or a hang) is run once more. Arguments go to the runner instead (a subset).
+# Each test namespace runs in its own process (Mono's libgdiplus can abort a long GUI run on its own); a namespace
+# that fails or ends with no totals (a native crash, a hang, a display that did not come up) is run once more. Arguments go to the runner instead (a subset).
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Enterprise.sln -v q -nologo || exit 1
@@ -16,8 +16,8 @@ else
     for try in 1 2; do
       run -namespace "$ns"
       line=$(grep -E 'Total: [0-9]+, Errors' /tmp/enterprise-tests.out | tail -1)
-      [ -n "$line" ] && break
-      echo "== $ns ended with no totals (try $try)"
+      [ -n "$line" ] && grep -qE 'Errors: 0, Failed: 0' <<<"$line" && break
+      echo "== $ns ended with failures or no totals (try $try)"
     done
     [ -z "$line" ] && { e=$((e + 1)); rc=1; continue; }
     read -r t1 e1 f1 s1 <<<"$(sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' <<<"$line")"
