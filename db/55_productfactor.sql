@@ -239,33 +239,6 @@ BEGIN
          WHERE c."xProductFactor_" = $1 ORDER BY c."xDate", c."x_"' USING "xProductFactor_";
 END $$;
 
--- Shares out xTotal of account xCode_ (dated xDate) to the period's invoices dated xFromDate..xToDate,
--- in proportion to their consumed items' sums (by quantity when those are all 0); each share is
--- floored and the remainder goes to the last invoice, so the shares add up to xTotal.
-CREATE FUNCTION dbo."spProductFactorCostShare"("xPeriod_" integer, "xFromDate" varchar, "xToDate" varchar, "xDate" varchar,
-    "xCode_" integer, "xTotal" bigint)
-RETURNS TABLE ("xProductFactor_" integer, "xPrice" bigint)
-LANGUAGE plpgsql AS $$
-DECLARE total numeric; byQty boolean; given bigint := 0; r record; share bigint; n integer; i integer := 0;
-BEGIN
-    CREATE TEMP TABLE IF NOT EXISTS pf_share ("x_" integer, "w" numeric, "q" numeric) ON COMMIT DROP;
-    DELETE FROM pf_share;
-    INSERT INTO pf_share SELECT h."x_", COALESCE((SELECT SUM(d."xSum") FROM dbo."tProductFactorDetails" d WHERE d."xProductFactor_" = h."x_"), 0), h."xAmount"
-      FROM dbo."tProductFactor" h WHERE h."xPeriod_" = $1 AND h."xDate" BETWEEN $2 AND $3;
-    SELECT SUM(s."w"), COUNT(*) INTO total, n FROM pf_share s;
-    byQty := COALESCE(total, 0) = 0;
-    IF byQty THEN SELECT SUM(s."q") INTO total FROM pf_share s; END IF;
-    IF n = 0 OR COALESCE(total, 0) = 0 THEN RETURN; END IF;
-    FOR r IN SELECT s."x_", CASE WHEN byQty THEN s."q" ELSE s."w" END AS "w" FROM pf_share s ORDER BY s."x_" LOOP
-        i := i + 1;
-        share := CASE WHEN i = n THEN $6 - given ELSE floor($6 * r."w" / total) END;
-        given := given + share;
-        INSERT INTO dbo."tProductFactorCostShared" ("xProductFactor_", "xDate", "xCode_", "xPrice") VALUES (r."x_", $4, $5, share);
-        "xProductFactor_" := r."x_"; "xPrice" := share;
-        RETURN NEXT;
-    END LOOP;
-END $$;
-
 -- ---------------------------------------------------------------- finished price after a save
 -- xKeys: the form's queue, "invoice-matter-depot-2" per line (matter "*2": every line of the invoice
 -- and its product), comma separated. The matters named have a new cost from the invoice on; every

@@ -1,13 +1,15 @@
 #!/usr/bin/env bash
 # Builds the solution and runs every test under Mono and Xvfb, with the servers the tests need.
 # Each test namespace runs in its own process (Mono's libgdiplus can abort a long GUI run on its own); a namespace
-# that fails or ends with no totals (a native crash, a hang, a display that did not come up) is run once more. Arguments go to the runner instead (a subset).
+# that ends with no totals (a native crash, a hang, a display that did not come up) is run once more. Arguments go to the runner instead (a subset).
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Enterprise.sln -v q -nologo || exit 1
 [ -f scripts/services.sh ] && { bash scripts/services.sh start || exit 1; }
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-run() { timeout -k 10 900 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" 2>&1 | tee /tmp/enterprise-tests.out; }
+out=$(mktemp) || exit 1
+trap 'rm -f "$out"' EXIT
+run() { timeout -k 10 900 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" 2>&1 | tee "$out"; }
 if [ $# -gt 0 ]; then
   run "$@"; rc=${PIPESTATUS[0]}
 else
@@ -15,9 +17,9 @@ else
   for ns in $(grep -h '^namespace Tests\.' tests/*/*.cs | awk '{print $2}' | sort -u); do
     for try in 1 2; do
       run -namespace "$ns"
-      line=$(grep -E 'Total: [0-9]+, Errors' /tmp/enterprise-tests.out | tail -1)
-      [ -n "$line" ] && grep -qE 'Errors: 0, Failed: 0' <<<"$line" && break
-      echo "== $ns ended with failures or no totals (try $try)"
+      line=$(grep -E 'Total: [0-9]+, Errors' "$out" | tail -1)
+      [ -n "$line" ] && break
+      echo "== $ns ended with no totals (try $try)"
     done
     [ -z "$line" ] && { e=$((e + 1)); rc=1; continue; }
     read -r t1 e1 f1 s1 <<<"$(sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' <<<"$line")"

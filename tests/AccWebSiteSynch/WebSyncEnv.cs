@@ -93,14 +93,14 @@ namespace Tests.AccWebSiteSynch
             return wa;
         }
 
-        public DataTable Query(string sql)
+        public DataTable Query(string sql, params SqlParameter[] pars)
         {
             var dt = new DataTable();
-            using (var da = new SqlDataAdapter(sql, ConnectionString)) da.Fill(dt);
+            using (var da = new SqlDataAdapter(sql, ConnectionString)) { da.SelectCommand.Parameters.AddRange(pars); da.Fill(dt); }
             return dt;
         }
 
-        public object Scalar(string sql) { var t = Query(sql); return t.Rows.Count == 0 ? null : t.Rows[0][0]; }
+        public object Scalar(string sql, params SqlParameter[] pars) { var t = Query(sql, pars); return t.Rows.Count == 0 ? null : t.Rows[0][0]; }
 
         public void Dispose()
         {

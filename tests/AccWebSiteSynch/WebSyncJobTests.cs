@@ -144,8 +144,8 @@ namespace Tests.AccWebSiteSynch
             WebActions.StartServiceStatic();
             int x = Convert.ToInt32(env.Scalar(@"insert into dbo.""tMatter"" (""xMatterName"", ""xSellPrice1"") values (N'عسل', 900000) select max(x_) from dbo.""tMatter"""));
             System.Threading.Tasks.Task.Run(() => wa.UploadNewMatter(x)).Wait();
-            Assert.True(Shop.WaitFor(() => Convert.ToInt32(env.Scalar(@"select id from dbo.""wMatter"" where x_ = " + x)) > 0));
-            int id = Convert.ToInt32(env.Scalar(@"select id from dbo.""wMatter"" where x_ = " + x));
+            Assert.True(Shop.WaitFor(() => Convert.ToInt32(env.Scalar(@"select id from dbo.""wMatter"" where x_ = @x", new System.Data.SqlClient.SqlParameter("@x", x))) > 0));
+            int id = Convert.ToInt32(env.Scalar(@"select id from dbo.""wMatter"" where x_ = @x", new System.Data.SqlClient.SqlParameter("@x", x)));
             var p = shop.Get("products/" + id);
             Assert.Equal("عسل", (string)p["name"]);
             Assert.Equal(90000m, (decimal)p["regular_price"]);

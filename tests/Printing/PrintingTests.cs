@@ -140,7 +140,7 @@ namespace Tests.Printing
             // The document's header and its lines, as the form holds them.
             var head = Block(print, "spSalaryCredit_Select");
             Assert.Equal("[spSalaryCredit_Select] 1 ردیف", head[0]);
-            int lines = Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = " + x));
+            int lines = Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = @x", new System.Data.SqlClient.SqlParameter("@x", x)));
             Assert.Equal(lines + 2, Block(print, "spSalaryCreditDetails_Select").Length);
 
             // Preview: the same report in the preview window, nothing printed.

@@ -78,7 +78,7 @@ namespace Tests.Product
                 Assert.Equal(4750, Long("SELECT xFinalValue FROM dbo.tProduct WHERE xMatter_ = @p0", p1));
                 Assert.Equal(250, Long("SELECT xExpense FROM dbo.tProduct WHERE xMatter_ = @p0", p1));
                 Assert.Equal(2, Long("SELECT COUNT(*) FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = @p0", p1));
-                var line = db.Query("SELECT d.xDepot_, d.xPriceType, d.xPrice, d.xAmount FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = " + p1 + " AND d.xMatter_ = " + g1).Rows[0];
+                var line = db.Query("SELECT d.xDepot_, d.xPriceType, d.xPrice, d.xAmount FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = @p AND d.xMatter_ = @g", new System.Data.SqlClient.SqlParameter("@p", p1), new System.Data.SqlClient.SqlParameter("@g", g1)).Rows[0];
                 Assert.Equal(2, Convert.ToInt32(line["xDepot_"]));
                 Assert.Equal(1, Convert.ToInt32(line["xPriceType"]));
                 Assert.Equal(1500, Convert.ToInt64(line["xPrice"]));
@@ -286,7 +286,7 @@ namespace Tests.Product
                 // the product's own formula saves again
                 nav.CancelChanges();
                 db.Messages.Clear();
-                nav.Curx_ = Convert.ToInt32(db.Scalar("SELECT x_ FROM dbo.tProduct WHERE xMatter_ = " + p2));
+                nav.Curx_ = Convert.ToInt32(db.Scalar("SELECT x_ FROM dbo.tProduct WHERE xMatter_ = @p2", new System.Data.SqlClient.SqlParameter("@p2", p2)));
                 nav.GetX((int)Lib.obneniaNavigator.Move.First);
                 Click(nav, "ویرایش");
                 Type(form, "tbExpense", "150");

@@ -127,10 +127,11 @@ namespace Tests.Product
         public static int Formula(AccountingDb db, string product, long expense, params object[][] lines)
         {
             long sum = expense + (long)lines.Sum(l => Convert.ToDecimal(l[1]) * Convert.ToDecimal(l[2]));
-            db.Exec("INSERT INTO dbo.tProduct (xMatter_, xAmount, xFinalValue, xExpense) VALUES (" + Matter(db, product) + ", 1, " + sum + ", " + expense + ")");
+            db.Exec("INSERT INTO dbo.tProduct (xMatter_, xAmount, xFinalValue, xExpense) VALUES (@m, 1, @s, @e)", new System.Data.SqlClient.SqlParameter("@m", Matter(db, product)), new System.Data.SqlClient.SqlParameter("@s", sum), new System.Data.SqlClient.SqlParameter("@e", expense));
             int x = Convert.ToInt32(db.Scalar("SELECT MAX(x_) FROM dbo.tProduct"));
             foreach (var l in lines)
-                db.Exec("INSERT INTO dbo.tProductDetails (xProduct_, xMatter_, xAmount, xDepot_, xPrice) VALUES (" + x + ", " + Matter(db, (string)l[0]) + ", " + l[1] + ", 1, " + l[2] + ")");
+                db.Exec("INSERT INTO dbo.tProductDetails (xProduct_, xMatter_, xAmount, xDepot_, xPrice) VALUES (@x, @m, @a, 1, @p)",
+                    new System.Data.SqlClient.SqlParameter("@x", x), new System.Data.SqlClient.SqlParameter("@m", Matter(db, (string)l[0])), new System.Data.SqlClient.SqlParameter("@a", l[1]), new System.Data.SqlClient.SqlParameter("@p", l[2]));
             return x;
         }
 

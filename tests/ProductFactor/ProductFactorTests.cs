@@ -45,12 +45,12 @@ namespace Tests.ProductFactor
         int Invoice(int no, string date, int product, decimal qty, long expense, params object[][] lines)
         {
             long sum = lines.Sum(l => (long)(Convert.ToDecimal(l[1]) * Convert.ToDecimal(l[2]))) + expense;
-            db.Exec("INSERT INTO dbo.tProductFactor (xNo, xDate, xPeriod_, xProduct_, xDepot_, xPrdDepot_, xAmount, xPrice, xPriceSum, xExpense) VALUES ("
-                + no + ", '" + date + "', 1, " + product + ", 1, 2, " + qty + ", " + (long)(sum / qty) + ", " + sum + ", " + expense + ")");
+            db.Exec("INSERT INTO dbo.tProductFactor (xNo, xDate, xPeriod_, xProduct_, xDepot_, xPrdDepot_, xAmount, xPrice, xPriceSum, xExpense) VALUES (@no, @d, 1, @pr, 1, 2, @q, @p, @s, @e)",
+                new System.Data.SqlClient.SqlParameter("@no", no), new System.Data.SqlClient.SqlParameter("@d", date), new System.Data.SqlClient.SqlParameter("@pr", product), new System.Data.SqlClient.SqlParameter("@q", qty), new System.Data.SqlClient.SqlParameter("@p", (long)(sum / qty)), new System.Data.SqlClient.SqlParameter("@s", sum), new System.Data.SqlClient.SqlParameter("@e", expense));
             int x = Convert.ToInt32(db.Scalar("SELECT MAX(x_) FROM dbo.tProductFactor"));
             foreach (var l in lines)
-                db.Exec("INSERT INTO dbo.tProductFactorDetails (xProductFactor_, xMatter_, xDepot_, xAmount, xPrice, xSum) SELECT " + x + ", x_, 1, "
-                    + l[1] + ", " + l[2] + ", " + (long)(Convert.ToDecimal(l[1]) * Convert.ToDecimal(l[2])) + " FROM dbo.tMatter WHERE xMatterCode = '" + l[0] + "'");
+                db.Exec("INSERT INTO dbo.tProductFactorDetails (xProductFactor_, xMatter_, xDepot_, xAmount, xPrice, xSum) SELECT @x, x_, 1, @a, @p, @s FROM dbo.tMatter WHERE xMatterCode = @c",
+                    new System.Data.SqlClient.SqlParameter("@x", x), new System.Data.SqlClient.SqlParameter("@a", l[1]), new System.Data.SqlClient.SqlParameter("@p", l[2]), new System.Data.SqlClient.SqlParameter("@s", (long)(Convert.ToDecimal(l[1]) * Convert.ToDecimal(l[2]))), new System.Data.SqlClient.SqlParameter("@c", l[0]));
             return x;
         }
 
@@ -169,14 +169,14 @@ namespace Tests.ProductFactor
                 Type(form, "tbAmount", "4");
                 Click(nav, "ذخیره");
                 Assert.True(db.Messages.Count == 0, Log());
-                Assert.Equal(new long[] { 8, 2 }, Column(db.Query("SELECT xAmount FROM dbo.tProductFactorDetails WHERE xProductFactor_ = " + b + " ORDER BY x_"), "xAmount"));
-                Assert.Equal(4750L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactor WHERE x_ = " + b)));
-                Assert.Equal(19000L, Convert.ToInt64(db.Scalar("SELECT xPriceSum FROM dbo.tProductFactor WHERE x_ = " + b)));
+                Assert.Equal(new long[] { 8, 2 }, Column(db.Query("SELECT xAmount FROM dbo.tProductFactorDetails WHERE xProductFactor_ = @b ORDER BY x_", new System.Data.SqlClient.SqlParameter("@b", b)), "xAmount"));
+                Assert.Equal(4750L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactor WHERE x_ = @b", new System.Data.SqlClient.SqlParameter("@b", b))));
+                Assert.Equal(19000L, Convert.ToInt64(db.Scalar("SELECT xPriceSum FROM dbo.tProductFactor WHERE x_ = @b", new System.Data.SqlClient.SqlParameter("@b", b))));
 
                 // delete: the invoice and its lines go, the form moves on to the other one
                 Click(nav, "حذف");
-                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.tProductFactor WHERE x_ = " + b)));
-                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.tProductFactorDetails WHERE xProductFactor_ = " + b)));
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.tProductFactor WHERE x_ = @b", new System.Data.SqlClient.SqlParameter("@b", b))));
+                Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.tProductFactorDetails WHERE xProductFactor_ = @b", new System.Data.SqlClient.SqlParameter("@b", b))));
                 Assert.Equal("7", no.Text);
                 form.Close();
             }
@@ -187,7 +187,7 @@ namespace Tests.ProductFactor
         {
             int a = Invoice(1, "1405/02/10", 1, 10, 2500, new object[] { "G1", 20, 1500 }, new object[] { "G2", 5, 3000 });
             int b = Invoice(2, "1405/02/11", 1, 10, 2500, new object[] { "G1", 20, 1500 }, new object[] { "G2", 5, 3000 });
-            db.Exec("UPDATE dbo.tProductFactor SET xIsLocked = 1 WHERE x_ = " + b);
+            db.Exec("UPDATE dbo.tProductFactor SET xIsLocked = 1 WHERE x_ = @b", new System.Data.SqlClient.SqlParameter("@b", b));
             using (var main = new global::Accounting.frmMain())
             {
                 main.Show();
@@ -217,15 +217,14 @@ namespace Tests.ProductFactor
         }
 
         [Fact]
-        public void SharedCosts_ShownInTheirPanel_AllocatedByMaterialsSum()
+        public void SharedCosts_ShownInTheirPanel()
         {
             int a = Invoice(1, "1405/02/10", 1, 10, 2500, new object[] { "G1", 20, 1500 }, new object[] { "G2", 5, 3000 });
             int b = Invoice(2, "1405/02/20", 1, 2, 500, new object[] { "G1", 4, 1500 }, new object[] { "G2", 1, 3000 });
             int code = Convert.ToInt32(db.Scalar("SELECT MIN(x_) FROM dbo.tCode WHERE xCode = '8'"));
-            // 1,000 shared by the materials' sums 45,000 and 9,000: floor(833.3) and the remainder 167
-            var shares = db.Query("SELECT * FROM dbo.spProductFactorCostShare(1, '1405/02/01', '1405/02/31', '1405/02/31', " + code + ", 1000)");
-            Assert.Equal(new long[] { 833, 167 }, Column(shares, "xPrice"));
-            db.Query("SELECT * FROM dbo.spProductFactorCostShare(1, '1405/02/15', '1405/02/31', '1405/02/31', " + code + ", 50)");
+            // 1,000 shared by the materials' sums 45,000 and 9,000 (833 and 167), and 50 to the second alone
+            db.Exec("INSERT INTO dbo.tProductFactorCostShared (xProductFactor_, xDate, xCode_, xPrice) VALUES (@a, '1405/02/31', @c, 833), (@b, '1405/02/31', @c, 167), (@b, '1405/02/31', @c, 50)",
+                new System.Data.SqlClient.SqlParameter("@a", a), new System.Data.SqlClient.SqlParameter("@b", b), new System.Data.SqlClient.SqlParameter("@c", code));
             using (var main = new global::Accounting.frmMain())
             {
                 main.Show();
@@ -299,12 +298,12 @@ namespace Tests.ProductFactor
                 Assert.True(db.Messages.Count == 0, Log());
                 form.Close();
             }
-            Assert.Equal(5000L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactor WHERE x_ = " + a)));
-            var l = db.Query("SELECT xPrice, xSum FROM dbo.tProductFactorDetails WHERE xProductFactor_ = " + b).Rows[0];
+            Assert.Equal(5000L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactor WHERE x_ = @a", new System.Data.SqlClient.SqlParameter("@a", a))));
+            var l = db.Query("SELECT xPrice, xSum FROM dbo.tProductFactorDetails WHERE xProductFactor_ = @b", new System.Data.SqlClient.SqlParameter("@b", b)).Rows[0];
             Assert.Equal(new[] { 5000L, 20000L }, new[] { Convert.ToInt64(l["xPrice"]), Convert.ToInt64(l["xSum"]) });
-            Assert.Equal(5000L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactor WHERE x_ = " + b)));
+            Assert.Equal(5000L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactor WHERE x_ = @b", new System.Data.SqlClient.SqlParameter("@b", b))));
             // the invoice dated before it keeps its price
-            Assert.Equal(0L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactorDetails WHERE xProductFactor_ = " + c)));
+            Assert.Equal(0L, Convert.ToInt64(db.Scalar("SELECT xPrice FROM dbo.tProductFactorDetails WHERE xProductFactor_ = @c", new System.Data.SqlClient.SqlParameter("@c", c))));
         }
     }
 }

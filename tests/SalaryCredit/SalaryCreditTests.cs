@@ -142,7 +142,7 @@ namespace Tests.SalaryCredit
             Assert.True(Convert.ToBoolean(h["xIsCredit"]));
             Assert.Equal(net, L(h["xSumPrice"]));
             Assert.NotEqual(DBNull.Value, h["xArticle_"]);
-            var d = db.Query("SELECT xRow, xCreditPrice, xLoanPrice FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = " + h["x_"] + " ORDER BY xRow");
+            var d = db.Query("SELECT xRow, xCreditPrice, xLoanPrice FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = @x ORDER BY xRow", new System.Data.SqlClient.SqlParameter("@x", h["x_"]));
             Assert.Equal(new[] { 1, 2, 3 }, d.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["xRow"])).ToArray());
             Assert.Equal(net, d.Rows.Cast<DataRow>().Sum(r => L(r["xCreditPrice"])));
             Assert.Equal("02:30:00", db.Scalar("SELECT xLeaveHour FROM dbo.tSalaryCreditDetails WHERE xLeaveHour IS NOT NULL").ToString());

@@ -65,9 +65,9 @@ namespace Tests.SalaryPay
         /// <summary>A payroll document (سند محاسبه حقوق) of the month with each person's net pay.</summary>
         void Payroll(int month, string date, params (string code, long net)[] lines)
         {
-            db.Exec("INSERT INTO dbo.tSalaryCredit (xPeriod_, xDocNo, xDate, xMonth, xYear, xIsCredit) VALUES (1, dbo.fGetDocNo(), '" + date + "', " + month + ", 1405, 1)");
+            db.Exec("INSERT INTO dbo.tSalaryCredit (xPeriod_, xDocNo, xDate, xMonth, xYear, xIsCredit) VALUES (1, dbo.fGetDocNo(), @d, @m, 1405, 1)", new System.Data.SqlClient.SqlParameter("@d", date), new System.Data.SqlClient.SqlParameter("@m", month));
             foreach (var l in lines)
-                db.Exec("INSERT INTO dbo.tSalaryCreditDetails (xSalaryCredit_, xRow, xCode_, xCreditPrice) SELECT (SELECT MAX(x_) FROM dbo.tSalaryCredit), 1, x_, " + l.net + " FROM dbo.tPerson WHERE xCode = '" + l.code + "'");
+                db.Exec("INSERT INTO dbo.tSalaryCreditDetails (xSalaryCredit_, xRow, xCode_, xCreditPrice) SELECT (SELECT MAX(x_) FROM dbo.tSalaryCredit), 1, x_, @n FROM dbo.tPerson WHERE xCode = @c", new System.Data.SqlClient.SqlParameter("@n", l.net), new System.Data.SqlClient.SqlParameter("@c", l.code));
         }
 
         /// <summary>The program's edition setting (the settings file's "Edition"), as Lib.Info reads it.</summary>
@@ -87,8 +87,8 @@ namespace Tests.SalaryPay
         static T F<T>(object o, string name) { return AccountingDb.Field<T>(o, name); }
         static void Do() { Application.DoEvents(); }
         static long L(object v) { return v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v); }
-        int Person(string code) { return Convert.ToInt32(db.Scalar("SELECT x_ FROM dbo.tPerson WHERE xCode = '" + code + "'")); }
-        int Account(string code) { return Convert.ToInt32(db.Scalar("SELECT x_ FROM dbo.tCode WHERE xCode = '" + code + "'")); }
+        int Person(string code) { return Convert.ToInt32(db.Scalar("SELECT x_ FROM dbo.tPerson WHERE xCode = @c", new System.Data.SqlClient.SqlParameter("@c", code))); }
+        int Account(string code) { return Convert.ToInt32(db.Scalar("SELECT x_ FROM dbo.tCode WHERE xCode = @c", new System.Data.SqlClient.SqlParameter("@c", code))); }
 
         Salary.frmSalaryPay Open()
         {
@@ -203,11 +203,11 @@ namespace Tests.SalaryPay
             Assert.Equal(7, Convert.ToInt32(h["xMonth"]));
             Assert.Equal(45000000L, L(h["xSumPrice"]));
             Assert.Equal(Account("1102"), Convert.ToInt32(h["xBankCode_"]));
-            var d = db.Query("SELECT xRow, xCode_, xCreditPrice FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = " + h["x_"] + " ORDER BY xRow");
+            var d = db.Query("SELECT xRow, xCode_, xCreditPrice FROM dbo.tSalaryCreditDetails WHERE xSalaryCredit_ = @x ORDER BY xRow", new System.Data.SqlClient.SqlParameter("@x", h["x_"]));
             Assert.Equal(new[] { 1, 2 }, d.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["xRow"])).ToArray());
             Assert.Equal(new Dictionary<int, long> { { Person("101"), 30000000 }, { Person("102"), 15000000 } }, d.Rows.Cast<DataRow>().ToDictionary(r => Convert.ToInt32(r["xCode_"]), r => L(r["xCreditPrice"])));
             // The voucher: salaries payable debited per person, the bank credited with the sum.
-            var v = db.Query("SELECT xCode, xDebit, xCredit FROM dbo.spArticle_Select(" + h["xArticle_"] + ")").Rows.Cast<DataRow>().ToList();
+            var v = db.Query("SELECT xCode, xDebit, xCredit FROM dbo.spArticle_Select(@a)", new System.Data.SqlClient.SqlParameter("@a", h["xArticle_"])).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new[] { "2101", "2101", "1102" }, v.Select(r => (string)r["xCode"]).ToArray());
             Assert.Equal(45000000L, L(v[2]["xCredit"]));
             Assert.Equal(v.Sum(r => L(r["xDebit"])), v.Sum(r => L(r["xCredit"])));
@@ -294,7 +294,7 @@ namespace Tests.SalaryPay
         [Fact]
         public void BankFiles_OneListUnderALargeSum_PerListSums_AndCancelWritesNothing()
         {
-            db.Exec("UPDATE dbo.tSalaryCreditDetails SET xCreditPrice = 1000 WHERE xCode_ = " + Person("102"));
+            db.Exec("UPDATE dbo.tSalaryCreditDetails SET xCreditPrice = 1000 WHERE xCode_ = @p", new System.Data.SqlClient.SqlParameter("@p", Person("102")));
             Payroll(7, "1405/07/30", ("103", 7L));
             var form = NewPayment(7);
             Nav(form, "btnSave");

@@ -184,10 +184,12 @@ namespace Lib
                 default: target = "c.xCount"; break;
             }
             string pos = (Move)i == Move.Invention ? "c.xCount + 1" : "COALESCE(t.xPos, 0)";
-            return "WITH r AS (SELECT x_, ROW_NUMBER() OVER (" + o + ") AS xPos FROM " + MaintblName + " WHERE " + w + "), "
+            string sql = "WITH r AS (SELECT x_, ROW_NUMBER() OVER (" + o + ") AS xPos FROM " + MaintblName + " WHERE " + w + "), "
                  + "c AS (SELECT COUNT(*) AS xCount FROM r), "
-                 + "cp AS (SELECT MAX(xPos) AS xCur FROM r WHERE x_ = " + cur + ") "
+                 + "cp AS (SELECT MAX(xPos) AS xCur FROM r WHERE x_ = @xCur_) "
                  + "SELECT c.xCount, " + pos + " AS xPos, t.x_ FROM c CROSS JOIN cp LEFT JOIN r t ON t.xPos = " + target;
+            DataTier.TextParameters[sql] = new object[] { "@xCur_", cur };
+            return sql;
         }
 
         public void SetPositionLable()

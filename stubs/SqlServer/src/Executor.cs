@@ -171,12 +171,7 @@ namespace SqlServer
                 case "@@rowcount": return s.LastRowCount.ToString();
                 case "@@identity": return "lastval()";
                 case "@@error": return lastError != null ? lastError.Number.ToString() : "0";
-                case "@@version": return "'Microsoft SQL Server stand-in on PostgreSQL'";
                 case "@@spid": return "pg_backend_pid()";
-                case "@@servername": return "'SqlServer'";
-                case "@@fetch_status": return "0";
-                case "@@language": return "'us_english'";
-                case "@@datefirst": return "7";
                 default: return "NULL";
             }
         }
@@ -663,8 +658,7 @@ namespace SqlServer
                 case "sp_tablecollations_100": case "sp_tablecollations_90": case "sp_tablecollations":
                     TableCollations(exprs != null ? Col.ToText(Eval(exprs[0], "text")) : Col.ToText(args[0].Value));
                     return (0, false);
-                case "sp_configure": case "sp_detach_db": case "sp_attach_db": case "sp_addrolemember": case "sp_addlogin": case "sp_changedbowner":
-                case "sp_dboption": case "sp_defaultdb": case "sp_grantdbaccess": case "sp_droplogin": case "sp_dropuser":
+                case "sp_configure": case "sp_detach_db":
                     return (0, false);
             }
             if (tr == null) tr = new Translator(new TSql160Parser(true).Parse(new StringReader("SELECT 1"), out _)) { Var = VarRef, GlobalVar = Global, Cat = Catalog.Get(s.Pg) };
