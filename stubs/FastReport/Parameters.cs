@@ -9,7 +9,6 @@ namespace FastReport
     public class Parameter
     {
         public string Name { get; set; }
-        public string DataType { get; set; }
         public object Value { get; set; }
     }
 
@@ -22,7 +21,6 @@ namespace FastReport
 
         internal void Add(Parameter p) { list.Add(p); }
         internal void Clear() { list.Clear(); }
-        public int Count { get { return list.Count; } }
         public IEnumerator<Parameter> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }

@@ -19,7 +19,7 @@ namespace FastReport
     /// parameters and the rows of those sources as text; Print writes that text, with the
     /// printer and copy count, into a file of PrintFolder (the stand-in's printer).
     /// </summary>
-    public class Report : IDisposable
+    public class Report
     {
         /// <summary>Where prints go: FASTREPORT_PRINT_DIR, else "FastReport-print" in the temp folder.</summary>
         public static string PrintFolder = Environment.GetEnvironmentVariable("FASTREPORT_PRINT_DIR") is string d && d != ""
@@ -35,10 +35,6 @@ namespace FastReport
         public PrintSettings PrintSettings { get; } = new PrintSettings();
         /// <summary>The text Prepare laid out; null before it.</summary>
         public string PreparedText { get; private set; }
-        /// <summary>The file the last Print wrote.</summary>
-        public string PrintedFile { get; private set; }
-        /// <summary>The data sources the report file uses.</summary>
-        public IList<string> DataSourceNames { get { return needed.AsReadOnly(); } }
 
         public void Load(string fileName)
         {
@@ -56,7 +52,7 @@ namespace FastReport
                     string name = (string)e.Attribute("ReferenceName") ?? (string)e.Attribute("Name");
                     if (string.IsNullOrEmpty(name)) continue;
                     if (e.Name.LocalName == "Parameter")
-                        Parameters.Add(new Parameter { Name = name, DataType = (string)e.Attribute("DataType") });
+                        Parameters.Add(new Parameter { Name = name });
                     else if (!needed.Contains(name, StringComparer.OrdinalIgnoreCase))
                         needed.Add(name);
                 }
@@ -104,7 +100,6 @@ namespace FastReport
             for (int i = 2; File.Exists(file); i++) file = stem + "-" + i + ".txt";
             File.WriteAllText(file, "چاپگر: " + (string.IsNullOrEmpty(PrintSettings.Printer) ? "(پیش فرض)" : PrintSettings.Printer) + Environment.NewLine
                 + "نسخه: " + PrintSettings.Copies + Environment.NewLine + PreparedText, new UTF8Encoding(false));
-            PrintedFile = file;
         }
 
         static void Write(StringBuilder sb, string name, object source)
@@ -136,7 +131,5 @@ namespace FastReport
         {
             return v == null || v == DBNull.Value ? "" : Convert.ToString(v, CultureInfo.InvariantCulture).Replace("\t", " ").Replace("\r", " ").Replace("\n", " ");
         }
-
-        public void Dispose() { }
     }
 }

@@ -12,16 +12,12 @@ namespace Telerik.WinControls.UI
         public RadButtonElement()
         {
             ButtonFillElement = new FillPrimitive { BackColor = SystemColors.Control };
-            TextElement = new ButtonContentPrimitive();
-            BorderElement = new BorderPrimitive();
             Children.Add(ButtonFillElement);
-            Children.Add(TextElement);
-            Children.Add(BorderElement);
+            Children.Add(new ButtonContentPrimitive());
+            Children.Add(new BorderPrimitive());
         }
 
         public FillPrimitive ButtonFillElement { get; }
-        public BorderPrimitive BorderElement { get; }
-        internal ButtonContentPrimitive TextElement { get; }
     }
 
     /// <summary>Draws the button's image and text with the button element's ForeColor.</summary>

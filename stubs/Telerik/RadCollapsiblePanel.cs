@@ -6,8 +6,8 @@ using Telerik.WinControls.Primitives;
 
 namespace Telerik.WinControls.UI
 {
-    public enum RadDirection { Left, Right, Up, Down }
-    public enum RadVerticalAlignment { Top, Center, Bottom }
+    public enum RadDirection { Up, Down }
+    public enum RadVerticalAlignment { Top, Bottom }
 
     public class CollapsiblePanelHeaderElement : RadElement
     {

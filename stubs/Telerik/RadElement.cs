@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls
 {
-    public enum ElementVisibility { Visible, Hidden, Collapsed }
-    public enum RadAutoSizeMode { Auto, FitToAvailableSize, WrapAroundChildren }
-    public enum RadFitToSizeMode { FitToParentBounds, FitToParentContent, FitToParentPadding }
+    public enum ElementVisibility { Visible, Collapsed }
+    public enum RadAutoSizeMode { Auto }
+    public enum RadFitToSizeMode { FitToParentContent }
 
     /// <summary>A visual element inside a RadControl; changing it repaints the owning control.</summary>
     public class RadElement
@@ -65,7 +65,6 @@ namespace Telerik.WinControls
         private readonly RadElement owner;
         public RadElementCollection(RadElement owner) { this.owner = owner; }
         protected override void InsertItem(int index, RadElement item) { item.Parent = owner; base.InsertItem(index, item); owner.Invalidate(); }
-        protected override void SetItem(int index, RadElement item) { item.Parent = owner; base.SetItem(index, item); owner.Invalidate(); }
     }
 
     public class RootRadElement : RadElement { }
@@ -114,7 +113,8 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.Enumerations
 {
-    public enum ToggleState { Off, On, Indeterminate }
+    /// <summary>Placeholder so that the namespace named in a using line exists.</summary>
+    internal static class NamespaceDoc { }
 }
 
 namespace Telerik.WinControls.RadTextBoxItems

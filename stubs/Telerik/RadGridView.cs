@@ -1,6 +1,5 @@
 // Stand-in for Telerik UI for WinForms (not served): RadGridView, its columns, rows, cells and filters, wrapping a DataGridView.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -11,33 +10,23 @@ using Telerik.WinControls.Data;
 
 namespace Telerik.WinControls.Data
 {
-    public enum FilterOperator { None, IsEqualTo, IsNotEqualTo, Contains, StartsWith, EndsWith }
+    /// <summary>The one operator the callers use.</summary>
+    public enum FilterOperator { Contains }
 
-    /// <summary>One row filter: the row's PropertyName value compared with Value.</summary>
+    /// <summary>One row filter: the row's PropertyName value contains Value.</summary>
     public class FilterDescriptor
     {
         private object value;
-        public FilterDescriptor() { }
         public FilterDescriptor(string propertyName, FilterOperator filterOperator, object value)
-        { PropertyName = propertyName; Operator = filterOperator; this.value = value; }
+        { PropertyName = propertyName; this.value = value; }
 
-        public string PropertyName { get; set; }
-        public FilterOperator Operator { get; set; }
+        public string PropertyName { get; }
         public object Value { get { return value; } set { this.value = value; Changed?.Invoke(this, EventArgs.Empty); } }
         internal event EventHandler Changed;
 
         public bool Matches(object cellValue)
         {
-            string v = Convert.ToString(value) ?? "", c = Convert.ToString(cellValue) ?? "";
-            switch (Operator)
-            {
-                case FilterOperator.IsEqualTo: return string.Equals(c, v, StringComparison.CurrentCultureIgnoreCase);
-                case FilterOperator.IsNotEqualTo: return !string.Equals(c, v, StringComparison.CurrentCultureIgnoreCase);
-                case FilterOperator.Contains: return c.IndexOf(v, StringComparison.CurrentCultureIgnoreCase) >= 0;
-                case FilterOperator.StartsWith: return c.StartsWith(v, StringComparison.CurrentCultureIgnoreCase);
-                case FilterOperator.EndsWith: return c.EndsWith(v, StringComparison.CurrentCultureIgnoreCase);
-                default: return true;
-            }
+            return (Convert.ToString(cellValue) ?? "").IndexOf(Convert.ToString(value) ?? "", StringComparison.CurrentCultureIgnoreCase) >= 0;
         }
     }
 
@@ -46,14 +35,12 @@ namespace Telerik.WinControls.Data
         internal event EventHandler Changed;
         private void Raise(object s, EventArgs e) { Changed?.Invoke(this, EventArgs.Empty); }
         protected override void InsertItem(int index, FilterDescriptor item) { base.InsertItem(index, item); item.Changed += Raise; Raise(this, null); }
-        protected override void RemoveItem(int index) { this[index].Changed -= Raise; base.RemoveItem(index); Raise(this, null); }
-        protected override void ClearItems() { foreach (var d in this) d.Changed -= Raise; base.ClearItems(); Raise(this, null); }
     }
 }
 
 namespace Telerik.WinControls.UI
 {
-    public enum GridViewAutoSizeColumnsMode { None, Fill, AllCellsSmartFit }
+    public enum GridViewAutoSizeColumnsMode { None, AllCellsSmartFit }
 
     /// <summary>Grid settings; ISupportInitialize does nothing.</summary>
     public class GridViewTemplate : ISupportInitialize
@@ -73,8 +60,7 @@ namespace Telerik.WinControls.UI
     /// <summary>A column, shown by one DataGridView column inside the grid.</summary>
     public abstract class GridViewDataColumn
     {
-        private bool visible = true, readOnly;
-        private int width = 100;
+        private bool readOnly;
         private string headerText;
         internal RadGridView Owner;
         internal DataGridViewTextBoxColumn Inner;
@@ -85,19 +71,15 @@ namespace Telerik.WinControls.UI
         public string Name { get; set; }
         public string FieldName { get; set; }
         public string HeaderText { get { return headerText ?? FieldName ?? Name; } set { headerText = value; Sync(); } }
-        public bool IsVisible { get { return visible; } set { visible = value; Sync(); } }
+        public bool IsVisible => Inner == null || Inner.Visible;
         public virtual bool ReadOnly { get { return readOnly; } set { readOnly = value; } }
-        public int Width { get { return width; } set { width = value; Sync(); } }
         public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;
-        public object Tag { get; set; }
         public int Index => Owner == null ? -1 : Owner.Columns.IndexOf(this);
 
         internal void Sync()
         {
             if (Inner == null) return;
             Inner.HeaderText = HeaderText;
-            Inner.Visible = visible;
-            if (Owner == null || Owner.AutoSizeColumnsMode == GridViewAutoSizeColumnsMode.None) Inner.Width = width;
             Inner.DefaultCellStyle.Alignment = ToCellAlignment(TextAlignment);
         }
 
@@ -106,7 +88,6 @@ namespace Telerik.WinControls.UI
 
     public class GridViewTextBoxColumn : GridViewDataColumn
     {
-        public GridViewTextBoxColumn() { }
         public GridViewTextBoxColumn(string fieldName) : base(fieldName) { }
     }
 
@@ -114,7 +95,6 @@ namespace Telerik.WinControls.UI
     {
         private readonly RadGridView owner;
         internal GridViewColumnCollection(RadGridView owner) { this.owner = owner; }
-        public GridViewDataColumn this[string name] => this.FirstOrDefault(c => c.Name == name);
         protected override void InsertItem(int index, GridViewDataColumn item) { base.InsertItem(index, item); owner.AttachColumn(item, index); }
         protected override void RemoveItem(int index) { owner.DetachColumn(this[index]); base.RemoveItem(index); }
         protected override void ClearItems() { foreach (var c in this.ToList()) owner.DetachColumn(c); base.ClearItems(); }
@@ -126,7 +106,6 @@ namespace Telerik.WinControls.UI
         private readonly GridViewRowInfo row;
         private readonly int column;
         internal GridViewCellInfo(GridViewRowInfo row, int column) { this.row = row; this.column = column; }
-        public object Value { get { return row.InnerCell(column).Value; } set { row.InnerCell(column).Value = value; } }
         public bool IsSelected
         {
             get { var c = row.InnerCell(column); return c.DataGridView.CurrentCell == c; }
@@ -139,8 +118,6 @@ namespace Telerik.WinControls.UI
         private readonly GridViewRowInfo row;
         internal GridViewCellInfoCollection(GridViewRowInfo row) { this.row = row; }
         public GridViewCellInfo this[int index] => new GridViewCellInfo(row, index);
-        public GridViewCellInfo this[string name] => new GridViewCellInfo(row, row.Owner.Columns.IndexOf(row.Owner.Columns[name]));
-        public int Count => row.Owner.Columns.Count;
     }
 
     public class GridViewRowInfo
@@ -149,8 +126,6 @@ namespace Telerik.WinControls.UI
         internal GridViewRowInfo(RadGridView owner, int index) { Owner = owner; Index = index; Cells = new GridViewCellInfoCollection(this); }
         public int Index { get; }
         public GridViewCellInfoCollection Cells { get; }
-        public object DataBoundItem => Owner.Inner.Rows[Index].DataBoundItem;
-        public bool IsVisible => Owner.Inner.Rows[Index].Visible;
         public bool IsSelected
         {
             get { return Owner.Inner.Rows[Index].Selected; }
@@ -159,7 +134,7 @@ namespace Telerik.WinControls.UI
         internal DataGridViewCell InnerCell(int column) => Owner.Inner.Rows[Index].Cells[Owner.Columns[column].Inner.Index];
     }
 
-    public class GridViewRowCollection : IEnumerable<GridViewRowInfo>
+    public class GridViewRowCollection
     {
         private readonly RadGridView owner;
         internal GridViewRowCollection(RadGridView owner) { this.owner = owner; }
@@ -168,8 +143,6 @@ namespace Telerik.WinControls.UI
         {
             get { if (index < 0 || index >= Count) throw new ArgumentOutOfRangeException(nameof(index)); return new GridViewRowInfo(owner, index); }
         }
-        public IEnumerator<GridViewRowInfo> GetEnumerator() { for (int i = 0; i < Count; i++) yield return new GridViewRowInfo(owner, i); }
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>The visual element of a cell.</summary>
@@ -186,9 +159,6 @@ namespace Telerik.WinControls.UI
     public class GridDataCellElement : GridVirtualizedCellElement
     {
         internal GridDataCellElement(RadGridView owner, int row, int column) : base(owner, row, column) { }
-        public GridViewDataColumn ColumnInfo => Owner.Columns[ColumnIndex];
-        public GridViewRowInfo RowInfo => Owner.Rows[RowIndex];
-        public object Value { get { return RowInfo.Cells[ColumnIndex].Value; } set { RowInfo.Cells[ColumnIndex].Value = value; } }
         public bool IsSelected
         {
             get { return Owner.CurrentCell == this; }
@@ -198,26 +168,18 @@ namespace Telerik.WinControls.UI
 
     public interface IInputEditor
     {
-        object Value { get; set; }
         void BeginEdit();
-        bool EndEdit();
     }
 
     internal class GridTextEditor : IInputEditor
     {
         private readonly RadGridView owner;
         internal GridTextEditor(RadGridView owner) { this.owner = owner; }
-        public object Value
-        {
-            get { return owner.Inner.EditingControl?.Text; }
-            set { if (owner.Inner.EditingControl != null) owner.Inner.EditingControl.Text = Convert.ToString(value); }
-        }
         /// <summary>Puts the caret at the end of the text, as the editor does when editing starts.</summary>
         public void BeginEdit()
         {
             if (owner.Inner.EditingControl is TextBox tb) { tb.Focus(); tb.SelectionStart = tb.TextLength; }
         }
-        public bool EndEdit() => owner.EndEdit();
     }
 
     /// <summary>
@@ -247,8 +209,6 @@ namespace Telerik.WinControls.UI
                 MultiSelect = false, BackgroundColor = SystemColors.Window
             };
             Inner.CellBeginEdit += (s, e) => { if (readOnly || Columns[ColumnOf(e.ColumnIndex)].ReadOnly) e.Cancel = true; };
-            Inner.CurrentCellChanged += (s, e) => { CurrentCellChanged?.Invoke(this, EventArgs.Empty); CurrentRowChanged?.Invoke(this, EventArgs.Empty); };
-            Inner.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, e);
             Inner.DataBindingComplete += (s, e) => ApplyFilter();
             Controls.Add(Inner);
             Size = new Size(240, 150);
@@ -267,18 +227,13 @@ namespace Telerik.WinControls.UI
         /// <summary>True while the grid or its editor has the focus.</summary>
         public new bool Focused => ContainsFocus;
 
-        public event EventHandler CurrentCellChanged;
-        public event EventHandler CurrentRowChanged;
-        public event DataGridViewCellEventHandler CellDoubleClick;
-
         public GridViewAutoSizeColumnsMode AutoSizeColumnsMode
         {
             get { return autoSize; }
             set
             {
                 autoSize = value;
-                Inner.AutoSizeColumnsMode = value == GridViewAutoSizeColumnsMode.Fill ? DataGridViewAutoSizeColumnsMode.Fill
-                    : value == GridViewAutoSizeColumnsMode.AllCellsSmartFit ? DataGridViewAutoSizeColumnsMode.AllCells
+                Inner.AutoSizeColumnsMode = value == GridViewAutoSizeColumnsMode.AllCellsSmartFit ? DataGridViewAutoSizeColumnsMode.AllCells
                     : DataGridViewAutoSizeColumnsMode.None;
             }
         }

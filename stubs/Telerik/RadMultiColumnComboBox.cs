@@ -8,14 +8,14 @@ using Telerik.WinControls.Data;
 
 namespace Telerik.WinControls.UI
 {
-    public enum SizingMode { None, RightBottom, UpDown, UpDownAndRightBottom }
+    public enum SizingMode { None }
     public enum RadDropDownStyle { DropDown, DropDownList }
 
     /// <summary>The combo's element: drop-down sizing, autocomplete mode and the drop-down grid.</summary>
     public class RadMultiColumnComboBoxElement : RadElement
     {
         internal RadMultiColumnComboBoxElement(RadGridView grid) { EditorControl = grid; }
-        public SizingMode DropDownSizingMode { get; set; } = SizingMode.UpDownAndRightBottom;
+        public SizingMode DropDownSizingMode { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public RadGridView EditorControl { get; }
     }
@@ -62,10 +62,6 @@ namespace Telerik.WinControls.UI
         public bool AutoFilter { get; set; }
         public bool AutoSizeDropDownToBestFit { get; set; }
         public string DisplayMember { get; set; } = "";
-        public string ValueMember { get; set; } = "";
-        public bool IsPopupOpen => dropDown.Visible;
-
-        public event EventHandler SelectedIndexChanged;
 
         public object DataSource
         {
@@ -95,9 +91,7 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        public object SelectedValue => selectedIndex < 0 ? null : ValueOf(selectedIndex, string.IsNullOrEmpty(ValueMember) ? DisplayMember : ValueMember);
-
-        protected virtual void OnSelectedIndexChanged(EventArgs e) { SelectedIndexChanged?.Invoke(this, e); }
+        protected virtual void OnSelectedIndexChanged(EventArgs e) { }
 
         public void ShowPopup()
         {

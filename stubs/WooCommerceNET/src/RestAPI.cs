@@ -12,8 +12,7 @@ namespace WooCommerceNET
 {
     /// <summary>
     /// Talks JSON over HTTP to a WooCommerce REST API whose base URL ends in wp-json/wc/v3.
-    /// Every request carries the consumer key and secret: as a Basic authorization header, or as
-    /// consumer_key/consumer_secret query parameters when authorizedHeader is false.
+    /// Every request carries the consumer key and secret as a Basic authorization header.
     /// An HTTP error status reaches the caller as an HttpRequestException whose message holds the status and the shop's answer.
     /// </summary>
     public class RestAPI
@@ -21,20 +20,16 @@ namespace WooCommerceNET
         private readonly string url;
         private readonly string key;
         private readonly string secret;
-        private readonly bool authorizedHeader;
         private static readonly HttpClient Client = new HttpClient();
 
-        public RestAPI(string url, string key, string secret, bool authorizedHeader = true)
+        public RestAPI(string url, string key, string secret)
         {
             if (string.IsNullOrEmpty(url) || !url.TrimEnd('/').EndsWith("wc/v3", StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("Unknown WooCommerce REST API version: the url must end in wp-json/wc/v3.", nameof(url));
             this.url = url.TrimEnd('/');
             this.key = key;
             this.secret = secret;
-            this.authorizedHeader = authorizedHeader;
         }
-
-        public string Url => url;
 
         /// <summary>Turns a request body into JSON; unset (null) members are left out.</summary>
         public virtual string SerializeJSon<T>(T t)
@@ -51,19 +46,13 @@ namespace WooCommerceNET
         internal async Task<string> SendHttpClientRequest(string endpoint, string method, string body, Dictionary<string, string> parms)
         {
             var query = new List<string>();
-            if (!authorizedHeader)
-            {
-                query.Add("consumer_key=" + Uri.EscapeDataString(key ?? ""));
-                query.Add("consumer_secret=" + Uri.EscapeDataString(secret ?? ""));
-            }
             if (parms != null)
                 query.AddRange(parms.Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(p.Value ?? "")));
 
             using (var request = new HttpRequestMessage(new HttpMethod(method), url + "/" + endpoint + (query.Count > 0 ? "?" + string.Join("&", query) : "")))
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                if (authorizedHeader)
-                    request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(key + ":" + secret)));
+                request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(key + ":" + secret)));
                 if (body != null)
                     request.Content = new StringContent(body, Encoding.UTF8, "application/json");
                 using (var response = await Client.SendAsync(request).ConfigureAwait(false))

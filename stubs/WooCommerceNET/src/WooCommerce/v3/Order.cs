@@ -39,17 +39,13 @@ namespace WooCommerceNET.WooCommerce.v3
         public int? variation_id { get; set; }
         public decimal? quantity { get; set; }
         public decimal? price { get; set; }
-        [JsonConverter(typeof(DecimalStringConverter))] public decimal? total { get; set; }
         [JsonConverter(typeof(DecimalStringConverter))] public decimal? total_tax { get; set; }
         public List<OrderMeta> meta_data { get; set; }
     }
 
     public class OrderShippingLine
     {
-        public int? id { get; set; }
         public string method_title { get; set; }
-        public string method_id { get; set; }
-        [JsonConverter(typeof(DecimalStringConverter))] public decimal? total { get; set; }
     }
 
     /// <summary>A billing address (of an order or a customer).</summary>
@@ -63,8 +59,6 @@ namespace WooCommerceNET.WooCommerce.v3
         public string city { get; set; }
         public string state { get; set; }
         public string postcode { get; set; }
-        public string country { get; set; }
-        public string email { get; set; }
         public string phone { get; set; }
     }
 
@@ -79,7 +73,6 @@ namespace WooCommerceNET.WooCommerce.v3
         public string city { get; set; }
         public string state { get; set; }
         public string postcode { get; set; }
-        public string country { get; set; }
     }
 
     public class Customer
@@ -89,8 +82,6 @@ namespace WooCommerceNET.WooCommerce.v3
         public string first_name { get; set; }
         public string last_name { get; set; }
         public string username { get; set; }
-        public string role { get; set; }
-        public DateTime? date_created { get; set; }
         public Billing billing { get; set; }
         public Shipping shipping { get; set; }
     }

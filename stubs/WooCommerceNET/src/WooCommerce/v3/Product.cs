@@ -15,7 +15,6 @@ namespace WooCommerceNET.WooCommerce.v3
         public bool? featured { get; set; }
         public string catalog_visibility { get; set; }
         public string sku { get; set; }
-        [JsonConverter(typeof(DecimalStringConverter))] public decimal? price { get; set; }
         [JsonConverter(typeof(DecimalStringConverter))] public decimal? regular_price { get; set; }
         [JsonConverter(typeof(DecimalStringConverter))] public decimal? sale_price { get; set; }
         public bool? purchasable { get; set; }
@@ -33,7 +32,6 @@ namespace WooCommerceNET.WooCommerce.v3
         public int? parent_id { get; set; }
         public int? menu_order { get; set; }
         public DateTime? date_created { get; set; }
-        public DateTime? date_modified { get; set; }
         public List<ProductCategoryLine> categories { get; set; }
         public List<ProductImage> images { get; set; }
         public List<int> variations { get; set; }
@@ -44,23 +42,16 @@ namespace WooCommerceNET.WooCommerce.v3
     public class ProductCategoryLine
     {
         public int? id { get; set; }
-        public string name { get; set; }
-        public string slug { get; set; }
     }
 
     public class ProductImage
     {
-        public int? id { get; set; }
         public string src { get; set; }
-        public string name { get; set; }
-        public string alt { get; set; }
     }
 
+    /// <summary>Sent empty: 001 sets none of a product's dimensions.</summary>
     public class ProductDimension
     {
-        public string length { get; set; }
-        public string width { get; set; }
-        public string height { get; set; }
     }
 
     public class ProductBatch : BatchObject<Product>
@@ -71,7 +62,6 @@ namespace WooCommerceNET.WooCommerce.v3
     {
         public int? id { get; set; }
         public string sku { get; set; }
-        [JsonConverter(typeof(DecimalStringConverter))] public decimal? price { get; set; }
         [JsonConverter(typeof(DecimalStringConverter))] public decimal? regular_price { get; set; }
         [JsonConverter(typeof(DecimalStringConverter))] public decimal? sale_price { get; set; }
         public bool? purchasable { get; set; }
@@ -80,15 +70,11 @@ namespace WooCommerceNET.WooCommerce.v3
         public int? stock_quantity { get; set; }
         public string stock_status { get; set; }
         public DateTime? date_created { get; set; }
-        public DateTime? date_modified { get; set; }
         public List<VariationAttribute> attributes { get; set; }
-        public List<v2.ProductMeta> meta_data { get; set; }
     }
 
     public class VariationAttribute
     {
-        public int? id { get; set; }
-        public string name { get; set; }
         public string option { get; set; }
     }
 
@@ -96,7 +82,6 @@ namespace WooCommerceNET.WooCommerce.v3
     {
         public int? id { get; set; }
         public string name { get; set; }
-        public string slug { get; set; }
         public int? parent { get; set; }
         public int? count { get; set; }
     }
@@ -104,8 +89,6 @@ namespace WooCommerceNET.WooCommerce.v3
     /// <summary>One row of reports/products/totals: the number of products of one type.</summary>
     public class ProductsTotals
     {
-        public string slug { get; set; }
-        public string name { get; set; }
         public string total { get; set; }
     }
 }

@@ -42,9 +42,7 @@ namespace WooCommerceNET.WooCommerce.v3
             switch (result)
             {
                 case BatchObject<Product> batch: ProcessMeta(batch.update); break;
-                case BatchObject<Variation> batch: ProcessMeta(batch.update); break;
                 case Product p: Apply(p.meta_data); break;
-                case Variation v: Apply(v.meta_data); break;
                 case Order o:
                     Apply(o.meta_data);
                     if (o.line_items != null)
