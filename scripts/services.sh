@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # start: PostgreSQL 15, the SQL login, the company database (from db/) and the SQL Server stand-in on 127.0.0.1.
 # stop: stops what start started, once every start has had its stop (runs may overlap). Settings: SQLSERVER_PORT (1433), SQLSERVER_DB (Enterprise),
-# SQLSERVER_USER (sa), SQLSERVER_PASSWORD (Sa_12345), SQLSERVER_EMPTY_DBS (public nateA: empty databases 003 opens),
+# SQLSERVER_USER (sa), SQLSERVER_PASSWORD (Sa_12345), SQLSERVER_EMPTY_DBS (nateA: empty databases 003 opens; its reference
+# database public is made from db/ like a company database),
 # SQLSERVER_VERBOSE (1: the stand-in logs every request to /tmp/enterprise-services/sqlserver.log).
 cd "$(dirname "$0")/.."
 export SQLSERVER_PORT=${SQLSERVER_PORT:-1433} SQLSERVER_DB=${SQLSERVER_DB:-Enterprise}
@@ -25,7 +26,8 @@ start() {
   runuser -u postgres -- psql -qtAX -c "select 1 from pg_roles where rolname = '$SQLSERVER_USER'" | grep -q 1 ||
     runuser -u postgres -- psql -qX -c "create role \"$SQLSERVER_USER\" login superuser password '$pass'" || return 1
   bash db/create-db.sh "$SQLSERVER_DB" || return 1
-  for d in ${SQLSERVER_EMPTY_DBS-public nateA}; do bash db/create-db.sh "$d" --base-only || return 1; done
+  bash db/create-db.sh public || return 1
+  for d in ${SQLSERVER_EMPTY_DBS-nateA}; do bash db/create-db.sh "$d" --base-only || return 1; done
   # a stand-in of ours that is older than its build is restarted
   if [ -f $state/sqlserver.pid ] && [ $dll -nt $state/sqlserver.pid ]; then
     pid=$(cat $state/sqlserver.pid)

@@ -19,8 +19,9 @@ namespace DatabaseSynchronizer
         public const string EXEProcessReadyAcc = "READYACC";
         // Files in ExactDLL that an installation keeps as they are.
         public const string ExceptFile = "Accounting.exe.config,AccSetting.xml,Accounting.exe";
-        // Every database on the server beside the system ones; Description and PublicDataName are filled per database.
-        public const string SqlExecBasicTableName = "SELECT name AS Name, '' AS Description, '' AS PublicDataName FROM sys.databases WHERE name NOT IN ('master', 'tempdb', 'model', 'msdb') ORDER BY name";
+        // Every database on the server beside the system ones and the reference database public (the one the list is read
+        // through, which the others are brought up to); Description and PublicDataName are filled per database.
+        public const string SqlExecBasicTableName = "SELECT name AS Name, '' AS Description, '' AS PublicDataName FROM sys.databases WHERE name NOT IN ('master', 'tempdb', 'model', 'msdb', 'public') ORDER BY name";
         public const string DataLogicName = "Accounting";
         public const string DataServiceName = "MSSQLSERVER";
         public const string WebLogicServiceName = "AccWebSiteSynch";

@@ -22,10 +22,17 @@ namespace DatabaseSynchronizer
         private readonly StringBuilder log = new StringBuilder();
         private readonly TextBox txtLog;
 
-        private const string ColumnsSql = @"SELECT c.TABLE_SCHEMA, c.TABLE_NAME, c.COLUMN_NAME, c.DATA_TYPE, c.CHARACTER_MAXIMUM_LENGTH
+        private const string ColumnsSql = @"SELECT c.TABLE_SCHEMA, c.TABLE_NAME, c.COLUMN_NAME, c.DATA_TYPE, c.CHARACTER_MAXIMUM_LENGTH, c.NUMERIC_PRECISION, c.NUMERIC_SCALE,
+  c.IS_NULLABLE, c.COLUMN_DEFAULT, COLUMNPROPERTY(OBJECT_ID(c.TABLE_SCHEMA + '.' + c.TABLE_NAME), c.COLUMN_NAME, 'IsIdentity') AS IS_IDENTITY
 FROM INFORMATION_SCHEMA.COLUMNS c JOIN INFORMATION_SCHEMA.TABLES t ON t.TABLE_SCHEMA = c.TABLE_SCHEMA AND t.TABLE_NAME = c.TABLE_NAME
 WHERE t.TABLE_TYPE = 'BASE TABLE' AND c.TABLE_SCHEMA NOT IN ('INFORMATION_SCHEMA', 'sys')
 ORDER BY c.TABLE_SCHEMA, c.TABLE_NAME, c.ORDINAL_POSITION";
+
+        private const string KeysSql = @"SELECT k.TABLE_SCHEMA, k.TABLE_NAME, k.COLUMN_NAME
+FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS t JOIN INFORMATION_SCHEMA.KEY_COLUMN_USAGE k
+  ON k.CONSTRAINT_SCHEMA = t.CONSTRAINT_SCHEMA AND k.CONSTRAINT_NAME = t.CONSTRAINT_NAME AND k.TABLE_NAME = t.TABLE_NAME
+WHERE t.CONSTRAINT_TYPE = 'PRIMARY KEY'
+ORDER BY k.TABLE_SCHEMA, k.TABLE_NAME, k.ORDINAL_POSITION";
 
         public frmDatabaseSynchronizer(string dataSource, string serverInstance, string db, string publicDb, bool integrated, string uid, string pwd)
         {
@@ -53,6 +60,7 @@ ORDER BY c.TABLE_SCHEMA, c.TABLE_NAME, c.ORDINAL_POSITION";
             try
             {
                 var want = DataTier.GetTableData(ColumnsSql, reference.ConnectionStr);
+                var keys = DataTier.GetTableData(KeysSql, reference.ConnectionStr).Rows.Cast<DataRow>().ToLookup(TableKey, r => Quote(r["COLUMN_NAME"]), StringComparer.OrdinalIgnoreCase);
                 var have = DataTier.GetTableData(ColumnsSql, target.ConnectionStr);
                 var haveColumns = new HashSet<string>(have.Rows.Cast<DataRow>().Select(Key), StringComparer.OrdinalIgnoreCase);
                 var haveTables = new HashSet<string>(have.Rows.Cast<DataRow>().Select(TableKey), StringComparer.OrdinalIgnoreCase);
@@ -63,11 +71,12 @@ ORDER BY c.TABLE_SCHEMA, c.TABLE_NAME, c.ORDINAL_POSITION";
                     var name = Quote(table.First()["TABLE_SCHEMA"]) + "." + Quote(table.First()["TABLE_NAME"]);
                     string sql;
                     if (!haveTables.Contains(table.Key))
-                        sql = "CREATE TABLE " + name + " (" + string.Join(", ", table.Select(ColumnDefinition)) + ")";
+                        sql = "CREATE TABLE " + name + " (" + string.Join(", ", table.Select(c => ColumnDefinition(c, true)))
+                            + (keys[table.Key].Any() ? ", PRIMARY KEY (" + string.Join(", ", keys[table.Key]) + ")" : "") + ")";
                     else
                     {
                         var missing = table.Where(c => !haveColumns.Contains(Key(c))).ToList();
-                        sql = missing.Count == 0 ? null : "ALTER TABLE " + name + " ADD " + string.Join(", ", missing.Select(ColumnDefinition));
+                        sql = missing.Count == 0 ? null : "ALTER TABLE " + name + " ADD " + string.Join(", ", missing.Select(c => ColumnDefinition(c, false)));
                     }
                     if (sql != null)
                     {
@@ -113,22 +122,23 @@ ORDER BY c.TABLE_SCHEMA, c.TABLE_NAME, c.ORDINAL_POSITION";
             return "[" + name.ToString().Replace("]", "]]") + "]";
         }
 
-        private static readonly Dictionary<string, string> TypeNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-        {
-            { "character varying", "nvarchar" }, { "character", "nchar" }, { "integer", "int" }, { "boolean", "bit" },
-            { "text", "nvarchar" }, { "bytea", "varbinary" }, { "double precision", "float" },
-            { "timestamp without time zone", "datetime" }, { "numeric", "decimal(18, 4)" },
-        };
-
-        /// <summary>A new column is always nullable, so existing rows keep their place.</summary>
-        private static string ColumnDefinition(DataRow r)
+        /// <summary>
+        /// A column as the reference has it. In a new table it keeps its identity, default and NOT NULL;
+        /// a column added to a table is always nullable, so existing rows keep their place.
+        /// </summary>
+        private static string ColumnDefinition(DataRow r, bool newTable)
         {
             var type = r["DATA_TYPE"].ToString();
-            type = TypeNames.TryGetValue(type, out var sqlType) ? sqlType : type;
             var length = r["CHARACTER_MAXIMUM_LENGTH"];
             if (type.EndsWith("char") || type.EndsWith("binary"))
                 type += length == DBNull.Value || Convert.ToInt64(length) <= 0 || Convert.ToInt64(length) > 4000 ? "(max)" : "(" + length + ")";
-            return Quote(r["COLUMN_NAME"]) + " " + type + " NULL";
+            else if (type == "decimal" || type == "numeric")
+                type += "(" + r["NUMERIC_PRECISION"] + ", " + r["NUMERIC_SCALE"] + ")";
+            if (!newTable)
+                return Quote(r["COLUMN_NAME"]) + " " + type + " NULL";
+            return Quote(r["COLUMN_NAME"]) + " " + type + (Convert.ToString(r["IS_IDENTITY"]) == "1" ? " IDENTITY(1,1)" : "")
+                + (r["IS_NULLABLE"].ToString() == "NO" ? " NOT NULL" : " NULL")
+                + (r["COLUMN_DEFAULT"] == DBNull.Value ? "" : " DEFAULT " + r["COLUMN_DEFAULT"]);
         }
     }
 }

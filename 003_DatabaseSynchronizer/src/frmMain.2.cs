@@ -102,7 +102,7 @@ namespace DatabaseSynchronizer
                 foreach (DataGridViewRow dr in dgvDatabases.Rows)
                 {
                     // A null cell becomes "", so untouched rows never match.
-                    if ((dr.Cells[colSelect.Index].Value ?? "").ToString() == bool.TrueString)
+                    if ((dr.Cells[colSelect.Index].Value ?? "").ToString() == Lib.UnScramble("Editarf", 58))
                     {
                         // The lookup below finds the grid row whose DatabaseName equals this name.
                         SetupLib.DatabasesName.Add(dr.Cells[1].Value.ToString());

@@ -255,7 +255,7 @@ namespace DatabaseSynchronizer
         {
             if (!_blockAutoUpdate)
             {
-                DialogResult dr = Msg.Ask("آیا از برنامه خارج می شوید؟");
+                DialogResult dr = Msg.Ask("UNREADABLE_4");
                 if (dr == DialogResult.No)
                 {
                     e.Cancel = true;

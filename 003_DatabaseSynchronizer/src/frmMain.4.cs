@@ -272,9 +272,9 @@ namespace DatabaseSynchronizer
         private SqlConnection GetNewSqlConn(string db)
         {
             var conn = new Lib.ConnectionString();
-            conn.Integrity = IntegritySecurity.Checked;
-            conn.UID = uid.Text;
-            conn.PWD = pwd.Text;
+            conn.Integrity = c9baf7bfca8472134f1814a648b2db056.Checked;
+            conn.UID = c40155931eb0a3735a6882601ea45f9c9.Text;
+            conn.PWD = c2e5f04516025cccef63ac46c2b3b1ccd.Text;
             conn.DataSource = SetupLib.DataSource;
             conn.TimeOut = 5000;
             conn.Database = db;
@@ -293,9 +293,9 @@ namespace DatabaseSynchronizer
             get
             {
                 var conn = new Lib.ConnectionString();
-                conn.Integrity = IntegritySecurity.Checked;
-                conn.UID = uid.Text;
-                conn.PWD = pwd.Text;
+                conn.Integrity = c9baf7bfca8472134f1814a648b2db056.Checked;
+                conn.UID = c40155931eb0a3735a6882601ea45f9c9.Text;
+                conn.PWD = c2e5f04516025cccef63ac46c2b3b1ccd.Text;
                 conn.DataSource = SetupLib.DataSource;
                 conn.TimeOut = 5000;
                 conn.Database = "public";
@@ -309,12 +309,12 @@ namespace DatabaseSynchronizer
         {
             // Both handlers apply the same rule: user and password are editable only while the
             // checkbox is unchecked.
-            uid.Enabled = pwd.Enabled = !IntegritySecurity.Checked;
+            c40155931eb0a3735a6882601ea45f9c9.Enabled = c2e5f04516025cccef63ac46c2b3b1ccd.Enabled = !c9baf7bfca8472134f1814a648b2db056.Checked;
         }
 
         private void RadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            uid.Enabled = pwd.Enabled = !IntegritySecurity.Checked;
+            c40155931eb0a3735a6882601ea45f9c9.Enabled = c2e5f04516025cccef63ac46c2b3b1ccd.Enabled = !c9baf7bfca8472134f1814a648b2db056.Checked;
         }
 
         private void frmMain_Closed(object sender, EventArgs e)
@@ -341,13 +341,13 @@ namespace DatabaseSynchronizer
             {
             }
 
-            string instance = c379f3f8d4c532a05d48bed517b3db994.Checked ? "" : txtInstance.Text;
+            string instance = c379f3f8d4c532a05d48bed517b3db994.Checked ? "" : c36134c92b1ca9a61cdef4f38dca64400.Text;
             // The settings are stored before the check, so they stay in SetupLib even when the
             // check fails.
             SetupLib.Instance = instance;
-            SetupLib.IntegritySecurity = IntegritySecurity.Checked;
-            SetupLib.Uid = uid.Text;
-            SetupLib.Pwd = pwd.Text;
+            SetupLib.IntegritySecurity = c9baf7bfca8472134f1814a648b2db056.Checked;
+            SetupLib.Uid = c40155931eb0a3735a6882601ea45f9c9.Text;
+            SetupLib.Pwd = c2e5f04516025cccef63ac46c2b3b1ccd.Text;
             if (SetupLib.CheckServerDatabase("public", SetupLib.DataSource) == false)
             {
                 Msg.Alert("帐户或密码不正确！请重试。");

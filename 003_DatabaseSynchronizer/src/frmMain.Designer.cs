@@ -28,11 +28,6 @@ namespace DatabaseSynchronizer
             this.cc8fca0986a2b4ab7fd7cbb6d78df8f07 = new System.Windows.Forms.CheckBox();
             this.c4d25f61c961b320f6be6ac0e548cf01d = new System.Windows.Forms.CheckBox();
             this.c61df089e9d5780940d8b0697b14cebea = new System.Windows.Forms.RadioButton();
-            this.c9baf7bfca8472134f1814a648b2db056 = new System.Windows.Forms.RadioButton();
-            this.lblFolder = new System.Windows.Forms.Label();
-            this.c40155931eb0a3735a6882601ea45f9c9 = new System.Windows.Forms.TextBox();
-            this.lblPort = new System.Windows.Forms.Label();
-            this.c2e5f04516025cccef63ac46c2b3b1ccd = new System.Windows.Forms.TextBox();
             this.chkDefaultInstance = new System.Windows.Forms.CheckBox();
             this.lblInstance = new System.Windows.Forms.Label();
             this.txtInstance = new System.Windows.Forms.TextBox();
@@ -54,11 +49,6 @@ namespace DatabaseSynchronizer
             this.pnlSetup.Controls.Add(this.cc8fca0986a2b4ab7fd7cbb6d78df8f07);
             this.pnlSetup.Controls.Add(this.c4d25f61c961b320f6be6ac0e548cf01d);
             this.pnlSetup.Controls.Add(this.c61df089e9d5780940d8b0697b14cebea);
-            this.pnlSetup.Controls.Add(this.c9baf7bfca8472134f1814a648b2db056);
-            this.pnlSetup.Controls.Add(this.lblFolder);
-            this.pnlSetup.Controls.Add(this.c40155931eb0a3735a6882601ea45f9c9);
-            this.pnlSetup.Controls.Add(this.lblPort);
-            this.pnlSetup.Controls.Add(this.c2e5f04516025cccef63ac46c2b3b1ccd);
             this.pnlSetup.Controls.Add(this.chkDefaultInstance);
             this.pnlSetup.Controls.Add(this.lblInstance);
             this.pnlSetup.Controls.Add(this.txtInstance);
@@ -106,46 +96,6 @@ namespace DatabaseSynchronizer
             this.c61df089e9d5780940d8b0697b14cebea.Size = new System.Drawing.Size(72, 22);
             this.c61df089e9d5780940d8b0697b14cebea.TabIndex = 3;
             this.c61df089e9d5780940d8b0697b14cebea.Text = "XP";
-            // 
-            // c9baf7bfca8472134f1814a648b2db056 (not XP)
-            // 
-            this.c9baf7bfca8472134f1814a648b2db056.Location = new System.Drawing.Point(3, 66);
-            this.c9baf7bfca8472134f1814a648b2db056.Name = "c9baf7bfca8472134f1814a648b2db056";
-            this.c9baf7bfca8472134f1814a648b2db056.Size = new System.Drawing.Size(108, 22);
-            this.c9baf7bfca8472134f1814a648b2db056.TabIndex = 4;
-            this.c9baf7bfca8472134f1814a648b2db056.Text = "64 بیتی";
-            // 
-            // lblFolder
-            // 
-            this.lblFolder.Location = new System.Drawing.Point(117, 95);
-            this.lblFolder.Name = "lblFolder";
-            this.lblFolder.Size = new System.Drawing.Size(68, 20);
-            this.lblFolder.TabIndex = 5;
-            this.lblFolder.Text = "پوشه برنامه";
-            // 
-            // c40155931eb0a3735a6882601ea45f9c9 (program folder)
-            // 
-            this.c40155931eb0a3735a6882601ea45f9c9.Location = new System.Drawing.Point(3, 92);
-            this.c40155931eb0a3735a6882601ea45f9c9.Name = "c40155931eb0a3735a6882601ea45f9c9";
-            this.c40155931eb0a3735a6882601ea45f9c9.ReadOnly = true;
-            this.c40155931eb0a3735a6882601ea45f9c9.Size = new System.Drawing.Size(112, 23);
-            this.c40155931eb0a3735a6882601ea45f9c9.TabIndex = 6;
-            // 
-            // lblPort
-            // 
-            this.lblPort.Location = new System.Drawing.Point(117, 121);
-            this.lblPort.Name = "lblPort";
-            this.lblPort.Size = new System.Drawing.Size(68, 20);
-            this.lblPort.TabIndex = 7;
-            this.lblPort.Text = "پورت";
-            // 
-            // c2e5f04516025cccef63ac46c2b3b1ccd (port)
-            // 
-            this.c2e5f04516025cccef63ac46c2b3b1ccd.Location = new System.Drawing.Point(3, 118);
-            this.c2e5f04516025cccef63ac46c2b3b1ccd.Name = "c2e5f04516025cccef63ac46c2b3b1ccd";
-            this.c2e5f04516025cccef63ac46c2b3b1ccd.ReadOnly = true;
-            this.c2e5f04516025cccef63ac46c2b3b1ccd.Size = new System.Drawing.Size(112, 23);
-            this.c2e5f04516025cccef63ac46c2b3b1ccd.TabIndex = 8;
             // 
             // chkDefaultInstance
             // 
@@ -257,6 +207,9 @@ namespace DatabaseSynchronizer
             this.pgSync.Controls.Add(this.allCheckBox);
             this.tabPage1.Controls.Add(this.dgvPanel);
             this.dgSchedule.AutoGenerateColumns = false;
+            this.colSelected.CellTemplate = new CheckBoxValueCell();
+            this.colSelected.TrueValue = Lib.UnScramble("Editarf", 58);
+            this.colSelected.FalseValue = "";
             this.pnlSetup.ResumeLayout(false);
             this.pnlSetup.PerformLayout();
             this.ResumeLayout(false);
@@ -312,11 +265,6 @@ namespace DatabaseSynchronizer
 		private System.Windows.Forms.CheckBox cc8fca0986a2b4ab7fd7cbb6d78df8f07;
 		private System.Windows.Forms.CheckBox c4d25f61c961b320f6be6ac0e548cf01d;
 		private System.Windows.Forms.RadioButton c61df089e9d5780940d8b0697b14cebea;
-		private System.Windows.Forms.RadioButton c9baf7bfca8472134f1814a648b2db056;
-		private System.Windows.Forms.Label lblFolder;
-		private System.Windows.Forms.TextBox c40155931eb0a3735a6882601ea45f9c9;
-		private System.Windows.Forms.Label lblPort;
-		private System.Windows.Forms.TextBox c2e5f04516025cccef63ac46c2b3b1ccd;
 		private System.Windows.Forms.CheckBox chkDefaultInstance;
 		private System.Windows.Forms.Label lblInstance;
 		private System.Windows.Forms.TextBox txtInstance;
@@ -340,8 +288,11 @@ namespace DatabaseSynchronizer
 		private TabControl c95da8feb0e05e45ea1186457c1b84b31 => tabControl1;
 		private RadioButton panelAgent => rdMaindbINT;
 		private TextBox uid => txtMaindbLogin;
+		private TextBox c40155931eb0a3735a6882601ea45f9c9 => txtMaindbLogin;
 		private TextBox pwd => txtMaindbPassword;
+		private TextBox c2e5f04516025cccef63ac46c2b3b1ccd => txtMaindbPassword;
 		private RadioButton IntegritySecurity => rdMaindbSecurityInt;
+		private RadioButton c9baf7bfca8472134f1814a648b2db056 => rdMaindbSecurityInt;
 		private CheckBox c379f3f8d4c532a05d48bed517b3db994 => chkDefaultInstance;
 		private CheckBox c65f132e1382f996a2c67ca2c9b054345 => rb_settingdb;
 		private ServiceController msSql1 => serviceController1;

@@ -244,7 +244,7 @@ namespace DatabaseSynchronizer
         private void allCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in dgvDatabases.Rows)
-                row.Cells[colSelect.Index].Value = allCheckBox.Checked;
+                row.Cells[colSelect.Index].Value = allCheckBox.Checked ? colSelect.TrueValue : colSelect.FalseValue;
             dgvDatabases.RefreshEdit();
         }
 

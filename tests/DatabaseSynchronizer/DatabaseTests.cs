@@ -68,7 +68,8 @@ namespace Tests.DatabaseSynchronizer
                 Assert.DoesNotContain("nateA", listed);
                 Assert.DoesNotContain("master", listed);
                 Assert.Equal(listed.Distinct().Count(), listed.Length);
-                Assert.All(Wizard.Get<DataGridView>(form, "dgSchedule").Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells["colSelected"].Value));
+                var ticked = Wizard.Get<DataGridViewCheckBoxColumn>(form, "colSelected").TrueValue;
+                Assert.All(Wizard.Get<DataGridView>(form, "dgSchedule").Rows.Cast<DataGridViewRow>(), r => Assert.Equal(ticked, r.Cells["colSelected"].Value));
 
                 Server.Query(db, "UPDATE S_BaseSetup SET StrValue = 'OtherWEB' WHERE Name = 'LogicProgramVersion'");
                 Assert.Empty(Wizard.Click(Wizard.Get<Button>(form, "btnBack")));
@@ -89,15 +90,14 @@ namespace Tests.DatabaseSynchronizer
         {
             var db = Server.NewName("ds_sync");
             Server.CreateCompanyDb(db);
-            Server.Query("public", "DROP TABLE IF EXISTS dbo.DsProbe; DROP TABLE IF EXISTS dbo.DsProbeNew; CREATE TABLE dbo.DsProbe (Id int NOT NULL, Title nvarchar(40) NULL); CREATE TABLE dbo.DsProbeNew (Code nvarchar(10) NULL)");
+            Server.Query("public", "DROP TABLE IF EXISTS dbo.DsProbe; DROP TABLE IF EXISTS dbo.DsProbeNew; CREATE TABLE dbo.DsProbe (Id int NOT NULL, Title nvarchar(40) NULL); CREATE TABLE dbo.DsProbeNew (Id int IDENTITY(1,1) NOT NULL PRIMARY KEY, Code nvarchar(10) NOT NULL DEFAULT ('x'), Amount decimal(18, 3) NULL)");
             Server.Query(db, "CREATE TABLE dbo.DsProbe (Id int NOT NULL)");
             var form = OpenConnected(false);
             try
             {
                 var next = Wizard.Get<Button>(form, "btnStart");
                 Assert.Empty(Wizard.Click(next));
-                foreach (DataGridViewRow row in Wizard.Get<DataGridView>(form, "dgSchedule").Rows)
-                    row.Cells["colSelected"].Value = (string)row.Cells["DatabaseName"].Value == db;
+                Wizard.Tick(form, db);
                 Assert.Empty(Wizard.Click(next));
                 Assert.Equal(2, Wizard.Get<TabControl>(form, "tabControl1").SelectedIndex);
 
@@ -109,9 +109,15 @@ namespace Tests.DatabaseSynchronizer
                 var bar = Wizard.Get<Panel>(form, "dgvPanel").Controls.OfType<ProgressBar>().Single();
                 Assert.Equal(100, bar.Value);
 
-                var columns = Server.Query(db, "SELECT TABLE_NAME, COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME LIKE 'DsProbe%'")
-                    .Rows.Cast<DataRow>().Select(r => r[0] + "." + r[1]).OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToArray();
-                Assert.Equal(new[] { "DsProbe.Id", "DsProbe.Title", "DsProbeNew.Code" }, columns, StringComparer.OrdinalIgnoreCase);
+                var columns = Server.Query(db, "SELECT TABLE_NAME, COLUMN_NAME, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, IS_NULLABLE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME LIKE 'DsProbe%'")
+                    .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToArray();
+                Assert.Equal(new[] { "DsProbe Id int  10 0 NO", "DsProbe Title nvarchar 40   YES", "DsProbeNew Amount decimal  18 3 YES",
+                    "DsProbeNew Code nvarchar 10   NO", "DsProbeNew Id int  10 0 NO" }, columns, StringComparer.OrdinalIgnoreCase);
+
+                // the new table takes the program's inserts as the reference does: key numbered, default filled in, key kept
+                Server.Query(db, "INSERT INTO dbo.DsProbeNew (Amount) VALUES (1.5); INSERT INTO dbo.DsProbeNew (Amount) VALUES (2.5)");
+                Assert.Equal(new[] { "1 x", "2 x" }, Server.Query(db, "SELECT Id, Code FROM dbo.DsProbeNew ORDER BY Id").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                Assert.ThrowsAny<Exception>(() => Server.Query(db, "INSERT INTO dbo.DsProbeNew (Id, Amount) VALUES (1, 3)"));
             }
             finally
             {
@@ -133,8 +139,7 @@ namespace Tests.DatabaseSynchronizer
                 Wizard.Get<TextBox>(form, "txt_pass").Text = "secret";
                 var next = Wizard.Get<Button>(form, "btnStart");
                 Assert.Empty(Wizard.Click(next));
-                foreach (DataGridViewRow row in Wizard.Get<DataGridView>(form, "dgSchedule").Rows)
-                    row.Cells["colSelected"].Value = (string)row.Cells["DatabaseName"].Value == "Enterprise";
+                Wizard.Tick(form, "Enterprise");
                 Wizard.Get<CheckBox>(form, "rb_settingdb").Checked = false;
                 Assert.Empty(Wizard.Click(next));
                 Assert.Equal(2, Wizard.Get<TabControl>(form, "tabControl1").SelectedIndex);

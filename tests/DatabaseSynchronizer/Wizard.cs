@@ -87,6 +87,16 @@ namespace Tests.DatabaseSynchronizer
             return Answering(DialogResult.OK, button.PerformClick);
         }
 
+        /// <summary>Ticks only the listed databases of step 1, clicking each check box that differs, as the user does.</summary>
+        public static void Tick(frmMain form, params string[] databases)
+        {
+            var grid = Get<DataGridView>(form, "dgSchedule");
+            var column = Get<DataGridViewCheckBoxColumn>(form, "colSelected");
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Equals(row.Cells[column.Index].Value, column.TrueValue) != databases.Contains((string)row.Cells["DatabaseName"].Value))
+                    Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(column.Index, row.Index));
+        }
+
         public static void ClearSettings()
         {
             if (Registry.LocalMachine.OpenSubKey(SettingsKey) != null)

@@ -35,7 +35,7 @@ namespace Tests.DatabaseSynchronizer
         {
             var form = Wizard.Open();
             var asked = Wizard.Answering(DialogResult.No, () => Wizard.Get<Button>(form, "btnClose").PerformClick());
-            Assert.Single(asked);
+            Assert.Equal(new[] { "UNREADABLE_4" }, asked);
             Assert.True(form.Visible);
             Wizard.Close(form);
         }

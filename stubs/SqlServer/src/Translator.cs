@@ -182,7 +182,7 @@ namespace SqlServer
             public override void Visit(NamedTableReference n)
             {
                 if (n.SchemaObject?.BaseIdentifier == null) return;
-                var t = n.SchemaObject.BaseIdentifier.Value;
+                var t = CatalogView(n.SchemaObject) ?? n.SchemaObject.BaseIdentifier.Value;
                 Names.Add(t);
                 Aliases[n.Alias?.Value ?? t] = t;
             }
@@ -226,7 +226,7 @@ namespace SqlServer
                 case DataTypeReference dt: return MapType(dt);
                 case SchemaObjectName so: return ObjectName(so);
                 case NamedTableReference nt:
-                    return ObjectName(nt.SchemaObject) + (nt.Alias != null ? " " + Id(nt.Alias) : "");
+                    return ObjectName(nt.SchemaObject) + (nt.Alias != null ? " " + Id(nt.Alias) : CatalogView(nt.SchemaObject) == "information_schema.columns" ? " columns" : "");
                 case SelectScalarExpression sse:
                     if (sse.ColumnName == null) return null;
                     return Render(sse.Expression) + " AS " + Ident(sse.ColumnName.Value ?? (sse.ColumnName.ValueExpression as StringLiteral)?.Value ?? "c");
@@ -284,13 +284,23 @@ namespace SqlServer
         /// <summary>A table variable lives as a temporary table of that name.</summary>
         public static string TableVar(string name) => "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
 
-        string ObjectName(SchemaObjectName so)
+        /// <summary>The catalog view a name stands for (sys.x, information_schema.x, sysdatabases), or null.</summary>
+        static string CatalogView(SchemaObjectName so)
         {
-            if (so == null) return "";
             string schema = so.SchemaIdentifier?.Value, name = so.BaseIdentifier?.Value ?? "";
             if (name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)) return "sys.databases";
             if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("information_schema", StringComparison.OrdinalIgnoreCase)))
                 return schema.ToLowerInvariant() + "." + name.ToLowerInvariant();
+            return null;
+        }
+
+        string ObjectName(SchemaObjectName so)
+        {
+            if (so == null) return "";
+            string schema = so.SchemaIdentifier?.Value, name = so.BaseIdentifier?.Value ?? "";
+            var view = CatalogView(so);
+            if (view == "information_schema.columns") return Catalog.InformationSchemaColumns;
+            if (view != null) return view;
             if (name.StartsWith("#")) return "\"" + name.ToLowerInvariant() + "\"";
             return (schema != null ? Ident(schema) + "." : "") + Ident(name);
         }
@@ -411,6 +421,9 @@ namespace SqlServer
                     }
                 case "newid": return "gen_random_uuid()";
                 case "object_id": return "tsql.object_id(" + P(0) + ")";
+                case "columnproperty": // 'IsIdentity': an identity column or one numbered by a sequence
+                    return "(SELECT CASE WHEN a.attidentity <> '' OR pg_get_expr(d.adbin, d.adrelid) LIKE 'nextval(%' THEN 1 ELSE 0 END FROM pg_attribute a"
+                        + " LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum WHERE a.attrelid = CAST(" + P(0) + " AS oid) AND a.attname = CAST(" + P(1) + " AS text))";
                 case "db_name": return "(CASE current_database() WHEN 'postgres' THEN 'master' ELSE current_database() END)";
                 case "user_name": case "suser_name": case "suser_sname": return "current_user";
                 case "host_name": return "'localhost'";
