@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ namespace Tests.DatabaseSynchronizer
             var bak = Path.Combine(Path.GetTempPath(), target + ".bak");
             Server.CreateCompanyDb(source);
             Server.Query(source, "UPDATE S_BaseSetup SET StrValue = 'restored' WHERE Name = 'LogicProgramVersion'");
-            Server.Query("master", "BACKUP DATABASE [" + source + "] TO DISK = N'" + bak + "'");
+            Server.Query("master", "BACKUP DATABASE [" + source + "] TO DISK = @bak", new SqlParameter("@bak", bak));
             var form = Wizard.Open();
             try
             {

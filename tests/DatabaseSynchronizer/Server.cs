@@ -11,11 +11,14 @@ namespace Tests.DatabaseSynchronizer
     {
         public const string User = "sa", Password = "Sa_12345";
 
-        public static DataTable Query(string db, string sql)
+        public static DataTable Query(string db, string sql, params SqlParameter[] parameters)
         {
             var table = new DataTable();
             using (var adapter = new SqlDataAdapter(sql, $"Data Source=127.0.0.1;Initial Catalog={db};User ID={User};Password={Password}"))
+            {
+                adapter.SelectCommand.Parameters.AddRange(parameters);
                 adapter.Fill(table);
+            }
             return table;
         }
 
