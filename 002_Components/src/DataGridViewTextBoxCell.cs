@@ -7,7 +7,9 @@ namespace Components
     /// System.Windows.Forms one). Under Mono, DataGridViewTextBoxCell.InitializeEditingControl puts a
     /// plain text box in place of the cell's own editor (its EditType); this keeps the cell's own editor
     /// and sets it up as .NET does: the editor learns its grid and row, a TextBox editor gets the
-    /// formatted text, and every editor the cell style.
+    /// formatted text, and every editor the cell style. Mono hides a focused editor without first
+    /// focusing the grid, as .NET does, so focus left the form and the cell stayed in edit mode
+    /// (drawn blank): the grid takes the focus first.
     /// </summary>
     public class DataGridViewTextBoxCell : System.Windows.Forms.DataGridViewTextBoxCell
     {
@@ -34,6 +36,13 @@ namespace Components
             }
             if (ec != null)
                 ec.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+        }
+
+        public override void DetachEditingControl()
+        {
+            if (DataGridView != null && DataGridView.EditingControl != null && DataGridView.EditingControl.ContainsFocus)
+                DataGridView.Focus();
+            base.DetachEditingControl();
         }
     }
 }

@@ -934,6 +934,14 @@ namespace Components
 
             }
         }
+        /// <summary>
+        /// Mono's OnKeyDown processes a key that is already handled (.NET skips it), so Enter
+        /// would also move down a row after the column-order navigation above.
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.Handled || base.ProcessDataGridViewKey(e);
+        }
         public bool AutoNavigateToNextControlOnLastRow { get; set; }
         protected override void OnMouseDown(MouseEventArgs e)
         {

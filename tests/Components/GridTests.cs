@@ -53,6 +53,36 @@ namespace Tests.ComponentsLib
         }
 
         [Fact]
+        public void EnterWalksARowThroughALookupAndKeepsTheCellsLeftShown()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Code"); table.Columns.Add("Person"); table.Columns.Add("Price", typeof(decimal));
+            table.Rows.Add("1", "101µa", 5m); table.Rows.Add("2", "102µb", 6m);
+            var grid = new obneniaDataGridView { AutoGenerateColumns = false, AllowUserToAddRows = false, Width = 500 };
+            var code = new obneniaDataGridViewTextBoxColumn { DataPropertyName = "Code" };
+            var person = new obneniaDataGridViewTextAndButtonAndLabelColumn { DataPropertyName = "Person" };
+            var price = new CalvezaDataGridViewPriceTextBoxColumn { DataPropertyName = "Price" };
+            grid.Columns.AddRange(code, person, price);
+            grid.DataSource = table;
+            grid.OrderColomns = new List<DataGridViewColumn> { code, person, price };
+            using (var ui = new Ui(new TextBox(), grid))
+            {
+                ui.Focus(grid);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(true);
+                ui.Focus(grid.EditingControl);
+                ui.Press(Keys.Enter);
+                Assert.Equal(new[] { 0, 1 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex });
+                Assert.True(grid.EditingControl.ContainsFocus);
+                Assert.False(grid.Rows[0].Cells[0].IsInEditMode);
+                ui.Press(Keys.Enter);
+                Assert.Equal(new[] { 0, 2 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex });
+                ui.Press(Keys.Enter);
+                Assert.Equal(new[] { 1, 0 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex });
+            }
+        }
+
+        [Fact]
         public void RadGridWalksTheOrderedColumnsAndLeavesAtTheEnd()
         {
             var grid = new obneniaRadDataGridView { Width = 400 };
