@@ -16,8 +16,8 @@ namespace ComponentsExample
         static void Main()
         {
             // Startup values a host program sets (Components reads them from CMP).
-            CMP.PriceFormat = "#,##0";
-            CMP.CurPriceFormat = "#,##0.##";
+            CMP.PriceFormat = "#,##0;#,##0-;0";
+            CMP.CurPriceFormat = "#,##0.##;#,##0.##-;0";
             CMP.xCurrentDate = "1403/09/24";
             CMP.xStartPeriod = "1403/01/01";
             CMP.xEndPeriod = "1403/12/30";

@@ -9,7 +9,7 @@ namespace Tests.ComponentsLib
     [Collection("ui")]
     public class PriceTests
     {
-        public PriceTests() { CMP.PriceFormat = "#,##0"; CMP.CurPriceFormat = "#,##0.##"; CMP.CurPriceDecimalPoint = 0; }
+        public PriceTests() { Lib.Login.SetComponentsDefaults(); CMP.CurPriceDecimalPoint = 0; }
 
         [Fact]
         public void PriceBoxGroupsThousandsAndTakesItsShortcuts()
@@ -25,6 +25,9 @@ namespace Tests.ComponentsLib
                 Assert.Equal("12000500", price.Price);
                 ui.Type("abc");
                 Assert.Equal("12,000,500", price.Text);
+                price.Text = "";
+                ui.Type("-1500");
+                Assert.Equal("1,500-", price.Text);
             }
         }
 

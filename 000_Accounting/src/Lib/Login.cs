@@ -83,9 +83,9 @@ namespace Lib
             CMP.xStartPeriod = Util.xCurPeriodStartDate;
             CMP.xEndPeriod = Util.xCurPeriodEndDate;
             CMP.PriceDecimalPoint = 0;
-            CMP.PriceFormat = "#,##0";
+            CMP.PriceFormat = "#,##0;#,##0-;0";
             CMP.CurPriceDecimalPoint = 2;
-            CMP.CurPriceFormat = "#,##0.##";
+            CMP.CurPriceFormat = "#,##0.##;#,##0.##-;0";
             CMP.DecimalFormat = GUI.GetDecimalFormat(CMP.DecimalPoint);
             CMP.FontOfForm = new System.Drawing.Font("Tahoma", 8.25F);
             CMP.IsGregorianDate = false;
