@@ -50,21 +50,24 @@ namespace ComponentsExample
             var datePro = new obneniaDateTextboxPro { Location = new Point(570, 40), Width = 190 };
             var dateNew = new obneniaDateTextboxNew { Location = new Point(370, 40), Width = 190 };
             // 3. lookups
-            var lookup = new TextAndButtonAndLabelControl { Location = new Point(680, 70), Size = new Size(280, 26) };
-            lookup.OnButtonClick = (v, r) => Log("دکمه جستجو: " + v);
+            var lookup = new TextAndButtonAndLabelControl { Location = new Point(680, 70), Size = new Size(280, 26), ButtonWidth = 25, SideStyle = TextAndButtonAndLabelControl.CSStyle.Horizantal };
+            // A host looks the typed code up and puts back "code µ name", then lays the control out again.
+            Func<object, string> named = v => { string c = v.ToString().Split('µ')[0]; foreach (DataRow p in people.Rows) if ((string)p["Code"] == c) return c + "µ" + p["Name"]; return c + "µ"; };
+            lookup.OnButtonClick = (v, r) => { lookup.Text = named(v); lookup.renderControl(); };
             lookup.Text = "101µعلی رضایی";
             var lookup2 = new DoubleTextAndButtonAndLableControl { Location = new Point(380, 70), Size = new Size(290, 26) };
-            lookup2.OnButtonClick = (v, r) => Log("دکمه اول: " + v);
+            lookup2.OnButtonClick = (v, r) => { lookup2.Text = named(v); lookup2.renderControl(); };
             var lookup3 = new TextAndDoubleButtonControl { Location = new Point(170, 70), Size = new Size(200, 26) };
             var auto = new AutoCompleteTextAndButtonControl { Location = new Point(680, 100), Size = new Size(280, 26) };
             auto.textbox1.Table = people; auto.textbox1.DisplayMember = "Name";
             auto.OnButtonClick = (v, r) => Log("افزودن: " + v);
+            lookup.renderControl(); lookup2.renderControl(); lookup3.renderControl(); auto.renderControl();
             var field = new UAutoControlNL { Location = new Point(380, 100), Size = new Size(290, 28) };
             field.DataType = "Price";
             // 4. drop-downs
             var combo = new MultiColumnComboBox(new System.ComponentModel.Container()) { Location = new Point(770, 135), Width = 190, DisplayMember2 = "Code" };
             combo.DataSource = new BindingSource(people.Copy(), null); combo.DisplayMember = "Name"; combo.ValueMember = "Code";
-            var comboPro = new obneniaComboBoxPro(new System.ComponentModel.Container()) { Location = new Point(570, 135), Width = 190, DisplayMember2 = "Code", DisplayMember3 = "Price" };
+            var comboPro = new obneniaComboBoxPro(new System.ComponentModel.Container()) { Location = new Point(570, 135), Width = 190, DisplayMember2 = "Code" };
             comboPro.DataSource = new BindingSource(people.Copy(), null); comboPro.DisplayMember = "Name"; comboPro.ValueMember = "Code";
             var radCombo = new obneniaMultiColumnComboBox(new System.ComponentModel.Container()) { Location = new Point(370, 135), Width = 190, DisplayMember = "Name" };
             radCombo.DataSource = people.Copy();

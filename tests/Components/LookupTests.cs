@@ -106,6 +106,30 @@ namespace Tests.ComponentsLib
         }
 
         [Fact]
+        public void ExampleLookupShowsTheNameOfATypedCodeAndItsProDropDownNarrows()
+        {
+            using (var form = new ComponentsExample.frmExample())
+            {
+                form.Show();
+                Application.DoEvents();
+                var lookup = form.Controls.OfType<TextAndButtonAndLabelControl>().Single();
+                var auto = form.Controls.OfType<AutoCompleteTextAndButtonControl>().Single();
+                Assert.True(lookup.Label1.Visible);
+                Assert.True(auto.textbox1.Bottom <= auto.Height && auto.textbox1.Right <= auto.Width);
+                lookup.textbox1.Text = "102";
+                lookup.button1.PerformClick();
+                Assert.Equal("102µمریم احمدی", lookup.Text);
+                Assert.True(lookup.Label1.Visible);
+                var pro = form.Controls.OfType<obneniaComboBoxPro>().Single();
+                pro.Focus();
+                Application.DoEvents();
+                var m = Message.Create(pro.Handle, 0x102, (System.IntPtr)'1', System.IntPtr.Zero);
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pro, new object[] { m });
+                Assert.Equal(2, ((BindingSource)pro.DataSource).Count);
+            }
+        }
+
+        [Fact]
         public void FieldHostBuildsTheEditorOfItsDataType()
         {
             var field = new UAutoControlNL { Width = 250 };
