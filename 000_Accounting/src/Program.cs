@@ -20,6 +20,8 @@ namespace Accounting
                 Lib.Error.Handle("ورود به برنامه انجام نشد.", ex);
                 return;
             }
+            // An exception in a form's handler is shown and the program goes on, as Windows Forms does on its own host.
+            Application.ThreadException += (s, e) => Lib.Error.Handle("", e.Exception);
             Application.Run(new frmMain());
         }
     }

@@ -723,6 +723,8 @@ namespace Product
                 return;
             }
 
+            // The pick is in the row before InsertDetails (SetAmount) reads it.
+            Navigator["xProduct_"] = xCur;
             bsFactor.EndEdit();
             InsertDetails(xCur);
         }

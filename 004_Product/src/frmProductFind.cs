@@ -101,6 +101,9 @@ namespace Product
             // Only the value "1" selects the pro-forma form; any other value opens the standard
             // one.
             frmBase frm = (frmBase)ShowForms.GetForm((Registery.SystemRecord[Registery.SR.بهای_تمام_شده_به_صورت_پیش_فاکتور] == "1" ? "frmProductPro" : "frmProduct"), new object[] { x_ });
+            // A combined-goods formula opens in its kind (its title sets it).
+            if (Convert.ToInt32(DataTier.GetTableData("SELECT xMatterKind_ FROM dbo.tMatter WHERE x_ = @x", new System.Data.SqlClient.SqlParameter("@x", xMatter_)).Rows[0][0]) == (int)frmProduct.ProductKind.MergedMatter)
+                frm.Text = "فرمول کالاهای ترکیبی";
             frm.xOpenState = frmBase.OpenState.EditAsBefore;
             frm.ShowDialog();
         }

@@ -67,7 +67,7 @@ namespace Tests.Product
                 g.EndEdit();
                 g.CurrentCell = null;
                 Consumed(form, "G2", "0.5", "3000");
-                Type(form, "tbExpense", "250");
+                Type(form, "tbExpense", "2500");      // shown as 2,500
                 Nav(form).Save();
                 Application.DoEvents();
 
@@ -75,8 +75,8 @@ namespace Tests.Product
                 // AutoInsertAfterSave: the form goes on to the next formula
                 Assert.True(Nav(form).Editable);
                 Assert.Equal(Nav(form).Count + 1, Nav(form).Position);
-                Assert.Equal(4750, Long("SELECT xFinalValue FROM dbo.tProduct WHERE xMatter_ = @p0", p1));
-                Assert.Equal(250, Long("SELECT xExpense FROM dbo.tProduct WHERE xMatter_ = @p0", p1));
+                Assert.Equal(7000, Long("SELECT xFinalValue FROM dbo.tProduct WHERE xMatter_ = @p0", p1));
+                Assert.Equal(2500, Long("SELECT xExpense FROM dbo.tProduct WHERE xMatter_ = @p0", p1));
                 Assert.Equal(2, Long("SELECT COUNT(*) FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = @p0", p1));
                 var line = db.Query("SELECT d.xDepot_, d.xPriceType, d.xPrice, d.xAmount FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = " + p1 + " AND d.xMatter_ = " + g1).Rows[0];
                 Assert.Equal(2, Convert.ToInt32(line["xDepot_"]));
@@ -228,6 +228,46 @@ namespace Tests.Product
                 Assert.Equal("نمک", line["xMatterName"]);
                 Assert.Equal("N1", line["xMatterCode"]);
                 Nav(form).CancelChanges();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Lines_PickedOneAfterAnotherFromTheMatterList_NoStrayRow_Saved()
+        {
+            int p4 = Matter(db, "P4");
+            using (var ui = new ProductUi())
+            {
+                var form = (global::Product.frmProduct)Lib.ShowForms.GetForm("frmProduct");
+                form.Show();
+                form.Activate();
+                Nav(form).btnInsert_Click(null, null);
+                F<global::Accounting.SelectMatter>(form, "cmxMatterCode").PickByCode("P4");
+                var g = F<DataGridView>(form, "calvezaDatagrid1");
+                var bs = F<BindingSource>(form, "bsProductDetails");
+                // entering the empty code cell opens the list; its rows show their codes
+                string shown = null;
+                ui.Next<global::Accounting.frmMatterList>(l =>
+                {
+                    l.Locate("xMatterCode", "G1");
+                    shown = Convert.ToString(F<DataGridView>(l, "grid").CurrentRow.Cells["xMatterCode"].FormattedValue);
+                    Press(l, "btnOk");
+                });
+                g.Focus();
+                Application.DoEvents();
+                g.CurrentCell = g.Rows[0].Cells["xMatterCode"];
+                Application.DoEvents();
+                Assert.Equal("G1", shown);
+                Assert.Equal("G1", ((DataRowView)bs.Current)["xMatterCode"]);
+                Assert.Equal(bs.Count, g.RowCount);
+                g.EndEdit();
+                Consumed(form, "G2", "1", "3000");
+                Assert.Equal(2, bs.Count);
+                Assert.Equal(bs.Count, g.RowCount);
+                Nav(form).Save();
+                Application.DoEvents();
+                Assert.Empty(db.Messages);
+                Assert.Equal(2, Long("SELECT COUNT(*) FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = @p0", p4));
                 form.Close();
             }
         }

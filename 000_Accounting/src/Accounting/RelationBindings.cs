@@ -53,7 +53,7 @@ namespace Lib
                 : rels.FirstOrDefault(r => r.ChildTable.TableName.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0);
             if (rel == null || rel.ParentTable != pt) return false;
             used.Add(rel);
-            var view = new DataView(rel.ChildTable);
+            var view = new View(rel.ChildTable);
             Action sync = () =>
             {
                 var cur = parent.Current as DataRowView;
@@ -97,6 +97,23 @@ namespace Lib
             child.DataSource = view;
             sync();
             return true;
+        }
+
+        /// <summary>
+        /// Mono's DataView tells of a row added by AddNew twice, again when the row is committed:
+        /// the second becomes ItemChanged, as on .NET, or a grid shows a row more than its list.
+        /// </summary>
+        sealed class View : DataView
+        {
+            DataRow added;
+            public View(DataTable t) : base(t) { }
+            protected override void OnListChanged(System.ComponentModel.ListChangedEventArgs e)
+            {
+                DataRow r = e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < Count ? this[e.NewIndex].Row : null;
+                if (r != null && r == added) { added = null; e = new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemChanged, e.NewIndex); }
+                else if (r != null && r.RowState == DataRowState.Detached) added = r;
+                base.OnListChanged(e);
+            }
         }
 
         static string Literal(object v)

@@ -58,6 +58,9 @@ namespace Accounting
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = c.Key, Name = c.Key, HeaderText = c.Value, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
             tbFilter.FilterColoumn = string.Join(",", columns.Keys);
             bs.DataSource = table;
+            // Mono's grid takes its columns' places in the list only when it is bound, so it binds again.
+            grid.DataSource = null;
+            grid.DataSource = bs;
         }
 
         /// <summary>The picked row (the current row of the list).</summary>

@@ -261,6 +261,9 @@ namespace Lib
             set
             {
                 if (initializing) { editable = value; return; }
+                // The form leaving edit mode after its checks (its last box) ends the record: it is
+                // saved, so the screen and the database do not part.
+                if (!value && editable && !ending && !IsDetail) { Save(); return; }
                 var e = new CancelEventArgs();
                 BeforeEditableChange?.Invoke(this, e);
                 if (e.Cancel) return;
@@ -374,7 +377,7 @@ namespace Lib
             }
             finally { btnSaveClicked = false; }
             btnInsertClicked = false;
-            Editable = false;
+            EndEditMode();
             if (editable) return true;
             if (GetX != null)
             {
@@ -423,7 +426,17 @@ namespace Lib
         {
             snapshot.Clear();
             var f = FindForm();
-            if (f != null) EachBinding(f, b => snapshot[b] = ControlValue(b));
+            if (f != null) EachBinding(f, b => { snapshot[b] = ControlValue(b); b.Parse -= ParseGrouped; b.Parse += ParseGrouped; });
+        }
+
+        /// <summary>A number shown with group separators ("5,000"): .NET's binding reads it, Mono's converters refuse it.</summary>
+        static void ParseGrouped(object sender, ConvertEventArgs e)
+        {
+            decimal d;
+            TypeCode t = e.DesiredType == null ? TypeCode.Empty : Type.GetTypeCode(Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType);
+            if (e.Value is string && t >= TypeCode.SByte && t <= TypeCode.Decimal
+                && decimal.TryParse((string)e.Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out d))
+                e.Value = Convert.ChangeType(d, t);
         }
 
         /// <summary>
@@ -452,6 +465,15 @@ namespace Lib
             return !editable;
         }
 
+        bool ending;
+
+        void EndEditMode()
+        {
+            ending = true;
+            try { Editable = false; }
+            finally { ending = false; }
+        }
+
         /// <summary>Drops the edits; a cancelled new record of a GetX form gives way to the record shown before it.</summary>
         public void CancelChanges()
         {
@@ -459,7 +481,7 @@ namespace Lib
             bindingsrc?.CancelEdit();
             ds?.RejectChanges();
             btnInsertClicked = false;
-            Editable = false;
+            EndEditMode();
             if (inserting && !editable && GetX != null) GetX((int)Move.First);
         }
 
