@@ -119,6 +119,17 @@ namespace Tests.Product
                 Assert.Equal(1800, Long("SELECT xFinalValue FROM dbo.tProduct WHERE xMatter_ = @p0", c1));
                 Assert.Equal(1, Long("SELECT COUNT(*) FROM dbo.tProductDetails d JOIN dbo.tProduct p ON p.x_ = d.xProduct_ WHERE p.xMatter_ = @p0", c1));
                 form.Close();
+
+                // found from the main window, it opens as a combined-goods formula
+                string title = null;
+                object shown = null;
+                ui.Next<global::Product.frmProductFind>(d => { F<Lib.obneniaMultiFilterViewPro>(d, "tbAccountNo").FilterText = "سبد"; Press(d, "btnOk"); });
+                ui.Next<global::Product.frmProduct>(p => { title = p.Text; shown = Nav(p)["xMatter_"]; p.DialogResult = DialogResult.Cancel; });
+                ui.Next<global::Product.frmProductFind>(d => Press(d, "btnCancel"));
+                F<ToolStripMenuItem>(main, "mnProductFind").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("فرمول کالاهای ترکیبی", title);
+                Assert.Equal(c1, Convert.ToInt32(shown));
             }
         }
 

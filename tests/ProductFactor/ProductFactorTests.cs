@@ -273,6 +273,47 @@ namespace Tests.ProductFactor
             }
         }
 
+        [Fact]
+        public void ProductTypedByCode_OnACommittedNewRow_LoadsItsLines()
+        {
+            using (var main = new global::Accounting.frmMain())
+            {
+                main.Show();
+                var form = Open(main);
+                var nav = F<Lib.obneniaNavigator>(form, "obneniaNavigator1");
+                Click(nav, "جدید");
+                nav.EndEdit();
+                Product(form, "P2");
+                Assert.True(db.Messages.Count == 0, Log());
+                Assert.Equal(2, Convert.ToInt32(nav["xProduct_"]));
+                Assert.Equal(1, Table(form, "spProductFactorDetails_Select").Rows.Count);
+                nav.CancelChanges();
+                form.Close();
+            }
+        }
+
+        /// <summary>Tab out of the quantity reaches the form's last box, which leaves edit mode: the invoice is saved.</summary>
+        [Fact]
+        public void LeavingEditModeFromTheLastBox_SavesWhatTheScreenShows()
+        {
+            int b = Invoice(3, "1405/03/01", 1, 2, 500, new object[] { "G1", 4, 1500 }, new object[] { "G2", 1, 3000 });
+            using (var main = new global::Accounting.frmMain())
+            {
+                main.Show();
+                var form = Open(main);
+                var nav = F<Lib.obneniaNavigator>(form, "obneniaNavigator1");
+                Click(nav, "ویرایش");
+                Type(form, "tbAmount", "4");
+                F<Control>(form, "tbAleki").Focus();
+                Application.DoEvents();
+                Assert.True(db.Messages.Count == 0, Log());
+                Assert.False(nav.Editable);
+                Assert.Equal(new long[] { 8, 2 }, Column(db.Query("SELECT xAmount FROM dbo.tProductFactorDetails WHERE xProductFactor_ = " + b + " ORDER BY x_"), "xAmount"));
+                Assert.Equal(4m, Convert.ToDecimal(db.Scalar("SELECT xAmount FROM dbo.tProductFactor WHERE x_ = " + b)));
+                form.Close();
+            }
+        }
+
         /// <summary>
         /// A cake invoice whose overhead grows raises the cake's cost; the later boxed-cake invoice
         /// that consumed cakes is priced again at the new cost (weighted average at its date).
