@@ -274,7 +274,7 @@ namespace Tests.ExcelImport
             Assert.Empty(db.Messages);
             var known = Lines(form).Single(r => (string)r["xCode"] == "101");
             Assert.Equal("علی رضایی", known["xCode_Name"]);
-            Assert.Equal(30m, known["xActivityDays"]);
+            Assert.Equal(30, known["xActivityDays"]);
             var unknown = Lines(form).Single(r => (string)r["xCode"] == "999");
             Assert.Equal(DBNull.Value, unknown["xCode_"]);
             Assert.Equal("", unknown["xCode_Name"].ToString());

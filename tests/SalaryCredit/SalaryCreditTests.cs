@@ -105,7 +105,7 @@ namespace Tests.SalaryCredit
 
             // Month 7 has 30 working days: 30 days at 1,000,000 plus allowances 4,000,000.
             var a = Line(form, "101");
-            Assert.Equal(30m, a["xActivityDays"]);
+            Assert.Equal(30, a["xActivityDays"]);
             Assert.Equal(30000000L, L(a["xSalaryBasePrice"]));
             Assert.Equal(34000000L, L(a["xSumDutyIncPrice"]));
             Cell(form, "101", "xAddHoure", 10m);
@@ -128,7 +128,7 @@ namespace Tests.SalaryCredit
             grid.CurrentCell = grid[F<DataGridViewColumn>(form, "xActivityDays").Index, line];
             Do();
             Assert.Equal("رضا کریمی", Line(form, "103")["xCode_Name"]);
-            Assert.Equal(30m, Line(form, "103")["xActivityDays"]);
+            Assert.Equal(30, Line(form, "103")["xActivityDays"]);
 
             long net = Lines(form).Sum(r => L(r["xCreditPrice"]));
             Assert.Equal(net.ToString("#,##0"), F<Control>(form, "tbSum").Text);
@@ -336,7 +336,7 @@ namespace Tests.SalaryCredit
                 form.Navigator["xMonth"] = m;
                 Assert.Equal(m <= 6 ? 31 : m <= 11 ? 30 : 29, Convert.ToInt32(days.DefaultValue));
             }
-            Assert.All(Lines(form), r => Assert.Equal(30m, r["xActivityDays"]));   // the user said no
+            Assert.All(Lines(form), r => Assert.Equal(30, r["xActivityDays"]));   // the user said no
             db.Answer = DialogResult.Yes;
             form.Navigator["xMonth"] = 1;
             Assert.All(Lines(form), r => Assert.Equal(31m, Convert.ToDecimal(r["xActivityDays"])));
@@ -355,6 +355,40 @@ namespace Tests.SalaryCredit
             var r = d.Rows.Cast<DataRow>().Single();
             Assert.Equal(1, Convert.ToInt32(r["xRow"]));
             Assert.Equal(L(form.Navigator["x_"]), L(r["xSalaryCredit_"]));
+        }
+
+        [Fact]
+        public void ARefusedCode_ThenAddAll_DropsTheRefusedLine()
+        {
+            var form = Open();
+            Nav(form, "btnInsert");
+            Nav(form, "btnInsert", "obneniaNavigator2");
+            var grid = F<DataGridView>(form, "dataGridView1");
+            grid.Select();
+            grid.CurrentCell = grid[F<DataGridViewColumn>(form, "xCodeDataGridViewTextBoxColumn1").Index, 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "999";
+            grid.CurrentCell = grid[F<DataGridViewColumn>(form, "xActivityDays").Index, 0];
+            Do();
+            Assert.Equal(new[] { "کد وارد شده صحیح نیست." }, db.Messages);
+            F<Button>(form, "btnInsert").PerformClick();
+            Do();
+            Assert.Equal(new[] { "101", "102" }, Lines(form).Select(r => (string)r["xCode"]).ToArray());
+        }
+
+        [Fact]
+        public void ASavedDocument_ReopenedAndEdited_KeepsItsDays()
+        {
+            var form = NewDocument();
+            Cell(form, "101", "xAbsentDays", 2);
+            Nav(form, "btnSave");
+            form.Close();
+            form = Open();
+            Nav(form, "btnEdit");
+            Cell(form, "101", "xSalaryDayPrice", 2000000m);
+            var a = Line(form, "101");
+            Assert.Equal(60000000L, L(a["xSalaryBasePrice"]));   // 30 days
+            Assert.Equal(56000000L, L(a["xDutyPrice"]));         // less 2 absent days
         }
     }
 }

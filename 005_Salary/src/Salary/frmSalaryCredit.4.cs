@@ -265,7 +265,11 @@ namespace Salary
             {
                 // Index is -1 for a row no longer in the grid, which is skipped.
                 if (row.Index > -1)
-                    dataGridView1.Rows.Remove(row);
+                {
+                    // Mono's Rows.Remove leaves the bound line in the list, and a removed line's editor in the grid.
+                    if (row == dataGridView1.CurrentRow) dataGridView1.CancelEdit();
+                    bsSalaryCreditDetails.Remove(row.DataBoundItem);
+                }
             }
         }
 

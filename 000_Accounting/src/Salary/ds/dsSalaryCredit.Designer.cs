@@ -351,13 +351,13 @@ namespace Salary {
                 base.Columns.Add(this.columnxPersonelNo = new DataColumn("xPersonelNo", typeof(string), null, MappingType.Element));
                 base.Columns.Add(this.columnxNationalCode = new DataColumn("xNationalCode", typeof(string), null, MappingType.Element));
                 base.Columns.Add(this.columnxSalaryDayPrice = new DataColumn("xSalaryDayPrice", typeof(decimal), null, MappingType.Element));
-                base.Columns.Add(this.columnxActivityDays = new DataColumn("xActivityDays", typeof(decimal), null, MappingType.Element));
+                base.Columns.Add(this.columnxActivityDays = new DataColumn("xActivityDays", typeof(int), null, MappingType.Element));
                 base.Columns.Add(this.columnxAddHoure = new DataColumn("xAddHoure", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxNightingHourCount = new DataColumn("xNightingHourCount", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxShiftHourCount = new DataColumn("xShiftHourCount", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxLeaveDays = new DataColumn("xLeaveDays", typeof(decimal), null, MappingType.Element));
                 base.Columns.Add(this.columnxLeaveHour = new DataColumn("xLeaveHour", typeof(global::System.TimeSpan), null, MappingType.Element));
-                base.Columns.Add(this.columnxAbsentDays = new DataColumn("xAbsentDays", typeof(decimal), null, MappingType.Element));
+                base.Columns.Add(this.columnxAbsentDays = new DataColumn("xAbsentDays", typeof(int), null, MappingType.Element));
                 base.Columns.Add(this.columnxEntryDelay = new DataColumn("xEntryDelay", typeof(int), null, MappingType.Element));
                 base.Columns.Add(this.columnxLeavingSooner = new DataColumn("xLeavingSooner", typeof(int), null, MappingType.Element));
                 base.Columns.Add(this.columnxSalaryBasePrice = new DataColumn("xSalaryBasePrice", typeof(long), null, MappingType.Element));
@@ -1221,13 +1221,13 @@ namespace Salary.dsSalaryCreditTableAdapters {
                 P("xRow", SqlDbType.Int, "xRow"),
                 P("xCode_", SqlDbType.Int, "xCode_"),
                 P("xSalaryDayPrice", SqlDbType.Decimal, "xSalaryDayPrice"),
-                P("xActivityDays", SqlDbType.Decimal, "xActivityDays"),
+                P("xActivityDays", SqlDbType.Int, "xActivityDays"),
                 P("xAddHoure", SqlDbType.Decimal, "xAddHoure"),
                 P("xNightingHourCount", SqlDbType.Decimal, "xNightingHourCount"),
                 P("xShiftHourCount", SqlDbType.Decimal, "xShiftHourCount"),
                 P("xLeaveDays", SqlDbType.Decimal, "xLeaveDays"),
                 P("xLeaveHour", SqlDbType.Time, "xLeaveHour"),
-                P("xAbsentDays", SqlDbType.Decimal, "xAbsentDays"),
+                P("xAbsentDays", SqlDbType.Int, "xAbsentDays"),
                 P("xEntryDelay", SqlDbType.Int, "xEntryDelay"),
                 P("xLeavingSooner", SqlDbType.Int, "xLeavingSooner"),
                 P("xSalaryBasePrice", SqlDbType.BigInt, "xSalaryBasePrice"),
@@ -1270,13 +1270,13 @@ namespace Salary.dsSalaryCreditTableAdapters {
                 P("xRow", SqlDbType.Int, "xRow"),
                 P("xCode_", SqlDbType.Int, "xCode_"),
                 P("xSalaryDayPrice", SqlDbType.Decimal, "xSalaryDayPrice"),
-                P("xActivityDays", SqlDbType.Decimal, "xActivityDays"),
+                P("xActivityDays", SqlDbType.Int, "xActivityDays"),
                 P("xAddHoure", SqlDbType.Decimal, "xAddHoure"),
                 P("xNightingHourCount", SqlDbType.Decimal, "xNightingHourCount"),
                 P("xShiftHourCount", SqlDbType.Decimal, "xShiftHourCount"),
                 P("xLeaveDays", SqlDbType.Decimal, "xLeaveDays"),
                 P("xLeaveHour", SqlDbType.Time, "xLeaveHour"),
-                P("xAbsentDays", SqlDbType.Decimal, "xAbsentDays"),
+                P("xAbsentDays", SqlDbType.Int, "xAbsentDays"),
                 P("xEntryDelay", SqlDbType.Int, "xEntryDelay"),
                 P("xLeavingSooner", SqlDbType.Int, "xLeavingSooner"),
                 P("xSalaryBasePrice", SqlDbType.BigInt, "xSalaryBasePrice"),
