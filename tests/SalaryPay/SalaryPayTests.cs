@@ -193,6 +193,8 @@ namespace Tests.SalaryPay
             Assert.Equal("1405/09/23", F<Components.obneniaDateTextbox>(form, "tbDate").Date);
             Assert.Equal(new Dictionary<string, long> { { "101", 30000000 }, { "102", 20000000 } }, Amounts(form));
             Assert.Equal("علی رضایی", Lines(form).Single(r => (string)r["xCode"] == "101")["xCode_Name"]);
+            Assert.Equal("50,000,000", F<Control>(form, "tbSum").Text);
+            Assert.Equal(new[] { 1, 2 }, Lines(form).Select(r => Convert.ToInt32(r["xRow"])).OrderBy(n => n).ToArray());
 
             Amount(form, "102", 15000000);
             Nav(form, "btnSave");
@@ -289,6 +291,11 @@ namespace Tests.SalaryPay
             Month(form, 7);
             Assert.Equal(30000000L, Amounts(form)["101"]);     // at the end of month 7 nothing was paid yet
             Assert.Equal("آیا مبلغ بستانکاری در لیست تسویه حقوق زیر ، تا پایان ماه انتخاب شده درج شود؟", db.Messages.Last());
+
+            // Lines of month 7 taken to month 8: 102, owed nothing then, is paid nothing.
+            form = NewPayment(7);
+            Month(form, 8);
+            Assert.Equal(new Dictionary<string, long> { { "101", 25000000 }, { "102", 0 } }, Amounts(form));
         }
 
         [Fact]

@@ -366,7 +366,7 @@ namespace Salary
                     , Lib.Util.xCurYear + "/" + int.Parse(xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/31"
                     , -2
                     );
-                foreach (dsSalaryCredit.fCodeRemainRow dr in this.dsSalaryCredit1.fCodeRemain.OrderByDescending(x => x.xFullName).Where(x => x.xRemain < 0))
+                foreach (dsSalaryCredit.fCodeRemainRow dr in this.dsSalaryCredit1.fCodeRemain.OrderByDescending(x => x.xFullName).Where(x => !AddNewPersonel || x.xRemain < 0))
                 {
                     if (AddNewPersonel)
                     {
@@ -378,6 +378,7 @@ namespace Salary
                         srw.xCode = dr["xCode"].ToString();
                         srw.xCode_Name = dr["xFullName"].ToString();
                         srw.xCreditPrice = dr.xRemain < 0 ? dr.xRemainABS : 0;
+                        (o as System.Data.DataRowView).EndEdit(); // Mono's bsSalaryCreditDetails.EndEdit() leaves the added row uncommitted
                     }
                     else
                     {
@@ -396,7 +397,7 @@ namespace Salary
                     , Lib.Util.xCurYear + "/" + int.Parse(xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/31"
                     , int.Parse(Lib.Util.ComboNotZero(this.cmxCenter.SelectedValue))
                     );
-                foreach(dsSalaryCredit.fUniqueRemainRow dr in this.dsSalaryCredit1.fUniqueRemain.OrderByDescending(x => x.xFullName).Where(x => x.xRemain < 0))
+                foreach(dsSalaryCredit.fUniqueRemainRow dr in this.dsSalaryCredit1.fUniqueRemain.OrderByDescending(x => x.xFullName).Where(x => !AddNewPersonel || x.xRemain < 0))
                 {
                     if (AddNewPersonel)
                     {
@@ -408,6 +409,7 @@ namespace Salary
                         srw.xCode = dr["xCode"].ToString();
                         srw.xCode_Name = dr["xFullName"].ToString();
                         srw.xCreditPrice = dr.xRemain < 0? dr.xRemainABS: 0;
+                        (o as System.Data.DataRowView).EndEdit();
                     }
                     else
                     {
