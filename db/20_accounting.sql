@@ -109,9 +109,9 @@ CREATE TABLE dbo."tSalaryCreditDetails" (
 );
 CREATE INDEX "ixSalaryCreditDetails_Credit" ON dbo."tSalaryCreditDetails" ("xSalaryCredit_");
 
--- The yearly salary table of the current year: the year of the newest fiscal period. A year
--- without a row gets one, carrying over the amounts of the year before.
-CREATE FUNCTION dbo."spSalaryRulesInYear"()
+-- The yearly salary table of the session's year (Year). A year without a row gets one, carrying
+-- over the amounts of the year before. The monthly minimum (xSalaryBasePrice) is 30 daily ones.
+CREATE FUNCTION dbo."spSalaryRulesInYear"("Year" integer)
 RETURNS TABLE ("x_" integer, "xYear" integer, "xSalaryDayPrice" bigint, "xSalaryBasePrice" bigint,
                "xChildPrice" bigint, "xMarryPrice" bigint, "xHousingPrice" bigint, "xFoodPrice" bigint,
                "xBaseYearsPrice" bigint)
@@ -119,7 +119,7 @@ LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 DECLARE y integer;
 BEGIN
-    SELECT MAX(p."xYear") INTO y FROM dbo."tPeriod" p;
+    y := "spSalaryRulesInYear"."Year";
     IF y IS NOT NULL AND NOT EXISTS (SELECT 1 FROM dbo."tSalaryRulesInYear" r WHERE r."xYear" = y) THEN
         INSERT INTO dbo."tSalaryRulesInYear" ("xYear", "xSalaryDayPrice", "xSalaryBasePrice", "xChildPrice",
                     "xMarryPrice", "xHousingPrice", "xFoodPrice", "xBaseYearsPrice")
@@ -129,7 +129,7 @@ BEGIN
         LEFT JOIN (SELECT * FROM dbo."tSalaryRulesInYear" r WHERE r."xYear" < y ORDER BY r."xYear" DESC LIMIT 1) o ON true;
     END IF;
     RETURN QUERY
-        SELECT r."x_", r."xYear", r."xSalaryDayPrice", r."xSalaryBasePrice", r."xChildPrice", r."xMarryPrice",
+        SELECT r."x_", r."xYear", r."xSalaryDayPrice", 30 * r."xSalaryDayPrice", r."xChildPrice", r."xMarryPrice",
                r."xHousingPrice", r."xFoodPrice", r."xBaseYearsPrice"
         FROM dbo."tSalaryRulesInYear" r WHERE r."xYear" = y;
 END $$;

@@ -51,7 +51,7 @@ namespace Accounting
             OpenForm((string)item.Tag, item.Text);
         }
 
-        /// <summary>Opens the form named name, when the user may see it; a title given is set before the form loads.</summary>
+        /// <summary>Opens the form named name, when the user may see it; a title given is set before the form loads (a dialog keeps its own).</summary>
         public Form OpenForm(string name, string title = null)
         {
             Form frm;
@@ -64,7 +64,7 @@ namespace Accounting
                 }
                 frm = ShowForms.GetForm(name);
                 if (frm == null) return null;
-                if (!string.IsNullOrEmpty(title)) frm.Text = title;
+                if (!string.IsNullOrEmpty(title) && !(frm is frmBaseDialog)) frm.Text = title;
                 if (frm is frmBaseDialog)
                 {
                     frm.ShowDialog(this);
