@@ -256,5 +256,25 @@ namespace Tests.SalaryItem
                 f.Close();
             }
         }
+
+        [Fact]
+        public void ANewItem_IsSavedWithTheTitlesItsBoxesShow()
+        {
+            using (var main = new global::Accounting.frmMain())
+            {
+                main.Show();
+                Do();
+                var f = Open(main);
+                Nav(f, "btnInsert");
+                Text(f, "tbName", "پاداش");
+                Code(f, "cmxCode", "8101");
+                var shown = new[] { "cmxCategotry", "cmxKind", "cmxIsWonderful", "cmxCodeKind" }.Select(c => F<ComboBox>(f, c).Text).ToArray();
+                Nav(f, "btnSave");
+                Assert.Empty(db.Messages);
+                Assert.Equal(new[] { "حقوق و مزایا", "مستمر", "عادی", "بدون تفضیل" }, shown);
+                var r = Item("پاداش");
+                Assert.Equal(new object[] { 1, 1, 1, 0 }, new[] { r["xClass"], r["xType"], r["xNormalType"], r["xDLType"] });
+            }
+        }
     }
 }

@@ -166,6 +166,11 @@ namespace Salary {
                 this.columnx_.AllowDBNull = false;
                 this.columnx_.Unique = true;
                 base.Columns["xIsActive"].DefaultValue = ((bool)(true));
+                // The first titles, which the lookup boxes show for a new item.
+                base.Columns["xClass"].DefaultValue = ((int)(1));
+                base.Columns["xType"].DefaultValue = ((int)(1));
+                base.Columns["xNormalType"].DefaultValue = ((int)(1));
+                base.Columns["xDLType"].DefaultValue = ((int)(0));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
