@@ -274,6 +274,15 @@ namespace Tests.SalaryItem
                 Assert.Equal(new[] { "حقوق و مزایا", "مستمر", "عادی", "بدون تفضیل" }, shown);
                 var r = Item("پاداش");
                 Assert.Equal(new object[] { 1, 1, 1, 0 }, new[] { r["xClass"], r["xType"], r["xNormalType"], r["xDLType"] });
+
+                // A deduction shows its payment type too.
+                Nav(f, "btnInsert");
+                Text(f, "tbName", "وام");
+                Value(f, "cmxCategotry", 2);
+                Code(f, "cmxCode", "8101");
+                Assert.Equal("همراه حقوق پرسنل", F<ComboBox>(f, "obneniaComboBoxPro1").Text);
+                Nav(f, "btnSave");
+                Assert.Equal(1, Item("وام")["xPaymentType"]);
             }
         }
     }

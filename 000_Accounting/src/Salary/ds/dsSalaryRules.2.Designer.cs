@@ -171,6 +171,7 @@ namespace Salary {
                 base.Columns["xType"].DefaultValue = ((int)(1));
                 base.Columns["xNormalType"].DefaultValue = ((int)(1));
                 base.Columns["xDLType"].DefaultValue = ((int)(0));
+                base.Columns["xPaymentType"].DefaultValue = ((int)(1));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
