@@ -300,7 +300,7 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- Products whose stock or price in the accounting differs from the shop's (ida < 0), or one product with
--- its variations (ida > 0); stock is the item's remain, prices the item's (Rial).
+-- its variations (ida > 0); stock is the item's remain, prices the item's (Rial; an item without an off price is offered at its sell price).
 CREATE FUNCTION dbo."wMatterUpdate_Select"("ida" integer, "Manual" boolean DEFAULT false, "UpdatePrice" boolean DEFAULT true,
     "UpdateAmount" boolean DEFAULT true)
 RETURNS TABLE ("id" integer, "ParentId" integer, "xIsParent" boolean, "xManageStock" boolean, "xUsePrivateInv" boolean,
@@ -308,13 +308,13 @@ RETURNS TABLE ("id" integer, "ParentId" integer, "xIsParent" boolean, "xManageSt
 LANGUAGE sql STABLE AS $$
     SELECT w."id", COALESCE(w."ParentId", w."id"), COALESCE(w."ParentId", w."id") = w."id", COALESCE(w."xManageStock", true),
         w."xUsePrivateInv", w."xShowRem", w."xPrivateInv", GREATEST(COALESCE(r."xAmountRem", 0), 0), w."xSyncSysPrice",
-        m."xSellPrice1", COALESCE(m."xSellOffPrice", 0)
+        m."xSellPrice1", COALESCE(NULLIF(m."xSellOffPrice", 0), m."xSellPrice1")
     FROM dbo."wMatter" w
     JOIN dbo."tMatter" m ON m."x_" = w."x_"
     LEFT JOIN dbo."vMatterRemain" r ON r."xMatter_" = w."x_"
     WHERE w."id" > 0 AND CASE WHEN $1 > 0 THEN w."id" = $1 OR w."ParentId" = $1
         ELSE ($4 AND GREATEST(COALESCE(r."xAmountRem", 0), 0) IS DISTINCT FROM w."xRemain")
-          OR ($3 AND (m."xSellPrice1" IS DISTINCT FROM w."xSellPrice" OR COALESCE(m."xSellOffPrice", 0) <> COALESCE(w."xOFFPrice", 0))) END
+          OR ($3 AND (m."xSellPrice1" IS DISTINCT FROM w."xSellPrice" OR COALESCE(NULLIF(m."xSellOffPrice", 0), m."xSellPrice1") IS DISTINCT FROM COALESCE(NULLIF(w."xOFFPrice", 0), w."xSellPrice"))) END
     ORDER BY w."id";
 $$;
 
@@ -322,7 +322,7 @@ $$;
 -- shop does not have yet gets a wMatter row with id = -x_ (xMatterStatus -1) that the upload renumbers.
 CREATE FUNCTION dbo."wMatter_Select"("xMatter_" integer)
 RETURNS TABLE ("x_" integer, "id" integer, "xMatterName" varchar, "xMatterStatus" integer, "xWebSellPrice" numeric,
-    "xWebOFFPrice" numeric, "xRemain" numeric)
+    "xWebOFFPrice" numeric, "xRemain" integer)
 LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 BEGIN
@@ -333,7 +333,7 @@ BEGIN
         ON CONFLICT DO NOTHING;
     RETURN QUERY
         SELECT m."x_", w."id", m."xMatterName", CASE WHEN w."id" < 0 THEN -1 ELSE 1 END, m."xSellPrice1",
-            COALESCE(m."xSellOffPrice", 0), GREATEST(COALESCE(r."xAmountRem", 0), 0)
+            COALESCE(NULLIF(m."xSellOffPrice", 0), m."xSellPrice1"), TRUNC(GREATEST(COALESCE(r."xAmountRem", 0), 0))::integer
         FROM dbo."tMatter" m JOIN dbo."wMatter" w ON w."x_" = m."x_" LEFT JOIN dbo."vMatterRemain" r ON r."xMatter_" = m."x_"
         WHERE m."x_" = "wMatter_Select"."xMatter_" OR "wMatter_Select"."xMatter_" <= 0
         ORDER BY m."x_";

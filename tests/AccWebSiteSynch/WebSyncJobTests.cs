@@ -130,25 +130,32 @@ namespace Tests.AccWebSiteSynch
         {
             var wa = env.Configure(shop);
             wa.ReadMatter(-2, true, true);
-            env.Query(@"update dbo.""tMatter"" set ""xSellPrice1"" = 2500000 where ""xMatterCode"" = 'W102'");
+            env.Query(@"update dbo.""tMatter"" set ""xSellPrice1"" = 2500000 where ""xMatterCode"" in ('W101', 'W102')");
             wa.UpdateProduct(-2);
             var p = shop.Get("products/102");
             Assert.Equal("250000", (string)p["regular_price"]);
             Assert.Equal(12, (int)p["stock_quantity"]);
+            Assert.Equal("250000", (string)shop.Get("products/101")["price"]);
         }
 
         [Fact]
         public void UploadNewMatter_CreatesTheItemInTheShop()
         {
-            var wa = env.Configure(shop);
+            WebActions.frmSynch = null;
             WebActions.StartServiceStatic();
-            int x = Convert.ToInt32(env.Scalar(@"insert into dbo.""tMatter"" (""xMatterName"", ""xSellPrice1"") values (N'عسل', 900000) select max(x_) from dbo.""tMatter"""));
-            System.Threading.Tasks.Task.Run(() => wa.UploadNewMatter(x)).Wait();
-            Assert.True(Shop.WaitFor(() => Convert.ToInt32(env.Scalar(@"select id from dbo.""wMatter"" where x_ = " + x)) > 0));
-            int id = Convert.ToInt32(env.Scalar(@"select id from dbo.""wMatter"" where x_ = " + x));
-            var p = shop.Get("products/" + id);
-            Assert.Equal("عسل", (string)p["name"]);
-            Assert.Equal(90000m, (decimal)p["regular_price"]);
+            var wa = env.Configure(shop);
+            int honey = Convert.ToInt32(env.Scalar(@"insert into dbo.""tMatter"" (""xMatterName"", ""xSellPrice1"", ""xSellOffPrice"") values (N'عسل', 900000, 800000) select max(x_) from dbo.""tMatter"""));
+            int jam = Convert.ToInt32(env.Scalar(@"insert into dbo.""tMatter"" (""xMatterName"", ""xSellPrice1"") values (N'مربا', 500000) select max(x_) from dbo.""tMatter"""));
+            env.Query(@"insert into dbo.""tMatterInventory"" (""xMatter_"", ""xAmount"", ""xKind"") values (" + honey + ", 9, 'start'), (" + jam + ", 14, 'start')");
+            wa.UploadNewMatter(honey);
+            wa.UploadNewMatter(jam);
+            Assert.True(Shop.WaitFor(() => Convert.ToInt32(env.Scalar(@"select min(id) from dbo.""wMatter"" where x_ in (" + honey + ", " + jam + ")")) > 0));
+            var p = new[] { honey, jam }.Select(x => shop.Get("products/" + env.Scalar(@"select id from dbo.""wMatter"" where x_ = " + x))).ToArray();
+            Assert.Equal(new object[] { "عسل", 90000m, 80000m, 9m, "مربا", 50000m, 50000m, 14m },
+                p.SelectMany(q => new object[] { (string)q["name"], (decimal)q["regular_price"], (decimal)q["price"], (decimal)q["stock_quantity"] }));
+            wa.SaveKeySecretLink(shop.Link, Shop.Key, Shop.Secret, "missing18", "", "1405", env.ConnectionString.Replace(env.DbName, "missing18"));
+            wa.UploadNewMatter(jam);
+            Assert.True(Shop.WaitFor(() => wa.ReadError() != ""));
         }
 
         [Fact]

@@ -418,7 +418,8 @@ namespace WebSiteSynchService
 
         public void UploadNewMatter(int xMatter_)
         {
-            frmSynch.UploadNewMatter(xMatter_);
+            frmSynchBase frm = NewFrmSynch();
+            Task.Run(() => frm.UploadNewMatter(xMatter_)).ContinueWith(t => { if (t.IsFaulted) Error.Handle("", t.Exception); frm.Dispose(); });
         }
         public void UploadNewCustomer(int Customer_)
         {
