@@ -307,8 +307,8 @@ namespace Tests.ProductFactor
                 Application.DoEvents();
                 Assert.True(db.Messages.Count == 0, Log());
                 Assert.False(nav.Editable);
-                Assert.Equal(new long[] { 8, 2 }, Column(db.Query("SELECT xAmount FROM dbo.tProductFactorDetails WHERE xProductFactor_ = " + b + " ORDER BY x_"), "xAmount"));
-                Assert.Equal(4m, Convert.ToDecimal(db.Scalar("SELECT xAmount FROM dbo.tProductFactor WHERE x_ = " + b)));
+                Assert.Equal(new long[] { 8, 2 }, Column(db.Query("SELECT xAmount FROM dbo.tProductFactorDetails WHERE xProductFactor_ = @b ORDER BY x_", new System.Data.SqlClient.SqlParameter("@b", b)), "xAmount"));
+                Assert.Equal(4m, Convert.ToDecimal(db.Scalar("SELECT xAmount FROM dbo.tProductFactor WHERE x_ = @b", new System.Data.SqlClient.SqlParameter("@b", b))));
                 form.Close();
             }
         }
