@@ -9,7 +9,7 @@ dotnet build Enterprise.sln -v q -nologo || exit 1
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp) || exit 1
 trap 'rm -f "$out"' EXIT
-run() { timeout -k 10 900 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" 2>&1 | tee "$out"; }
+run() { timeout -k 10 300 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" 2>&1 | tee "$out"; }
 if [ $# -gt 0 ]; then
   run "$@"; rc=${PIPESTATUS[0]}
 else
