@@ -7,9 +7,11 @@ export MONO_IOMAP=all
 dotnet build Enterprise.sln -v q -nologo || exit 1
 [ -f scripts/services.sh ] && { bash scripts/services.sh start || exit 1; }
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-out=$(mktemp) || exit 1
-trap 'rm -f "$out"' EXIT
-run() { timeout -k 10 300 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" 2>&1 | tee "$out"; }
+out=$(mktemp) && home=$(mktemp -d) || exit 1
+trap 'rm -rf "$out" "$home"' EXIT
+# each run gets an empty home: Mono's file dialogs keep their last folder there (~/.mono/mwf_config), and a folder
+# that a test made and removed sends the next dialog to a missing Desktop, whose error box then waits for a click
+run() { rm -rf "$home" && mkdir "$home"; HOME="$home" timeout -k 10 300 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" 2>&1 | tee "$out"; }
 if [ $# -gt 0 ]; then
   run "$@"; rc=${PIPESTATUS[0]}
 else

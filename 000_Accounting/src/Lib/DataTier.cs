@@ -5,7 +5,7 @@ namespace Lib
 {
     public static partial class DataTier
     {
-        /// <summary>The parameter values of a query text that is handed on to be run by GetTableData(sql, type) (the navigator's positioning query).</summary>
+        /// <summary>The parameter values of a query text that is handed on to be run once by GetTableData(sql, type) (the navigator's positioning query).</summary>
         public static readonly System.Collections.Generic.Dictionary<string, object[]> TextParameters = new System.Collections.Generic.Dictionary<string, object[]>();
 
         /// <summary>Runs sql on the company database and returns its first result set.</summary>
@@ -15,7 +15,7 @@ namespace Lib
             using (var cn = new SqlConnection(Datum.Organ.GetConnectionStr()))
             using (var da = new SqlDataAdapter(new SqlCommand(sql, cn) { CommandType = type }))
             {
-                if (TextParameters.TryGetValue(sql, out var pars))
+                if (TextParameters.TryGetValue(sql, out var pars) && TextParameters.Remove(sql))
                     for (int i = 0; i < pars.Length; i += 2) da.SelectCommand.Parameters.AddWithValue((string)pars[i], pars[i + 1]);
                 da.Fill(dt);
             }
