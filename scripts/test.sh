@@ -20,6 +20,7 @@ else
     for try in 1 2; do
       run -namespace "$ns"
       line=$(grep -E 'Total: [0-9]+, Errors' "$out" | tail -1)
+      grep -q 'Could not open display' "$out" && line=""
       [ -n "$line" ] && break
       echo "== $ns ended with no totals (try $try)"
     done

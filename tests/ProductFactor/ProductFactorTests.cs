@@ -291,7 +291,10 @@ namespace Tests.ProductFactor
             }
         }
 
-        /// <summary>Tab out of the quantity reaches the form's last box, which leaves edit mode: the invoice is saved.</summary>
+        /// <summary>
+        /// Tab out of the quantity reaches the form's last box, which leaves edit mode: a new invoice typed by
+        /// keyboard is saved with the unit price the form set on its box, and an edited one with its new quantity.
+        /// </summary>
         [Fact]
         public void LeavingEditModeFromTheLastBox_SavesWhatTheScreenShows()
         {
@@ -301,6 +304,18 @@ namespace Tests.ProductFactor
                 main.Show();
                 var form = Open(main);
                 var nav = F<Lib.obneniaNavigator>(form, "obneniaNavigator1");
+                Click(nav, "جدید");
+                Product(form, "P1");
+                Type(form, "tbAmount", "10");
+                F<Control>(form, "tbAleki").Focus();
+                Application.DoEvents();
+                Assert.True(db.Messages.Count == 0, Log());
+                Assert.False(nav.Editable);
+                var h = db.Query("SELECT xPrice, xPriceSum FROM dbo.tProductFactor WHERE x_ <> @b", new System.Data.SqlClient.SqlParameter("@b", b)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 4750L, 47500L }, new[] { Convert.ToInt64(h["xPrice"]), Convert.ToInt64(h["xPriceSum"]) });
+
+                Click(nav, "اولین");
+                Assert.Equal("3", F<TextBox>(form, "tbFactorNo").Text);
                 Click(nav, "ویرایش");
                 Type(form, "tbAmount", "4");
                 F<Control>(form, "tbAleki").Focus();

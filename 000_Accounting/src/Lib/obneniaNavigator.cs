@@ -294,6 +294,8 @@ namespace Lib
 
         public void EndEdit()
         {
+            var form = editable ? FindForm() : null;
+            if (form != null) WriteBindings(form);
             bindingsrc?.EndEdit();
             nvgtrDetails?.EndEdit();
         }
