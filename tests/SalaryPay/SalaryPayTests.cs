@@ -298,6 +298,34 @@ namespace Tests.SalaryPay
             Assert.Equal(new Dictionary<string, long> { { "101", 25000000 }, { "102", 0 } }, Amounts(form));
         }
 
+        /// <summary>Leaving a line's code cell (Group edition): the same code keeps the amount typed; another person's code brings that person's name and balance.</summary>
+        [Fact]
+        public void Group_LeavingTheCodeCell_KeepsAnEditedAmount_UnlessTheCodeChanged()
+        {
+            Edition("Group");
+            var form = NewPayment(7);
+            Amount(form, "101", 10000000);
+            var grid = F<DataGridView>(form, "dataGridView1");
+            int code = F<DataGridViewColumn>(form, "xCodeDataGridViewTextBoxColumn1").Index, price = F<DataGridViewColumn>(form, "xCreditPriceDataGridViewTextBoxColumn").Index;
+            int row = Array.FindIndex(Lines(form), r => (string)r["xCode"] == "101");
+            grid.Focus();
+            grid.CurrentCell = grid[code, row];
+            grid.BeginEdit(true);
+            grid.CurrentCell = grid[price, row];
+            Do();
+            Assert.Equal(10000000L, Amounts(form)["101"]);
+
+            grid.CurrentCell = grid[code, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "102";
+            grid.CurrentCell = grid[price, row];
+            Do();
+            Assert.Equal("مریم احمدی", Lines(form)[row]["xCode_Name"]);
+            Assert.Equal(20000000L, L(Lines(form)[row]["xCreditPrice"]));
+            F<TextBox>(form, "tbComments").Focus();
+            Do();
+        }
+
         [Fact]
         public void BankFiles_OneListUnderALargeSum_PerListSums_AndCancelWritesNothing()
         {

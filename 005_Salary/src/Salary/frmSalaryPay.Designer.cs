@@ -466,7 +466,7 @@ namespace Salary
                         return;
                     }
                     df = fCode.Rows.Cast<DataRow>().First(x => x["xCode"].ToString() == dataGridView1.EditingControl.Text)[xCode_].ToString();
-                    string xOld = (dr[xCode_] ?? "").ToString();
+                    string xOld = (dr["xCode_"] ?? "").ToString();
                     dr["xCode_"] = df;
                     if (xOld != df)
                     {
