@@ -361,13 +361,12 @@ namespace Lib
         {
             if (!editable) return false;
             var ce = new CancelEventArgs();
-            // The boxes reach the row before BeforeSave checks it, and again after it has set some.
+            // The boxes reach the row before BeforeSave checks it, and again (EndEdit) after it has set some.
             WriteFocusedBindings();
             var form = FindForm();
             if (form != null) WriteBindings(form);
             BeforeSave?.Invoke(this, ce);
             if (ce.Cancel) return false;
-            if (form != null) WriteBindings(form);
             EndEdit();
             btnSaveClicked = true;
             try
