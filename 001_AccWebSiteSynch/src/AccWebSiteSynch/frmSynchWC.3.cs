@@ -179,9 +179,10 @@ namespace AccWebSiteSynch
                         {
                             // When a full page fails, the page is requested again one order at a
                             // time. The per-order page number is the absolute position, e.g.
-                            // pageIndex 3 with PageSize 100 gives 201..299. These orders are added
-                            // to the list but never staged, and the loop goes on to the next page.
-                            for (int i = 1; i < PageSize; i++)
+                            // pageIndex 3 with PageSize 100 gives 201..300. The orders found are
+                            // then staged and posted as this page.
+                            var retryOrders = new List<Order>();
+                            for (int i = 1; i <= PageSize; i++)
                             {
 
                                 par = new Dictionary<string, string>();
@@ -192,6 +193,7 @@ namespace AccWebSiteSynch
                                 par.Add("modified_after", StartDate.ToString("o"));
                                 try
                                 {
+                                    tmpOrders = null;
                                     tmpOrders = wc.Order.GetAll(par)
                                         .Result;
                                 }
@@ -201,11 +203,10 @@ namespace AccWebSiteSynch
                                 }
 
                                 if (tmpOrders != null)
-                                    orders.AddRange(tmpOrders);
+                                    retryOrders.AddRange(tmpOrders);
 
                             }
-                            pageIndex++;
-                            continue;
+                            tmpOrders = retryOrders;
 
                         }
                         // A short page means the server has no more pages after this one. It is
@@ -464,12 +465,11 @@ namespace AccWebSiteSynch
                             #endregion
 
                         }
-                        // When nothing on the page survived the filters, the code jumps 300 pages
-                        // ahead instead of 1. This skips stretches of orders outside the period
-                        // without posting anything.
+                        // When nothing on the page survived the filters, the code moves on to the
+                        // next page without posting anything.
                         if(tmpTable.Count == 0)
                         {
-                            pageIndex = pageIndex + 300;
+                            pageIndex++;
 
                             SetLog(
                                $"Continue Orders PageIndex:{pageIndex}",
@@ -518,9 +518,8 @@ namespace AccWebSiteSynch
                             SetLog(
                                 $"Convert Orders To Factor:{tmpOrders.Count} number PageIndex:{pageIndex}",
                                 WebSiteSynchService.Log.LogKind.Normal);
-                            // Posting runs with a 1000-second command timeout. A failure is
-                            // swallowed, so the next page still runs and its staging rows replace
-                            // this page's.
+                            // Posting runs with a 1000-second command timeout. A failure ends
+                            // the read and is reported by the outer handler.
                             DataTier.GetTableData("exec dbo.wFactorTotFactor @id = -2",
                                 DataTier.Connection, 1000);
                             SetLog(
@@ -529,6 +528,7 @@ namespace AccWebSiteSynch
                         }
                         catch (Exception e)
                         {
+                            throw;
                         }
 
                         IsInsertingFactor = false;
@@ -637,7 +637,8 @@ namespace AccWebSiteSynch
                         {
                             // Same one-by-one retry as the incremental read. tmpOrders is reset to
                             // null first so a failed call does not add the previous result again.
-                            for (int i = 1; i < PageSize; i++)
+                            var retryOrders = new List<Order>();
+                            for (int i = 1; i <= PageSize; i++)
                             {
                                 if (IsDisposed) return;
 
@@ -659,11 +660,10 @@ namespace AccWebSiteSynch
                                 }
 
                                 if (tmpOrders != null)
-                                    orders.AddRange(tmpOrders);
+                                    retryOrders.AddRange(tmpOrders);
 
                             }
-                            pageIndex++;
-                            continue;
+                            tmpOrders = retryOrders;
 
                         }
                         orders.AddRange(tmpOrders);
@@ -684,11 +684,9 @@ namespace AccWebSiteSynch
                             try
                             {
                                 var pc = new PersianCalendar();
-                                // The timestamp goes through a string and is parsed back with
-                                // en-US formatting. It falls back to the modified date, then to
+                                // The timestamp falls back to the modified date, then to
                                 // now, when the creation date is missing.
-                                var dt = DateTime.Parse((o.date_created ?? o.date_modified ?? DateTime.Now).ToString(),
-                                    new CultureInfo("en-US").DateTimeFormat);
+                                var dt = o.date_created ?? o.date_modified ?? DateTime.Now;
                                 string strDatetime = "";
 
                                 if (!IsEnApplication)
@@ -902,6 +900,7 @@ namespace AccWebSiteSynch
                         }
                         catch (Exception e)
                         {
+                            throw;
                         }
 
                         IsInsertingFactor = false;
