@@ -37,14 +37,16 @@ namespace Tests.AccWebSiteSynch
         }
 
         [Fact]
-        public void Reads_EveryPageOfProductsAndOrders()
+        public void Reads_EveryPageOfCategoriesProductsAndOrders()
         {
+            for (int i = 1; i <= 105; i++) shop.Category(i, "گروه " + i);
             for (int i = 1; i <= 45; i++) shop.Product(1000 + i, "کالا " + i, "1000", 5);
             for (int i = 1; i <= 130; i++) shop.Order(5000 + i, 0, "2026-11-20T10:00:00", (1001, 0, 1, 1000m));
             shop.Start();
             var wa = env.Configure(shop);
             wa.ReadMatter(-2, true);
             Assert.Equal(45, Count("wMatter"));
+            Assert.Equal(105, Count("wMatterGroup"));
             wa.SynchFactor(false);
             Assert.Equal(130, Count("tFactor"));
         }

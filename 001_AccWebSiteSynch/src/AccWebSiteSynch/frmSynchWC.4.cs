@@ -56,9 +56,9 @@ namespace AccWebSiteSynch
             {
                 var client = new WooCommerceNET.WooCommerce.v3.WCObject(rest);
                 var ord = new WooCommerceNET.WooCommerce.v3.Order() { status = status };
-                // The update returns a task that is not waited on, so the flag below is set before
-                // the site has answered. An error raised inside the task is not caught here.
-                client.Order.Update(id, ord);
+                // The update task is waited on, so the flag below is set only after the site has
+                // answered. An error raised inside the task is caught here.
+                client.Order.Update(id, ord).Wait();
                 frmSynchBase.ConnectionError = false;
             }
             catch (Exception err)
@@ -308,6 +308,8 @@ namespace AccWebSiteSynch
             long StratIDWebSite = 0;
             try
             {
+                while (!EndOfRead)
+                {
                     Dictionary<string, string> parameters = new Dictionary<string, string>();
                     // Categories are requested newest first, so the stop test below compares the
                     // smallest id on the page with the local maximum. Full reads use larger pages.
@@ -353,6 +355,7 @@ namespace AccWebSiteSynch
 
                     frmSynchBase.ConnectionError = false;
                     PageNumber++;
+                }
             }
             catch (Exception err)
             {
