@@ -107,9 +107,11 @@ namespace Components
             textbox1.Width = this.Width - ButtonWidth - 5;
             textbox1.Height = this.Height;
             textbox1.WordWrap = true;
-            // renderControl is called again per editing session, so these handlers can be attached
-            // more than once.
+            // renderControl is called again per editing session, so these handlers are detached
+            // before being attached again.
+            textbox1.TextChanged -= new EventHandler(textbox1_TextChanged);
             textbox1.TextChanged += new EventHandler(textbox1_TextChanged);
+            textbox1.Enter -= new EventHandler(textbox1_Enter);
             textbox1.Enter += new EventHandler(textbox1_Enter);
         }
 
