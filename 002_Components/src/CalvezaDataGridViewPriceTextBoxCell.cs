@@ -42,9 +42,8 @@ namespace Components {
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context) {
-            // Masking replaces the stored Value, not just the display, so the real amount is lost
-            // once this runs.
-            if ((OwningColumn as CalvezaDataGridViewPriceTextBoxColumn).UseStarCaracter) Value = new string('*', Value.ToString().Length);
+            // Masking replaces only the displayed text; the stored Value keeps the real amount.
+            if ((OwningColumn as CalvezaDataGridViewPriceTextBoxColumn).UseStarCaracter) return new string('*', (value ?? "").ToString().Length);
             // The format is recomputed on every call so a change of WithDecimal or WithCurrency on
             // the column after the cells exist still takes effect.
             if ((OwningColumn as CalvezaDataGridViewPriceTextBoxColumn).WithDecimal) this.Style.Format = "#,##0.##########;#,##0.##########-;0";
