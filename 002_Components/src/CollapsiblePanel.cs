@@ -109,7 +109,7 @@ namespace Components
                       ParntItems.Last().Focus();
                       return true;
                   }
-                  if (Items.Count > 0 && Items.FirstOrDefault().Focused)
+                  if ((Items.Count > 0 && Items.FirstOrDefault().Focused) || this.Focused)
                   {
                       // Down moves to the previous index, since the Controls order runs opposite
                       // to screen order here.
@@ -137,7 +137,7 @@ namespace Components
                       if (i < ParntItems.Count)
                       {
                           var cp = (ParntItems[i] as CollapsiblePanel);
-                          if ( cp.IsExpanded && cp.Items.Count > 0) cp.Items.FirstOrDefault().Focus(); else cp.Focus();
+                          if (cp != null && cp.IsExpanded && cp.Items.Count > 0) cp.Items.FirstOrDefault().Focus(); else ParntItems[i].Focus();
                           return true;
                       }
                       else
