@@ -36,7 +36,7 @@ namespace Components
         {
             get
             {
-                return this.GetType();
+                return typeof(string);
             }
         }
 
@@ -87,13 +87,14 @@ namespace Components
 
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
-            base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
-            // Left-to-right columns have their text drawn again over the painted cell, using
-            // default text flags for the layout.
-            if (RowIndex >= 0
+            bool leftToRight = rowIndex >= 0
                 && OwningColumn != null
                 && (OwningColumn as obneniaDataGridViewTextBoxColumn) is obneniaDataGridViewTextBoxColumn
-                && (OwningColumn as obneniaDataGridViewTextBoxColumn).LeftToRight)
+                && (OwningColumn as obneniaDataGridViewTextBoxColumn).LeftToRight;
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, leftToRight ? paintParts & ~DataGridViewPaintParts.ContentForeground : paintParts);
+            // Left-to-right columns have their text drawn here instead of by the base, using
+            // default text flags for the layout.
+            if (leftToRight)
             {
                 TextRenderer.DrawText(graphics, formattedValue.ToString(), cellStyle.Font, cellBounds, cellStyle.ForeColor, TextFormatFlags.Default);
             }
