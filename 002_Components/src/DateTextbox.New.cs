@@ -48,6 +48,9 @@ namespace Components
                 catch
                 {
                 }
+                DateHasChange = true;
+                Text = string.IsNullOrEmpty(value) ? "" : Date;
+                DateHasChange = false;
             }
         }
 
@@ -151,7 +154,7 @@ namespace Components
         }
         
         /// <summary>
-        /// Set when a digit key is pressed in a field. While it is set, the host's TextChanged
+        /// Set when a field is edited by a key or filled from code. While it is set, the host's TextChanged
         /// handler does not split Text back into the fields, so a date composed from the fields
         /// does not loop back into them.
         /// </summary>
@@ -369,6 +372,7 @@ namespace Components
             }
             if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105)) DateHasChange = true;           
 
+            if (e.KeyValue == 8 || e.KeyCode == Keys.Delete) DateHasChange = true;
             // 39 is Right and 37 is Left. The fields run year, month, day from left to right, so
             // Right moves toward the day field.
             if (e.KeyValue == 39)
@@ -405,6 +409,7 @@ namespace Components
         private void tbYear_Leave(object sender, EventArgs e)
         {
             var l = sender as TextBox;
+            if (l.Text.Length < 2) DateHasChange = true;
             // An empty field takes its part of CMP.xCurrentDate at the yyyy/MM/dd offsets. A
             // single character gets a leading zero, so "7" becomes "07".
             switch (l.Text.Length)
@@ -449,10 +454,10 @@ namespace Components
             int.TryParse(tbMonth.Text, out m);
             int.TryParse(tbDay.Text, out d);
             int.TryParse(tbYear.Text, out y);
-            // A year shorter than four characters takes the first two digits of the current date
-            // as its century. With a current year of 1402, "5" becomes "1405" and an empty year
-            // becomes "1400".
-            if (tbYear.Text.Length < 4) tbYear.Text = CMP.xCurrentDate.Substring(0, 2) + y.ToString("00");
+            // A year shorter than four characters is completed with leading digits of the current
+            // date. With a current year of 1402, "5" becomes "1405", "402" becomes "1402" and an
+            // empty year becomes "1400".
+            if (tbYear.Text.Length < 4) { DateHasChange = true; tbYear.Text = CMP.xCurrentDate.Substring(0, 4 - y.ToString("00").Length) + y.ToString("00"); }
             // TryParse yields 0 on failure. If all three fields are empty or non-numeric, the date
             // counts as empty and passes.
             if (m + d + y == 0) return true;
@@ -473,7 +478,7 @@ namespace Components
                 {
                     // Gregorian calendar: February accepts day 29 only when DateTime.IsLeapYear(y)
                     // holds.
-                    bool leapYear = DateTime.IsLeapYear(y);
+                    bool leapYear = y > 0 && DateTime.IsLeapYear(y);
                     if (m > 0 && (new int[] { 1, 3, 5, 7, 8, 10, 12 }).Any(x => x == m))
                     {
                         if (d > 0 && d < 32) valDay = true;
