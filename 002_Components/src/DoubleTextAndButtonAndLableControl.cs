@@ -131,7 +131,7 @@ namespace Components
             }
             set
             {
-                object v = value;
+                object v = value ?? "";
                 if ((v ?? "").ToString() == "")
                     textbox1.Text = "";
                 else
