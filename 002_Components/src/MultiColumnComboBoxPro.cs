@@ -465,9 +465,9 @@ namespace Components
             {
                 try
                 {
-                    // The typed character replaces the selected tail. For example, with Text
+                    // The typed character replaces the selection. For example, with Text
                     // "abcde" and "de" selected, the text is cut at 3.
-                    cursorPos = this.Text.Length - this.SelectedText.Length;
+                    cursorPos = this.SelectionStart;
 
                 }
                 catch
@@ -502,13 +502,16 @@ namespace Components
             string charEntered = "";
             if (e.KeyChar != 13 && e.KeyChar != 8) charEntered = e.KeyChar.ToString();
             string newValue = "";
-            // There are three ways to build the new text. Backspace with no selection removes the
+            // There are several ways to build the new text. Backspace with no selection removes the
             // character before the caret. A space with no selection is inserted at the caret.
-            // Anything else truncates at cursorPos and appends the character.
+            // Other characters replace the selection at cursorPos, and any other Backspace
+            // truncates at cursorPos.
             if (e.KeyChar == 8 && this.Text.Length >= this.SelectionStart && this.SelectionStart > 0 && this.SelectedText == "")
                 newValue = this.Text.Substring(0, this.SelectionStart - 1) + this.Text.Substring(this.SelectionStart);
             else if (e.KeyChar == ' ' && this.SelectionLength == 0)
                 newValue = this.Text.Substring(0, this.SelectionStart) + charEntered + this.Text.Substring(this.SelectionStart);
+            else if (e.KeyChar != 8)
+                newValue = this.Text.Substring(0, cursorPos) + charEntered + this.Text.Substring(this.SelectionStart + this.SelectionLength);
             else
                 newValue = this.Text.Substring(0, cursorPos) + charEntered;
 
@@ -616,7 +619,7 @@ namespace Components
                     {
                         e.Handled = true;
                         this.Text = newValue;
-                        Select(cursorPosSave + 1, this.Text.Length);
+                        Select(cursorPos, this.Text.Length);
                     }
                 }
             }
@@ -784,8 +787,8 @@ namespace Components
 
         /// <summary>
         /// Finds the table behind DataSource. A DataSet table is named by the DisplayMember prefix
-        /// or the DataMember. A BindingSource over a DataView returns ToTable(), which is a new
-        /// table, and returns null when the list is empty.
+        /// or the DataMember. A BindingSource over a DataView returns the view's underlying
+        /// table.
         /// </summary>
         System.Data.DataTable dt
         {
@@ -800,8 +803,8 @@ namespace Components
                     var bindingSource = (this.DataSource as BindingSource);
                     if (dt_ is System.Data.DataSet)
                         return ((DataSet)dt_).Tables[(this.DataSource as BindingSource).DataMember];
-                    else if (bindingSource.List != null && bindingSource.Count > 0)
-                        return (bindingSource.List as DataView).ToTable();
+                    else if (bindingSource.List is DataView)
+                        return (bindingSource.List as DataView).Table;
                     else
                         return null;
                 }
@@ -946,7 +949,7 @@ namespace Components
         }
         /// <summary>
         /// When the list closes, the typing filter is removed and the selected value is assigned
-        /// again, so the full list comes back without losing the choice.
+        /// again, so the list limited only by FilterAddOn comes back without losing the choice.
         /// </summary>
         protected override void OnDropDownClosed(EventArgs e)
         {
@@ -958,7 +961,7 @@ namespace Components
             try
             {
                 object value = this.SelectedValue;
-                (this.DataSource as BindingSource).Filter = "";
+                (this.DataSource as BindingSource).Filter = this.FilterAddOn ?? "";
                 this.SelectedValue = value == null ? DBNull.Value : value;
             }
             catch

@@ -38,6 +38,10 @@ namespace Tests.ComponentsLib
                 ui.Focus(pro);
                 ui.Type("10");
                 Assert.Equal(2, people2.Count);
+                ui.Type("x");
+                Assert.Empty(people2);
+                ui.Press(Keys.Back, '\b');
+                Assert.Equal(2, people2.Count);
             }
         }
 
