@@ -47,9 +47,8 @@ namespace Components
         [Bindable(true), Category("obnenia"), DefaultValue(0)]
         public string Price {
             get {
-                // Reading Price writes it back through the setter, which resets the mask and Text
-                // on every read.
-                price = Price = Text.Trim().Replace(",", "").TrimStart('0');
+                // Reading Price normalises the current Text without touching the mask or Text.
+                price = Text.Trim().Replace(",", "").TrimStart('0');
                 return price == "" ? "0" : price;
             }
             set {
