@@ -116,14 +116,14 @@ namespace Components
 
                 // Only the first two µ-separated parts are used; a value with no µ clears the
                 // label, and extra parts are dropped.
-                string val = value;
+                string val = value ?? "";
 
                 if ((val??"").ToString() == "") textbox1.Text = "";
                 else
                 textbox1.Text = val.ToString().Split('µ')[0];
 
-                // A null value would throw here, because only the first check treats null as
-                // empty.
+                // A null value has already been turned into an empty string, so it clears the
+                // label here.
                 if (val.ToString().Split('µ').Length < 2) Label1.Text = "";
                 else
                 Label1.Text = val.ToString().Split('µ')[1];                
