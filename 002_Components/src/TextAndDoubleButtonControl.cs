@@ -130,7 +130,7 @@ namespace Components
             textbox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             // Text box starts after two button widths, e.g. ButtonWidth 50 places it at x = 100.
             textbox1.Location = new System.Drawing.Point(ButtonWidth * 2, this.Height / 2 - textbox1.Height / 2);
-            textbox1.Enabled = false;
+            textbox1.Enabled = true;
 
             button1.Location = new System.Drawing.Point(0, textbox1.Top);
             button2.Location = new System.Drawing.Point(ButtonWidth, textbox1.Top);
@@ -231,7 +231,7 @@ namespace Components
           // Clearing ReadOnly before setting up the editor lets a click enter edit mode in this
           // cell.
           ReadOnly = false;
-          InitializeEditingControl(e.RowIndex, null, DataGridView.DefaultCellStyle);
+          if (IsInEditMode) InitializeEditingControl(e.RowIndex, null, DataGridView.DefaultCellStyle);
       }
 
         protected override void Paint(System.Drawing.Graphics graphics, System.Drawing.Rectangle clipBounds, System.Drawing.Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, System.Object value, System.Object formattedValue, System.String errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
@@ -265,7 +265,7 @@ namespace Components
 
         public override Type ValueType
         {
-            get { return GetType(); }
+            get { return typeof(string); }
         }
 
         protected override bool SetValue(int rowIndex, object value)
@@ -361,7 +361,11 @@ namespace Components
         {
             // Sender is expected to be a TextBox; copies its text into the grid's current editing
             // control.
-            if (this.DataGridView != null)  this.DataGridView.EditingControl.Text = (sender as TextBox).Text;
+            if (this.DataGridView != null)
+            {
+                this.DataGridView.EditingControl.Text = (sender as TextBox).Text;
+                this.DataGridView.NotifyCurrentCellDirty(true);
+            }
         }
 
         /// <summary>
