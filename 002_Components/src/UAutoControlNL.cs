@@ -102,7 +102,10 @@ namespace Components
                 case UAutoControlNL.UCType.Price:
                     MainControl = new CalvezaPrice();
                     break;
-
+                default:
+                    MainControl = null;
+                    panel1.Controls.Clear();
+                    return;
             }
             // The handler is attached to each new editor, so Return is forwarded from whichever
             // editor is current.
