@@ -202,8 +202,8 @@ namespace Components
         }
 
         /// <summary>
-        /// Only yellow is undone. Even-indexed rows return to DefaultCellStyle and odd-indexed rows
-        /// to AlternatingRowsDefaultCellStyle.
+        /// Only yellow is undone. The cell's own colour is cleared, so the row, rule and grid
+        /// styles show through again.
         /// </summary>
         private void RestoreOriginalColor(DataGridViewCell cell)
         {
@@ -215,10 +215,7 @@ namespace Components
 
             // لو كان أصفر نرجع للون افتراضي حسب الصف
             if (cell.Style.BackColor == Color.Yellow)
-                if (row.Index % 2 == 0)
-                    cell.Style.BackColor = DefaultCellStyle.BackColor;
-                else
-                    cell.Style.BackColor = AlternatingRowsDefaultCellStyle.BackColor;
+                cell.Style.BackColor = Color.Empty;
         }
 
 
@@ -313,7 +310,7 @@ namespace Components
         /// </summary>
         protected override void OnReadOnlyChanged(EventArgs e)
         {
-            if(ReadOnly != base.ReadOnly)
+            if(base.ReadOnly && ReadOnly != base.ReadOnly)
                 ReadOnly = base.ReadOnly;
             
             if(base.ReadOnly)
@@ -520,7 +517,7 @@ namespace Components
         }
         /// <summary>
         /// The same as pageUpGrid but downward. If the target is out of range, the catch asks for
-        /// RowCount as the first row.
+        /// the last row as the first row, when there is one.
         /// </summary>
         public void pageDownGrid(IntPtr hwnd)
         {
@@ -531,7 +528,8 @@ namespace Components
             }
             catch
             {
-                FirstDisplayedScrollingRowIndex = RowCount;
+                if (RowCount > 0)
+                    FirstDisplayedScrollingRowIndex = RowCount - 1;
                 CurrentCell = FirstDisplayedCell;
             }
         }
@@ -557,7 +555,7 @@ namespace Components
         [Browsable(true), Category("obnenia")]
         public event EventHandler OnCellEdit = null;
 
-        [Browsable(true), Category("obnenia"), DefaultValue(true)]
+        [Browsable(true), Category("obnenia"), DefaultValue(false)]
         public bool DeSelectAfterLostFocus { get; set; }
 
         [Browsable(true), Category("obnenia")]
@@ -833,7 +831,7 @@ namespace Components
                     {
                         bool allowAdd = AllowUserToAddRows;
                         AllowUserToAddRows = false;
-                        if (Rows.Count > 0)
+                        if (Rows.Count > 0 && CurrentRow != null && CurrentRow.IsNewRow)
                             Rows.Remove(CurrentRow);
 
                         if (PerControl == null || PerControl.Visible == false)
