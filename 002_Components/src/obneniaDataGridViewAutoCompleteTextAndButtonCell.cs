@@ -29,7 +29,7 @@ namespace Components
         {
             get
             {
-                return  GetType();
+                return  typeof(string);
             }
         }
         /// <summary>
