@@ -79,7 +79,7 @@ namespace Components
         {
             get
             {
-                return this.GetType();
+                return typeof(string);
             }
         }
 
