@@ -135,9 +135,10 @@ namespace Components
 
             //Notify the DataGridView that the contents of the cell have changed.
             valueChanged = true;
-            // A null cell value compares as the blank "    /  /  " pattern. When the texts differ,
-            // the editor reloads the cell's value, so the cell value wins over typed text.
-            if (((EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value == null ? "    /  /  " : (EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value).ToString() != this.Date)
+            // When the cell has a value and it differs from the text, the editor reloads the
+            // cell's value, so the cell value wins over typed text.
+            if ((EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value != null
+                && (EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value.ToString() != this.Date)
                 this.Date = (EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value.ToString();
         }
 
@@ -208,14 +209,13 @@ namespace Components
             }
             else
             {
-                // Gregorian rules: February allows only days 1 to 28, so 29 February is rejected
-                // even in leap years.
+                // Gregorian rules: February allows days 1 to 28, and 29 in leap years.
                 if (month > 0 && new int[] { 1, 3, 5, 7, 8, 10, 12 }.Any(x => x == month))
                 {
                     if (day > 0 && day < 32)
                         dayValid = true;
                 }
-                else if (month == 2 && day > 0 && day < 29)
+                else if (month == 2 && day > 0 && day < (year > 0 && year < 10000 && DateTime.IsLeapYear(year) ? 30 : 29))
                     dayValid = true;
                 else if (new int[] { 4, 6, 9, 11 }.Any(x => x == month))
                     if (day > 0 && day < 31)
