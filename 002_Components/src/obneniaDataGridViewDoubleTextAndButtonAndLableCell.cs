@@ -25,7 +25,7 @@ namespace Components
             object v = DataGridView.Rows[e.RowIndex].Cells[ColumnIndex].Value;
             // "µµµ" becomes a space and the remaining separators are dropped, e.g.
             // "A12µWidgetµµµX" shows as "A12Widget X".
-            this.ToolTipText = v.ToString().Replace("µµµ", " ").Replace("µ", "");
+            this.ToolTipText = (v ?? "").ToString().Replace("µµµ", " ").Replace("µ", "");
             base.OnMouseMove(e);
         }
 
@@ -44,7 +44,7 @@ namespace Components
         {
             get
             {
-                return this.GetType();
+                return typeof(string);
             }
         }
         /// <summary>
