@@ -163,14 +163,11 @@ namespace Components
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            // Top-row digit key downs are marked handled here; OnKeyPress blocks digit characters.
-            if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)
-            { e.Handled = true; return; }
             base.OnKeyDown(e);
          }
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (e.KeyChar >= '0' && e.KeyChar <= '9') e.Handled = true; else base.OnKeyPress(e);
+            base.OnKeyPress(e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
