@@ -143,9 +143,8 @@ namespace Components
 
             get
             {
-                // The value type is the cell type itself; values are still read and written as
-                // "text µ label µ label2" strings.
-                return this.GetType();
+                // Values are read and written as "text µ label µ label2" strings.
+                return typeof(string);
             }
 
         }
@@ -431,7 +430,10 @@ namespace Components
                 ff = new Font("Tahoma", 8.0f, FontStyle.Regular);
                 cellStyle.Font = ff;
                 
-                cellStyle.ForeColor = (this.OwningColumn as obneniaDataGridViewTextAndButtonAndLabelColumn).LabelColor;
+                if (col.SetLabelForColor != null)
+                    col.SetLabelForColor(rowIndex, cellStyle);
+                else
+                    cellStyle.ForeColor = (this.OwningColumn as obneniaDataGridViewTextAndButtonAndLabelColumn).LabelColor;
 
 
                
