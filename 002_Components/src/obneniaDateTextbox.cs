@@ -350,8 +350,8 @@ namespace Components
         }
         /// <summary>
         /// Returns true, meaning no date entered, when any field is blank or all three parse to 0.
-        /// A year shorter than 4 digits takes its century from the current date, so "05" becomes
-        /// the first two characters of xCurrentDate plus "05".
+        /// A year shorter than 4 digits is completed from the current date, so "05" becomes the
+        /// first two characters of xCurrentDate plus "05", and "402" its first character plus "402".
         /// </summary>
         private bool DateValidation()
         {
@@ -369,9 +369,10 @@ namespace Components
             if (month + day + year == 0)
                 return true;
             if (tbYear.Text.Length < 4)
-                tbYear.Text = CMP.xCurrentDate.Substring(0, 2) + year.ToString("00");
+                tbYear.Text = CMP.xCurrentDate.Substring(0, 4 - year.ToString("00").Length) + year.ToString("00");
             else
                 stverify = false;
+            int.TryParse(tbYear.Text, out year);
 
             if (month > 0 && month < 13) MonthIsValid = true;
 
@@ -487,7 +488,7 @@ namespace Components
                 if (yr.Contains("/")) yr = yr.Substring(0, yr.IndexOf('/'));
                 if (yr.Length < 4)
                 {
-                    tbYear.Text = CMP.xCurrentDate.Substring(0, 2) + yr.PadLeft(2, '0');
+                    tbYear.Text = CMP.xCurrentDate.Substring(0, 4 - yr.PadLeft(2, '0').Length) + yr.PadLeft(2, '0');
                 }
 
                 return Val(tbYear.Text) + "/" +

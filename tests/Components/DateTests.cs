@@ -29,6 +29,11 @@ namespace Tests.ComponentsLib
                 Assert.Equal("1403/09/25", date.Date);
                 Assert.Empty(ui.Messages);
 
+                ui.Focus(date.tbYear);
+                date.tbYear.Text = "403";
+                ui.Focus(ui.Other);
+                Assert.Equal("1403/09/25", date.Date);
+
                 ui.Focus(date.tbDay);
                 date.tbDay.Text = "31";
                 date.tbMonth.Text = "07";
