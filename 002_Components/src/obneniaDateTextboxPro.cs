@@ -433,7 +433,7 @@ namespace Components
                 if (!CMP.IsGregorianDate)
                 {
                     // Solar calendar: months 1–6 accept days 1–31, and months 7–12 accept days
-                    // 1–30. Gregorian February accepts days 1–28 in this variant.
+                    // 1–30. Gregorian February accepts days 1–28, or 1–29 in a leap year.
                     if (m > 0 && m < 7)
                         if (d > 0 && d < 32) valDay = true;
 
@@ -446,7 +446,7 @@ namespace Components
                     {
                         if (d > 0 && d < 32) valDay = true;
                     }
-                    else if (m == 2 && d > 0 && d < 29) valDay = true;
+                    else if (m == 2 && d > 0 && d < ((y > 0 && DateTime.IsLeapYear(y)) ? 30 : 29)) valDay = true;
                     else if ((new int[] { 4, 6, 9, 11 }).Any(x => x == m) && d > 0 && d < 31) valDay = true;
                 }
                 return valDay && valMonth;
