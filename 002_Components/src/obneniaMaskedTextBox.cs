@@ -96,7 +96,7 @@ namespace Components
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Add || e.KeyCode == Keys.Oemplus || e.KeyCode == Keys.OemMinus)
+            if (e.KeyCode == Keys.Add || e.KeyCode == Keys.Oemplus || e.KeyCode == Keys.OemMinus || e.KeyCode == Keys.Subtract)
             {
                 e.SuppressKeyPress = true;
                 return;
