@@ -451,7 +451,7 @@ namespace Components
                     if (this.IsInEditMode & CurrentCell != null)
                         (CurrentCell as GridVirtualizedCellElement).Detach();
                     if (CurrentRow != null)
-                        if (CurrentRow.Index == this.Rows.Count - 1)
+                        if (CurrentRow.Index == 0 && ReadOnly)
                         {
                             if (PerControl == null || !PerControl.Visible)
                             {
