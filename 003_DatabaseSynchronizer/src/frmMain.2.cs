@@ -271,7 +271,8 @@ namespace DatabaseSynchronizer
                         {
                             Microsoft.VisualBasic.FileIO.FileSystem.RenameFile(row.Cells[0].Value.ToString() + @"\" + Lib.ExeFileName, "AccountajxaxERPSMB" + DateTime.Now.Millisecond);
                         }
-                        new FileInfo(row.Cells[0].Value.ToString() + @"\" + Lib.ExeFileName).MoveTo(row.Cells[0].Value.ToString() + @"\" + Lib.ExeFileName);
+                        if (File.Exists(row.Cells[0].Value.ToString() + @"\" + Lib.ExeFileName))
+                            new FileInfo(row.Cells[0].Value.ToString() + @"\" + Lib.ExeFileName).MoveTo(row.Cells[0].Value.ToString() + @"\" + Lib.ExeFileName);
                     }
 
                     // Copy All File Dll & Config
