@@ -144,7 +144,7 @@ namespace DatabaseSynchronizer
                     {
                         var subDir = new DirectoryInfo(subDirectoryList);
                         if (!CopyDirectory(subDirectoryList, destinationPath + subDir.Name, overWrite))
-                            result = false;
+                            return false;
                     }
                 }
 
@@ -392,10 +392,10 @@ namespace DatabaseSynchronizer
                            @".mdf', MOVE N'" + Lib.DataLogicName +
                            @"_log' TO N'" + newDbName.TrimEnd('\'') + @"\" + newDbFileName +
                            @"_log.ldf', NOUNLOAD, REPLACE";
-            var restoreTable = DataTier.GetTableData(query,
-                ce482d8ab35b127f4d2e1fa3d3faaeae7.Connection.GetConnectionString());
             if (ce482d8ab35b127f4d2e1fa3d3faaeae7 != null)
             {
+                var restoreTable = DataTier.GetTableData(query,
+                    ce482d8ab35b127f4d2e1fa3d3faaeae7.Connection.GetConnectionString());
                 try
                 {
                     // SQL Server needs TRUSTWORTHY ON (or a signed assembly) to accept
