@@ -84,7 +84,7 @@ namespace Product
             if (Navigator.Editable == false)
             {
                 tbAccountNo.Select();
-                SendKeys.Send(e.KeyChar.ToString());
+                SendKeys.Send("+^%~{}()[]".IndexOf(e.KeyChar) >= 0 ? "{" + e.KeyChar + "}" : e.KeyChar.ToString());
                 e.Handled = true;
             }
         }
