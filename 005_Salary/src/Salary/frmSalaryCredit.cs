@@ -249,14 +249,16 @@ namespace Salary
 						dsSalaryCredit1.spSalaryCreditDetails_Select.Clear();
 						dsSalaryCredit1.spSalaryCredit_Select.Clear();
 						spSalaryCredit_SelectTableAdapter.Fill(dsSalaryCredit1.spSalaryCredit_Select, base.Navigator.Curx_);
-						// A failure while loading details is swallowed. The header still shows,
-						// with an empty or partial detail list.
+						// A failure while loading details is reported to the user and any partly
+						// loaded detail rows are cleared. The header still shows.
 						try
 						{
 							spSalaryCreditDetails_SelectTableAdapter.Fill(dsSalaryCredit1.spSalaryCreditDetails_Select, base.Navigator.Curx_, new int?(-2));
 						}
-						catch
+						catch (Exception ex)
 						{
+							dsSalaryCredit1.spSalaryCreditDetails_Select.Clear();
+							MessageBox.Show(ex.Message);
 						}
 						// The binding source is moved so the header just loaded becomes current
 						// before the sums are recalculated.
