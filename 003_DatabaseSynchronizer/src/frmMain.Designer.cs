@@ -20,7 +20,7 @@ namespace DatabaseSynchronizer
 			base.Dispose(disposing);
 		}
 
-		#region Windows Form Designer generated code (the controls the code uses beside frmMain.5.4.cs)
+		#region Windows Form Designer generated code (the controls the code uses beside frmMain.InitializeComponent.cs)
 		private void InitializeWizard()
 		{
             this.pnlSetup = new System.Windows.Forms.Panel();

@@ -226,7 +226,7 @@ namespace Tests.SalaryCredit
             Assert.Equal(1L, L(db.Scalar("SELECT COUNT(*) FROM dbo.tSalaryCredit")));
         }
 
-        // ---- the rules of the calculation (frmSalaryCredit.2.cs), on the lines of a new document ----
+        // ---- the rules of the calculation (frmSalaryCredit.Calculation.cs), on the lines of a new document ----
 
         [Fact]
         public void Overtime_NightAndShiftPay_FollowTheHoursAndTheDailyWage_AndTheFactorSetting()
