@@ -88,8 +88,7 @@ namespace Components
       protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
       {
           {
-              // 40 is the Down arrow virtual-key code.
-              if (msg.WParam.ToInt32() == 40)
+              if (msg.WParam.ToInt32() == (int)Keys.Down)
               {
                   if (this.Focused && IsExpanded)
                   {
@@ -122,8 +121,7 @@ namespace Components
                       }
                   }
               }
-              // 38 is the Up arrow virtual-key code.
-              if (msg.WParam.ToInt32() == 38)
+              if (msg.WParam.ToInt32() == (int)Keys.Up)
               {
                   if (Items.Count > 0 && Items.Last().Focused)
                   {

@@ -372,10 +372,10 @@ namespace Components
             }
             if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105)) DateHasChange = true;           
 
-            if (e.KeyValue == 8 || e.KeyCode == Keys.Delete) DateHasChange = true;
-            // 39 is Right and 37 is Left. The fields run year, month, day from left to right, so
+            if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete) DateHasChange = true;
+            // The fields run year, month, day from left to right, so
             // Right moves toward the day field.
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 switch ((sender as TextBox).Name)
                 {
@@ -387,7 +387,7 @@ namespace Components
                         break;
                 }
             }
-            if (e.KeyValue == 37)
+            if (e.KeyCode == Keys.Left)
             {
                 switch ((sender as TextBox).Name)
                 {

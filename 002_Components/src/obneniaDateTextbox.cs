@@ -221,9 +221,9 @@ namespace Components
                 {
                     e.SuppressKeyPress = true;
                 }
-                // Right arrow (39) moves year to month to day, and Left arrow (37) moves the other
+                // Right arrow moves year to month to day, and Left arrow moves the other
                 // way. This follows the left-to-right order set in OnSizeChanged.
-                if (e.KeyValue == 39)
+                if (e.KeyCode == Keys.Right)
                 {
                     switch ((sender as TextBox).Name)
                     {
@@ -236,7 +236,7 @@ namespace Components
                     }
                 }
 
-                if (e.KeyValue == 37)
+                if (e.KeyCode == Keys.Left)
                 {
                     switch ((sender as TextBox).Name)
                     {
@@ -251,7 +251,7 @@ namespace Components
 
                 // Backspace in an already empty month or year fills in "01" and steps back to the
                 // previous field.
-                if (e.KeyValue == 8)
+                if (e.KeyCode == Keys.Back)
                 {
                     switch ((sender as TextBox).Name)
                     {

@@ -306,7 +306,7 @@ namespace Components
                 e.SuppressKeyPress = true;
             }
             
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 switch ((sender as TextBox).Name)
                 {
@@ -318,7 +318,7 @@ namespace Components
                         break;
                 }
             }
-            if (e.KeyValue == 37)
+            if (e.KeyCode == Keys.Left)
             {
                 switch ((sender as TextBox).Name)
                 {
@@ -333,7 +333,7 @@ namespace Components
             // KeyDown arrives before the character is removed, so a length of 0 means the field
             // was already empty. Backspace in an empty month writes "01" and steps to the day
             // field. Backspace in an empty year writes "1301" and steps to the month.
-            if (e.KeyValue == 8)
+            if (e.KeyCode == Keys.Back)
             {
                 switch ((sender as TextBox).Name)
                 {

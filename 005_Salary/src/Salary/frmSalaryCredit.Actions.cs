@@ -165,14 +165,12 @@ namespace Salary
         }
 
         /// <summary>
-        /// WParam 113 together with Control triggers the insert button. The key still passes to the
+        /// F2 together with Control triggers the insert button. The key still passes to the
         /// base class afterwards.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            string s = "";
-            s = msg.WParam.ToString();
-            if (msg.WParam.ToInt32() == 113
+            if (msg.WParam.ToInt32() == (int)Keys.F2
                 && ModifierKeys == Keys.Control)
                 btnInsert.PerformClick();
             return base.ProcessCmdKey(ref msg, keyData);
