@@ -1,4 +1,4 @@
--- The accounting program's own objects (issue 4): fiscal periods, users and rights, settings,
+-- The accounting program's own objects: fiscal periods, users and rights, settings,
 -- payroll persons, the yearly salary table, payroll documents and their lines, and the procedures
 -- the salary forms call (procedures are functions returning their result set). Names keep the
 -- case the code uses.

@@ -1,4 +1,4 @@
--- The web-shop sync service's objects (issue 13, 001_AccWebSiteSynch): the accounting items, groups,
+-- The web-shop sync service's objects (001_AccWebSiteSynch): the accounting items, groups,
 -- customers and sales invoices it fills, the web tables that mirror the shop (wMatter, wMatterGroup,
 -- wCustomer, wFactor and its lines and meta), the staging (TMP) tables the service bulk-copies into
 -- (their column order is the order of the service's typed tables), vMatterRemain, dbo._ToGregorian,

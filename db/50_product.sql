@@ -1,4 +1,4 @@
--- Production formulas (004 frmProduct / frmProductFind, issue 6): matter kinds and units on tMatter
+-- Production formulas (004 frmProduct / frmProductFind): matter kinds and units on tMatter
 -- (tMatter itself is 30_websync.sql's), vMatter, units, depots, the lookup titles (_SearchTitle:
 -- price types 1, amount types 24), the formulas tProduct with their consumed items and by-products,
 -- and the procedures the forms name (functions returning their result set). Names keep the case the

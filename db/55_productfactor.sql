@@ -1,4 +1,4 @@
--- Production invoices (004 frmProductFactor, issue 7): the invoice (tProductFactor) with its consumed
+-- Production invoices (004 frmProductFactor): the invoice (tProductFactor) with its consumed
 -- items and by-products, the shared (allocated) overhead of each invoice, the procedures the form
 -- names (functions returning their result set), the matter price at a date, the invoice number, the
 -- product price of a formula and the finished-price recalculation after a save. It reads tPeriod

@@ -1,4 +1,4 @@
--- The salary items (عامل دستمزد, 005 frmSalaryItem, issue 5): the chart of accounts and the account
+-- The salary items (عامل دستمزد, 005 frmSalaryItem): the chart of accounts and the account
 -- picker's list, the titles of the item's lookups (_SearchTitle categories 50, 51, 52, 53, 76), the
 -- salary items table and its procedures (functions returning their result set), and base rows.
 

@@ -1,4 +1,4 @@
--- The payroll calculation document (issue 8, frmSalaryCredit): the months' titles, the tax brackets, the
+-- The payroll calculation document (frmSalaryCredit): the months' titles, the tax brackets, the
 -- persons' salary accounts, the accounting vouchers, and the procedures of Salary.dsSalaryCredit, fGetDocNo,
 -- spSalaryCredit_Duplicate and spSalaryCredit_RegArticle. tSalaryCredit / tSalaryCreditDetails and tPerson are
 -- 20_accounting.sql's, tCode is 60_salaryitem.sql's. Procedures are functions returning their result set.

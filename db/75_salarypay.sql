@@ -1,4 +1,4 @@
--- The salary payment document (issue 10, frmSalaryPay): the persons' balances of salaries payable at a date,
+-- The salary payment document (frmSalaryPay): the persons' balances of salaries payable at a date,
 -- the persons as accounts and as detail accounts (uniques), and the posting of a payment. A payment is a
 -- tSalaryCredit row with xIsCredit = false (20_accounting.sql); its lines' xCreditPrice is what each person is paid.
 -- Procedures are functions returning their result set.

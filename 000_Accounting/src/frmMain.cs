@@ -35,7 +35,7 @@ namespace Accounting
             lbUser.Text = "کاربر: " + Util.xCurUserName;
             lbPeriod.Text = "دوره مالی: " + Util.xCurPeriodTitle + " (" + Util.xCurPeriodStartDate + " تا " + Util.xCurPeriodEndDate + ")" + (Util.xIsClosedPeriod ? " - بسته شده" : "");
             lbDate.Text = "تاریخ: " + Util.xCurDate;
-            // A menu item whose form is not in this build stays hidden until its issue adds it.
+            // A menu item whose form is not in this build stays hidden.
             foreach (ToolStripMenuItem m in new[] { mnSalary, mnProduct })
             {
                 foreach (ToolStripItem i in m.DropDownItems)
