@@ -132,7 +132,7 @@ namespace Components
             set
             {
                 object v = value ?? "";
-                if ((v ?? "").ToString() == "")
+                if (v.ToString() == "")
                     textbox1.Text = "";
                 else
                     textbox1.Text = v.ToString().Split('µ')[0];

@@ -118,7 +118,7 @@ namespace Components
                 // label, and extra parts are dropped.
                 string val = value ?? "";
 
-                if ((val??"").ToString() == "") textbox1.Text = "";
+                if (val == "") textbox1.Text = "";
                 else
                 textbox1.Text = val.ToString().Split('µ')[0];
 
