@@ -12,7 +12,8 @@ namespace WooCommerceNET
 {
     /// <summary>
     /// Talks JSON over HTTP to a WooCommerce REST API whose base URL ends in wp-json/wc/v3.
-    /// Every request carries the consumer key and secret as a Basic authorization header.
+    /// Every request carries the consumer key and secret as a Basic authorization header, on a connection of its own
+    /// (a kept-alive one that the shop has closed in the meantime made a request fail now and then).
     /// An HTTP error status reaches the caller as an HttpRequestException whose message holds the status and the shop's answer.
     /// </summary>
     public class RestAPI
@@ -52,6 +53,7 @@ namespace WooCommerceNET
             using (var request = new HttpRequestMessage(new HttpMethod(method), url + "/" + endpoint + (query.Count > 0 ? "?" + string.Join("&", query) : "")))
             {
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                request.Headers.ConnectionClose = true;
                 request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(key + ":" + secret)));
                 if (body != null)
                     request.Content = new StringContent(body, Encoding.UTF8, "application/json");
