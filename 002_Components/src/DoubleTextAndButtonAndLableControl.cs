@@ -174,6 +174,7 @@ namespace Components
                 button1.Width = 24;
             }
         }
+        int tbWidth = 100;
         [DefaultValue(50)]
         public int TextBoxWidth
         {
@@ -183,7 +184,7 @@ namespace Components
             }
             set
             {
-                textbox1.Width = value;
+                textbox1.Width = tbWidth = value;
             }
         }
         private TextAndButtonAndLabelControl.CSStyle cs = TextAndButtonAndLabelControl.CSStyle.Vertical;
@@ -225,9 +226,9 @@ namespace Components
             button2.TabStop = button1.TabStop = false;
             textbox1.Height = Height;
             // A hidden code box gets width 0. With the second pair shown, the code box gets what
-            // is left of 130 after its current width, e.g. 130 - 100 = 30. Otherwise it keeps its
-            // width.
-            textbox1.Width = (DisableTextBox1) ? 0 : (With2LableButton ? Math.Abs(btnWidth) - Math.Abs(TextBoxWidth) : TextBoxWidth);
+            // is left of 130 after the width last set, e.g. 130 - 100 = 30, on every render.
+            // Otherwise it keeps its width.
+            textbox1.Width = (DisableTextBox1) ? 0 : (With2LableButton ? Math.Abs(btnWidth) - Math.Abs(tbWidth) : TextBoxWidth);
             textbox1.Multiline = true;
             textbox1.Dock = DockStyle.Right;
             textbox1.Margin = new Padding(3, 3, 10, 0);

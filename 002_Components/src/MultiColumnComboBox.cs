@@ -559,8 +559,8 @@ namespace Components
 
     /// <summary>
     /// Finds the DataTable behind DataSource: a DataSet table named by the DisplayMember prefix, a
-    /// BindingSource's DataMember table or a copy of its view, or the DataTable itself; otherwise
-    /// null.
+    /// BindingSource's DataMember table or the table behind its view, or the DataTable itself;
+    /// otherwise null.
     /// </summary>
     private DataTable dt { get {
       if (DataSource is DataSet)
@@ -572,7 +572,7 @@ namespace Components
         if (ds is DataSet)
           return (ds as DataSet).Tables[(DataSource as BindingSource).DataMember];
         else if (bs.List != null && bs.Count > 0)
-          return ((DataView)bs.List).ToTable();
+          return ((DataView)bs.List).Table;
         else return null;
       }
       else if (DataSource is DataTable) return (DataTable)DataSource;

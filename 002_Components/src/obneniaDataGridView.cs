@@ -826,7 +826,8 @@ namespace Components
                     if (EditingControl != null)
                         CurrentCell.DetachEditingControl();
                     // A pending new row is removed with AllowUserToAddRows switched off, so it is
-                    // not recreated when focus leaves. The saved value is not put back.
+                    // not recreated when focus leaves. The saved value is put back once focus has
+                    // moved.
                     if (CurrentRow != null && CurrentRow.IsNewRow)
                     {
                         bool allowAdd = AllowUserToAddRows;
@@ -843,6 +844,7 @@ namespace Components
                             mi.Invoke(parent, new object[] { parent.ActiveControl });
                         }
                         else PerControl.Focus();
+                        AllowUserToAddRows = allowAdd;
 
                         e.Handled = true;
          
@@ -898,12 +900,12 @@ namespace Components
                 }
                 e.Handled = true;
 
+                bool allowAdd = AllowUserToAddRows;
                 if (CurrentRow.IsNewRow)
                 {
-                    bool allowAdd = AllowUserToAddRows;
                     AllowUserToAddRows = false;
 
-                    if (Rows.Count > 0)
+                    if (Rows.Count > 0 && CurrentRow != null && CurrentRow.IsNewRow)
                         Rows.Remove(CurrentRow);
                 }
                
@@ -919,6 +921,7 @@ namespace Components
                     mi.Invoke(parent, new object[] { parent.ActiveControl });
                 }
                 else NextControl.Focus();
+                AllowUserToAddRows = allowAdd;
                 DeSelect();
                 return;
 

@@ -53,6 +53,36 @@ namespace Tests.ComponentsLib
         }
 
         [Fact]
+        public void LeavingTheNewRowWithUpOrDown_KeepsTheRowsAndAddingRows()
+        {
+            var table = Rows();
+            var grid = new obneniaDataGridView { AutoGenerateColumns = false, Width = 400 };
+            var code = new obneniaDataGridViewTextBoxColumn { DataPropertyName = "Code" };
+            grid.Columns.Add(code);
+            grid.DataSource = table;
+            grid.AllowUserToAddRows = true;
+            grid.OrderColomns = new List<DataGridViewColumn> { code };
+            var before = new TextBox();
+            var after = new TextBox();
+            grid.PerControl = before;
+            grid.NextControl = after;
+            using (var ui = new Ui(before, grid, after))
+            {
+                foreach (var key in new[] { Keys.Down, Keys.Up })
+                {
+                    ui.Focus(grid);
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+                    Application.DoEvents();
+                    Assert.True(grid.CurrentRow.IsNewRow);
+                    ui.Press(key);
+                    Assert.True((key == Keys.Down ? after : before).Focused);
+                    Assert.Equal(2, table.Rows.Count);
+                    Assert.True(grid.AllowUserToAddRows);
+                }
+            }
+        }
+
+        [Fact]
         public void EnterWalksARowThroughALookupAndKeepsTheCellsLeftShown()
         {
             var table = new DataTable();

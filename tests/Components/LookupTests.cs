@@ -39,6 +39,12 @@ namespace Tests.ComponentsLib
                 ui.Press(Keys.Add);
                 two.Text = "7µکالاµ3";
                 Assert.Equal("3", two.textbox2.Text);
+                two.With2LableButton = true;
+                two.TextBoxWidth = 100;
+                two.renderControl();
+                int width = two.textbox1.Width;
+                two.renderControl();
+                Assert.Equal(width, two.textbox1.Width);
                 two.button1.PerformClick();
                 twoButtons.Text = "X";
                 twoButtons.button1.PerformClick();

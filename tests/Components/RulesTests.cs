@@ -156,6 +156,21 @@ namespace Tests.ComponentsLib
         }
 
         [Fact]
+        public void ComboWithAnEmptyRowAddsItOnceToItsTable()
+        {
+            var t = new DataTable();
+            t.Columns.Add("Code", typeof(int)); t.Columns.Add("Name");
+            t.Rows.Add(101, "x"); t.Rows.Add(202, "y");
+            var combo = new MultiColumnComboBox(new System.ComponentModel.Container()) { Width = 200, DisplayMember2 = "Name", WithEmptyRow = true };
+            combo.DataSource = new BindingSource(t, null); combo.DisplayMember = "Name"; combo.ValueMember = "Code";
+            using (var ui = new Ui(combo))
+            {
+                Assert.Equal(3, t.Rows.Count);
+                Assert.Equal(System.DBNull.Value, t.Rows[2]["Code"]);
+            }
+        }
+
+        [Fact]
         public void ComboOnANumberColumnNeedsEveryWord()
         {
             var t = new DataTable();
