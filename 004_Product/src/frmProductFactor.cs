@@ -453,8 +453,9 @@ namespace Product
                 decimal.TryParse(e.Row["xAmount"].ToString(), out xValueOld);
                 decimal.TryParse(e.ProposedValue.ToString(), out xValueNew);
                 // SetAmount runs during ColumnChanging, before the new amount is stored. It reads
-                // the quantity from tbAmount.Text, not from the row.
-                if (xValueOld != xValueNew)
+                // the quantity from tbAmount.Text, not from the row. With no product chosen yet
+                // there is nothing to scale; choosing it runs SetAmount.
+                if (xValueOld != xValueNew && cmxProductCode.SelectedItem != null)
                     SetAmount();
             }
 

@@ -106,6 +106,7 @@ namespace Tests.ProductFactor
                 Assert.True(nav.Editable);
                 Assert.Equal("1", F<TextBox>(form, "tbFactorNo").Text);
                 Assert.Equal(Lib.Util.xCurDate, F<obneniaDateTextbox>(form, "tbDate").Date);
+                Type(form, "tbAmount", "5");        // before any product is chosen
                 Product(form, "P1");
                 Type(form, "tbAmount", "10");
                 var d = Table(form, "spProductFactorDetails_Select");
