@@ -122,6 +122,14 @@ namespace Tests.Accounting
             Assert.Equal(900000L, Convert.ToInt64(row("1002").Cells["sbp2"].Value));
             Assert.Equal(DBNull.Value, row("1003").Cells["sbp1"].Value);
 
+            // Shown with base pay chosen, days worked still has every month.
+            F<Button>(form, "btnShow").PerformClick();
+            F<RadioButton>(form, "rbAd").Checked = true;
+            F<RadioButton>(form, "rbPayeh").Checked = false;
+            Application.DoEvents();
+            Assert.Equal(months, headers());
+            Assert.Equal(29m, Convert.ToDecimal(row("1002").Cells["ad2"].Value));
+
             var filter = F<Lib.obneniaFilterView>(form, "filterView1");
             Assert.True(filter.Enabled);
             filter.FilterText = "مریم";

@@ -350,6 +350,22 @@ namespace Tests.SalaryPay
             Do();
             Assert.Equal(4, Files().Length);
             Assert.Equal("30000000", db.Scalar("SELECT xValue FROM dbo.tSystemRecord WHERE xKey = 'SalaryBankPayMaxPriceInPay'"));
+
+            // A list that cannot be written is told, the first and the last.
+            Directory.CreateDirectory(Path.Combine(dir, "locked-1.txt"));
+            Directory.CreateDirectory(Path.Combine(dir, "locked-3.txt"));
+            Export(form, "30000000; 5", "locked.txt");
+            Assert.Equal(new[] { "locked-2.txt" }, Files().Where(n => n.StartsWith("locked") && File.Exists(Path.Combine(dir, n))).ToArray());
+            Assert.Equal(2, db.Messages.Count(m => m.Contains("locked-")));
+
+            // A person with no bank account is named, not a crash.
+            db.Exec("DELETE FROM dbo.tPersonAccount WHERE xCode_ = @p", new System.Data.SqlClient.SqlParameter("@p", Person("103")));
+            try
+            {
+                Export(form, "100000000", "noaccount.txt");
+                Assert.Contains(db.Messages, m => m.Contains("رضا کریمی"));
+            }
+            finally { db.Exec("INSERT INTO dbo.tPersonAccount (xCode_, xSalaryDayPrice) VALUES (@p, 1000000)", new System.Data.SqlClient.SqlParameter("@p", Person("103"))); }
         }
     }
 }

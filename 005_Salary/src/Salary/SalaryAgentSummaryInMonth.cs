@@ -91,12 +91,11 @@ namespace Salary
             foreach (DataColumn c in dsSalaryAgentSummaryInMonth1.spSalaryAgentSummaryInMonth.Columns.Cast<DataColumn>().Where(x=> dgvRequest.Columns.Cast<DataGridViewColumn>().Select(y=>y.DataPropertyName).
                 Contains(x.ColumnName)==false))
             {
-                // i counts columns of the selected kind, starting at 1. A column is taken only if
-                // its name contains the current i followed by '_', so with i = 3 only names
-                // holding "3_" pass.
-                if (!c.ColumnName.Contains($"{i}_")) continue;
-                // The header is the month number after the first '_' in the column name. A name
-                // without a number there throws FormatException, and this is outside the try.
+                // i is the month number after the first '_' in the column name, so every kind's
+                // column of every month is taken, e.g. "ah_11_m" as month 11. A column without a
+                // number there is not a month column and is skipped.
+                if (!int.TryParse(c.ColumnName.Split('_').ElementAtOrDefault(1), out i)) continue;
+                // The header is that month number.
                 if (c.ColumnName.StartsWith("sbp"))
                 {
 
@@ -153,8 +152,7 @@ namespace Salary
                     };
                     dgvRequest.Columns.Add(adcolumn);
                 }
-                // Columns of the other kinds are still added but do not advance i; only the
-                // selected kind moves it to the next number.
+                // i is read again from the next column's name.
                 if (!c.ColumnName.StartsWith(suffix))
                 {
                     continue;

@@ -663,8 +663,9 @@ namespace Salary
                         }
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        Lib.MsgLib.Alarm(ex.Message);
                     }
                     xRowNumber++;
                     xString = "";
@@ -672,7 +673,8 @@ namespace Salary
                     xSum = 0;
                 }
                 xIna++;
-                dsSalaryCredit.tPersonAccountRow tr = this.dsSalaryCredit1.tPersonAccount.First(x => x.xCode_ == dr.xCode_);
+                dsSalaryCredit.tPersonAccountRow tr = this.dsSalaryCredit1.tPersonAccount.FirstOrDefault(x => x.xCode_ == dr.xCode_);
+                if (tr == null) { Lib.MsgLib.Alarm("حساب بانکی " + dr.xCode_Name + " ثبت نشده است"); return; }
                 xString += tr["xBankAccount"].ToString().PadLeft(10, '0') + dr["xCreditPrice"].ToString().PadLeft(15, '0') + "\r\n";
                 xSum += long.Parse(dr["xCreditPrice"].ToString());
             }
@@ -692,8 +694,9 @@ namespace Salary
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Lib.MsgLib.Alarm(ex.Message);
             }
         }
         private void obneniaNavigator2_BeforeInsert(object sender, CancelEventArgs e)
