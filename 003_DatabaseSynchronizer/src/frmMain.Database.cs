@@ -96,7 +96,7 @@ namespace DatabaseSynchronizer
 
         private void UpdateProcess(SetupTask setup_lib)
         {
-            DialogResult dr = setup_lib.dbSetup.ShowDialog();
+            DialogResult dr = (DialogResult)Invoke(new Func<DialogResult>(setup_lib.dbSetup.ShowDialog));
 
             setup_lib.UPSave_onUpdateFinished(this, null);
             nunFinish++;
@@ -172,6 +172,18 @@ namespace DatabaseSynchronizer
             string myCommandText = @"
         use [master]
 
+        RESTORE FILELISTONLY 
+        FROM DISK = N'" + SqlEscape(bakPath) + @"' 
+        WITH REPLACE , MOVE N'" + SqlEscape(DataLogicName) + @"' TO N'" + SqlEscape(dataFolder.TrimEnd('\'')) + @"\" + SqlEscape(dbName) + @".mdf',
+        MOVE N'" + SqlEscape(DataLogicName) + "_log' TO N'" + SqlEscape(dataFolder.TrimEnd('\'')) + @"\" + SqlEscape(dbName) + "_Log.ldf'";
+            DataTable dfiles = DataTier.GetTableData(myCommandText, ConnectionStr);
+
+
+            if (dfiles.Rows.Count == 0) return false;
+
+            myCommandText = @"
+        use [master]
+
         BEGIN TRY
         IF EXISTS ( 
         SELECT name 
@@ -189,7 +201,7 @@ namespace DatabaseSynchronizer
         BEGIN CATCH
         END CATCH";
 
-            DataTable dfiles = DataTier.GetTableData(myCommandText, ConnectionStr);
+            dfiles = DataTier.GetTableData(myCommandText, ConnectionStr);
 
             if (File.Exists(dataFolder.TrimEnd('\'') + @"\" + dbName + ".mdf"))
             {
@@ -199,21 +211,6 @@ namespace DatabaseSynchronizer
             {
                 File.Delete(dataFolder.TrimEnd('\'') + @"\" + dbName + "_Log.ldf");
             }
-
-
-
-
-            myCommandText = @"
-        use [master]
-
-        RESTORE FILELISTONLY 
-        FROM DISK = N'" + SqlEscape(bakPath) + @"' 
-        WITH REPLACE , MOVE N'" + SqlEscape(DataLogicName) + @"' TO N'" + SqlEscape(dataFolder.TrimEnd('\'')) + @"\" + SqlEscape(dbName) + @".mdf',
-        MOVE N'" + SqlEscape(DataLogicName) + "_log' TO N'" + SqlEscape(dataFolder.TrimEnd('\'')) + @"\" + SqlEscape(dbName) + "_Log.ldf'";
-            dfiles = DataTier.GetTableData(myCommandText, ConnectionStr);
-
-
-            if (dfiles.Rows.Count == 0) return false;
 
             try
             {
@@ -339,7 +336,7 @@ namespace DatabaseSynchronizer
             }
             catch (Exception err)
             {
-
+                Msg.Alert("تنظیمات در رجیستری ذخیره نشد" + "\n" + err.Message);
             }
         }
 

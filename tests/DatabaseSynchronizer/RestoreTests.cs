@@ -40,6 +40,31 @@ namespace Tests.DatabaseSynchronizer
             }
         }
 
+        [Fact]
+        public void ABrokenBackupFileLeavesTheDatabaseFilesOfItsName()
+        {
+            var target = Server.NewName("ds_broken");
+            var bak = Path.Combine(Path.GetTempPath(), target + ".bak");
+            var mdf = Path.GetDirectoryName(bak) + @"\" + target + ".mdf";
+            File.WriteAllText(bak, "not a backup");
+            File.WriteAllText(mdf, "data");
+            var form = Wizard.Open();
+            try
+            {
+                Wizard.Get<RadioButton>(form, "rdMaindbSecuritySQL").Checked = true;
+                Wizard.Get<TextBox>(form, "txtMaindbLogin").Text = Server.User;
+                Wizard.Get<TextBox>(form, "txtMaindbPassword").Text = Server.Password;
+                Choosing(bak, () => Wizard.Click(Wizard.Get<Button>(form, "btnRestore")));
+                Assert.Equal("data", File.ReadAllText(mdf));
+            }
+            finally
+            {
+                Wizard.Close(form);
+                File.Delete(bak);
+                File.Delete(mdf);
+            }
+        }
+
         /// <summary>Runs the action; the file dialog that opens meanwhile gets the file's name and Open.</summary>
         static List<string> Choosing(string file, Func<List<string>> action)
         {
