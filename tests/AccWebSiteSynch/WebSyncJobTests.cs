@@ -43,6 +43,11 @@ namespace Tests.AccWebSiteSynch
             string link = "", key = "", secret = "", db = "", farsi = "", period = "";
             wa.GetKeySecretLink(ref link, ref key, ref secret, ref db, ref farsi, ref period);
             Assert.Equal(new[] { shop.Link, Shop.Key, env.DbName, "1405" }, new[] { link, key, db, period });
+
+            // With the service type reset, a run has no shop to work on and does nothing.
+            wa.ResetServiceType();
+            wa.SynchAllOnce();
+            Assert.Equal(0L, Convert.ToInt64(env.Scalar(@"select count(*) from dbo.""wMatter""")));
         }
 
         [Fact]

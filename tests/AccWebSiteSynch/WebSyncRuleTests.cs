@@ -52,6 +52,30 @@ namespace Tests.AccWebSiteSynch
         }
 
         [Fact]
+        public void AFailedRequest_EndsTheFullRead_WithNothingMarkedMissing()
+        {
+            for (int i = 1; i <= 45; i++) shop.Product(1000 + i, "کالا " + i, "1000", 5);
+            shop.Product(1050, "تی شرت", "2000", 3, type: "variable")["variations"] = new JArray(1051);
+            shop.Variation(1051, 1050, "2000", 3, "L");
+            shop.Start();
+            env.Configure(shop).ReadMatter(-2, true);
+            Assert.Equal(47, Count("wMatter"));
+
+            // a product on the second page, then the variation, that the service cannot read
+            foreach (var broken in new[] { "products", "variations" })
+                using (var failing = new Shop())
+                {
+                    foreach (var list in new[] { "products", "variations" })
+                        failing.Data[list] = shop.Data[list].DeepClone();
+                    failing.Data[broken][broken == "products" ? 24 : 0]["stock_quantity"] = "x";
+                    failing.Start();
+                    var wa = env.Configure(failing);
+                    Assert.True(System.Threading.Tasks.Task.Run(() => wa.ReadMatter(-2, true)).Wait(60000));
+                    Assert.Equal(0L, Convert.ToInt64(env.Scalar(@"select count(*) from dbo.""wMatter"" where ""xNotFoundInWeb"" = 1")));
+                }
+        }
+
+        [Fact]
         public void Customers_NewerThanTheNewestStoredOne_AreAllRead()
         {
             for (int i = 1; i <= 150; i++) shop.Customer(i, "مشتری", i.ToString());

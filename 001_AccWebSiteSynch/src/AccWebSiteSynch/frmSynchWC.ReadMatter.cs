@@ -86,14 +86,15 @@ namespace AccWebSiteSynch
                 // خواندن تعداد رکوردهای کالاها
                 try
                 {
-                    // If this call throws, the error is swallowed and productsTotals stays null.
-                    // The Sum on the next statement then throws outside any try, so the failure
-                    // leaves the method before the main try block.
+                    // If this call throws, the read ends here as failed, before the main try
+                    // block.
                     productsTotals = wc.ProductsTotals.GetAll().Result;
                 }
                 catch
                 {
-
+                    SetLog("Failed  ReadMatter ", Log.LogKind.Failed);
+                    OperationPercent = 100;
+                    return;
                 }
 
 
@@ -342,8 +343,8 @@ namespace AccWebSiteSynch
                             try
                             {
 
-                                // A failed page is logged, and ListProducts stays as the empty
-                                // list. The stop test later treats it as short, so the walk ends.
+                                // A failed page is logged and ends the walk as failed, so the
+                                // items not read are not marked missing.
                                 ListProducts = wc.Product.GetAll(par).Result;
 
                                 SetLog("ReadMatter " + ListProducts.Count + " number ");
@@ -353,7 +354,7 @@ namespace AccWebSiteSynch
                             catch (Exception e1)
                             {
                                 SetLog("Failed Read Matter PageIndex:" + pageIndex + " with PageCount=20  ", Log.LogKind.Failed);
-
+                                throw;
                             }
 
                             // Skips to the next page without staging anything when the API returns
@@ -534,8 +535,7 @@ namespace AccWebSiteSynch
 
 
                                             // A short or null page ends the walk. If the fetch
-                                            // throws, this line is never reached and the same page
-                                            // is requested again.
+                                            // throws, the read ends as failed.
                                             if (veriations == null || veriations.Count < 100)
                                                 completeVisitVeriations = true;
 
@@ -548,7 +548,7 @@ namespace AccWebSiteSynch
                                         {
 
                                             SetLog("Failed Read Variations  id:" + item.id + " with PageCount=20  ", Log.LogKind.Failed);
-
+                                            throw;
 
                                         }
 

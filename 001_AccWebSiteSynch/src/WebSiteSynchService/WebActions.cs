@@ -26,8 +26,8 @@ namespace WebSiteSynchService
     public class WebActions : MarshalByRefObject, IWebActions
     {
         // MarshalByRefObject : so instance method could presists in APP domain
-        private Dictionary<Task, CancellationTokenSource> taskQueee = new Dictionary<Task, CancellationTokenSource>();
-        private List<WebAction> WebActionList = new List<WebAction>();
+        private System.Collections.Concurrent.ConcurrentDictionary<Task, CancellationTokenSource> taskQueee = new System.Collections.Concurrent.ConcurrentDictionary<Task, CancellationTokenSource>();
+        private System.Collections.Concurrent.ConcurrentQueue<WebAction> WebActionList = new System.Collections.Concurrent.ConcurrentQueue<WebAction>();
 
         /// <summary>
         /// Setting the value updates DataTier and the registry together.
@@ -586,11 +586,11 @@ namespace WebSiteSynchService
                 frm.ReadMatter(id, MustReadAllMatter, WithRegRemInStartPeriod);
                 frm.Dispose();
             }), tokenSource.Token);
-            taskQueee.Add(task, tokenSource);
             // A false MustReadAllMatter is recorded as ReadNewMatter, which only labels the job in
             // the task list.
             AddTaskToQuee(new WebAction(MustReadAllMatter ? ActionKind.ReadAllMatter : ActionKind.ReadNewMatter, task, tokenSource));
             task.Start();
+            taskQueee.TryAdd(task, tokenSource);
             AwaitAllTasks();
 
             return task.Id;
@@ -610,7 +610,7 @@ namespace WebSiteSynchService
                 // WhenAny returns the first task to finish. It completes normally even when that
                 // task faulted or was cancelled.
                 var t= await Task.WhenAny(taskQueee.Keys);
-                taskQueee.Remove(t);
+                taskQueee.TryRemove(t, out _);
                 taskQueeeRun();
                 try
                 {
@@ -686,9 +686,9 @@ namespace WebSiteSynchService
                 frm.SynchCustomer();
                 frm.Dispose();
             }), tokenSource.Token);
-            taskQueee.Add(task, tokenSource);
             AddTaskToQuee(new WebAction(ActionKind.ReadCustomer, task, tokenSource));
             task.Start();
+            taskQueee.TryAdd(task, tokenSource);
             AwaitAllTasks();
 
             return task.Id;
@@ -721,10 +721,10 @@ namespace WebSiteSynchService
                 frm.ReadFactor(ReadAll, ReadRegedOrder);
                 frm.Dispose();
             }), tokenSource.Token);
-            taskQueee.Add(task, tokenSource);
             // ReadAll true labels the job ReadAllOrder, otherwise ReadNewOrder.
             AddTaskToQuee(new WebAction(ReadAll ? ActionKind.ReadAllOrder : ActionKind.ReadNewOrder, task, tokenSource));
             task.Start();
+            taskQueee.TryAdd(task, tokenSource);
             AwaitAllTasks();
 
             return task.Id;
@@ -753,7 +753,8 @@ namespace WebSiteSynchService
         /// <summary>
         /// Builds a new form from the registry on every call, so one-off operations always see the
         /// latest saved settings rather than the shared static form. Only the Woocomerce type
-        /// creates a form here. Callers dispose the returned form when done.
+        /// creates a shop form here; any other type gets the plain base form. Callers dispose the
+        /// returned form when done.
         /// </summary>
         public static frmSynchBase NewFrmSynch()
         {
@@ -766,6 +767,7 @@ namespace WebSiteSynchService
                     break;
                 
                 default:
+                    frm = new frmSynchBase();
                     break;
             }
             ReadSettingsFromRegistry(frm);
@@ -824,7 +826,6 @@ namespace WebSiteSynchService
                 frm.UpdateProduct(Id, UpdatePrice, UpdateAmount,Manual);
                 frm.Dispose();
             }), tokenSource.Token);
-            taskQueee.Add(task, tokenSource);
             // Chooses the task-list label from Id and the flags. A positive Id means one product
             // and a negative Id means the differences run. Id 0, or both flags false, falls
             // through to UploadDiffMatterRemAndPrice. For example, Id 5 with UpdatePrice false and
@@ -836,6 +837,7 @@ namespace WebSiteSynchService
                 (Id < 0) && (!UpdatePrice && UpdateAmount) ? ActionKind.UploadDiffMatterRem :
             (Id < 0) && (UpdatePrice && !UpdateAmount) ? ActionKind.UploadDiffMatterPrice : ActionKind.UploadDiffMatterRemAndPrice , task, tokenSource));
             task.Start();
+            taskQueee.TryAdd(task, tokenSource);
             AwaitAllTasks();
 
             return task.Id;
@@ -903,10 +905,10 @@ namespace WebSiteSynchService
             });
 
             Task task = new Task(action,tokenSource.Token);
-            taskQueee.Add(task,tokenSource);
             WebAction wa = new WebAction(ActionKind.ReadAllMatter, task,tokenSource);
             AddTaskToQuee(wa);
             task.Start();
+            taskQueee.TryAdd(task,tokenSource);
             AwaitAllTasks();
          
         }
@@ -922,7 +924,7 @@ namespace WebSiteSynchService
 
         private void AddTaskToQuee(WebAction wa)
         {
-            WebActionList.Add(wa);
+            WebActionList.Enqueue(wa);
             
             OnTaskListChange?.Invoke(wa, new EventArgs());
         }
