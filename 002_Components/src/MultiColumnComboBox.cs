@@ -104,11 +104,11 @@ namespace Components
 
       Rectangle rect = args.Bounds;
       rect.Width = Col1Widht;
-      if (DropDownAlignment == DropDownAlignments.Left) rect.X = 0;
+      if (DropDownAlignment != DropDownAlignments.Right) rect.X = 0;
 
       Rectangle rect2 = args.Bounds;
       rect2.Width = args.Bounds.Width - Col1Widht;
-      if (DropDownAlignment == DropDownAlignments.Left) rect2.X = Col1Widht;
+      if (DropDownAlignment != DropDownAlignments.Right) rect2.X = Col1Widht;
       else if (DropDownAlignment == DropDownAlignments.Right) rect2.X = 0;
 
       // With Right alignment the columns swap sides, so the first column starts where the second

@@ -170,6 +170,31 @@ namespace Tests.ComponentsLib
             }
         }
 
+        /// <summary>A list centred on the box (Middle) draws its two columns side by side, as Left does, not over each other.</summary>
+        [Fact]
+        public void ComboListInTheMiddleDrawsItsColumnsAsLeftDoes()
+        {
+            var t = new DataTable();
+            t.Columns.Add("Code"); t.Columns.Add("Name");
+            t.Rows.Add("101", "علی رضایی");
+            var combo = new MultiColumnComboBox(new System.ComponentModel.Container()) { Width = 100, DisplayMember2 = "Code" };
+            combo.DataSource = new BindingSource(t, null); combo.DisplayMember = "Name"; combo.ValueMember = "Code";
+            using (var ui = new Ui(combo))
+            {
+                var draw = typeof(ComboBox).GetMethod("OnDrawItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var pixels = new List<System.Drawing.Color>[2];
+                foreach (var alignment in new[] { MultiColumnComboBox.DropDownAlignments.Left, MultiColumnComboBox.DropDownAlignments.Middle })
+                    using (var bmp = new System.Drawing.Bitmap(250, 20))
+                    {
+                        combo.DropDownAlignment = alignment;
+                        using (var g = System.Drawing.Graphics.FromImage(bmp))
+                            draw.Invoke(combo, new object[] { new DrawItemEventArgs(g, combo.Font, new System.Drawing.Rectangle(0, 0, 250, 20), 0, DrawItemState.None) });
+                        pixels[(int)alignment] = Enumerable.Range(0, 250 * 20).Select(i => bmp.GetPixel(i % 250, i / 250)).ToList();
+                    }
+                Assert.Equal(pixels[0], pixels[1]);
+            }
+        }
+
         [Fact]
         public void ComboOnANumberColumnNeedsEveryWord()
         {

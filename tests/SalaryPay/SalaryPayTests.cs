@@ -326,6 +326,30 @@ namespace Tests.SalaryPay
             Do();
         }
 
+        /// <summary>A saved payment edited in a window that has read no balances yet: another person's code brings that person's name and balance.</summary>
+        [Theory]
+        [InlineData("Standard")]
+        [InlineData("Group")]
+        public void EditingASavedPayment_ACodeChangedReadsTheMonthsBalances(string edition)
+        {
+            Edition(edition);
+            Nav(NewPayment(7), "btnSave");
+            foreach (var f in main.MdiChildren) f.Close();
+            var form = Open();
+            Nav(form, "btnFirst");
+            Nav(form, "btnEdit");
+            var grid = F<DataGridView>(form, "dataGridView1");
+            int row = Array.FindIndex(Lines(form), r => (string)r["xCode"] == "102");
+            grid.Focus();
+            grid.CurrentCell = grid[F<DataGridViewColumn>(form, "xCodeDataGridViewTextBoxColumn1").Index, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "103";
+            grid.CurrentCell = grid[F<DataGridViewColumn>(form, "xCreditPriceDataGridViewTextBoxColumn").Index, row];
+            Do();
+            Assert.Equal("رضا کریمی", Lines(form)[row]["xCode_Name"]);
+            Assert.Equal(0L, L(Lines(form)[row]["xCreditPrice"]));
+        }
+
         [Fact]
         public void BankFiles_OneListUnderALargeSum_PerListSums_AndCancelWritesNothing()
         {

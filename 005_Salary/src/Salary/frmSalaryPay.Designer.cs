@@ -521,6 +521,18 @@ namespace Salary
             DataTable dtc = Lib.Info.CurrentProgram != Lib.Info.Programs.Group
                 ? dsSalaryCredit1.fCodeRemain : (DataTable)dsSalaryCredit1.fUniqueRemain;
             string xCode_Name = Lib.Info.CurrentProgram != Lib.Info.Programs.Group ? "xCode_" : "xUnique_";
+            // The balances are read by RegPersonlAndCredit; a saved document opened for editing has not read them yet.
+            if (!dtc.Rows.Cast<DataRow>().Any(x => x[xCode_Name].ToString() == xCode_.ToString()))
+            {
+                string xDate = Lib.Util.xCurYear + "/" + int.Parse(xMonthTextBox.SelectedValue.ToString()).ToString("00") + "/31";
+                int xPriceCode = 0;
+                int.TryParse(Accounting.HesabLib.LinkerCode[Accounting.HesabLib.LnkEnum.DoranteUniqueCode], out xPriceCode);
+                if (Lib.Info.CurrentProgram != Lib.Info.Programs.Group)
+                    this.vCodeRemainTableAdapter.Fill(this.dsSalaryCredit1.fCodeRemain, -2, Lib.Util.xCurPeriod_, xDate, -2);
+                else
+                    this.fUniqueRemainTableAdapter.Fill(this.dsSalaryCredit1.fUniqueRemain, xPriceCode, Lib.Util.xCurPeriod_, xDate
+                        , int.Parse(Lib.Util.ComboNotZero(this.cmxCenter.SelectedValue)));
+            }
             DataRow dr = dtc.Rows.Cast<DataRow>().First(x => x[xCode_Name].ToString() == xCode_.ToString());
             dataGridView1[xCodeDataGridViewTextBoxColumn1.Index, RowIndex].Value = dr["xCode"];
             dataGridView1[xCodeNameDataGridViewTextBoxColumn.Index, RowIndex].Value = dr["xFullName"].ToString();
